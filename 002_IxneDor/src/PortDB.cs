@@ -39,14 +39,52 @@ namespace IxneDor{
     /// Sets bit 0x100, which no named port type uses, on top of all; CanShow compares this value
     /// for equality to apply the receipt-only rule.
     /// </summary>
-    jposUse = 0x000001FD //!< Jpos
+    jposUse = 0x000001FD, //!< Jpos
+
+    /// <summary>
+    /// The names below are the ones the port strip and the OPOS/JavaPOS dialogs use. Each one
+    /// stands for the bits above that list the same ports; serialVirtual is the bit under which
+    /// CanShow lists any port name the other bits do not take.
+    /// </summary>
+    None = none,
+    LPT = parallel,
+    COM = serialReal,
+    USB = usbPrinterClass | usbVender,
+    Bluetooth = serialVirtual,
+    EthernetTCP = tcp,
+
+    All = all,
+    Parallel = parallel,
+    Serial = serialReal,
+    LAN = tcp,
+    TCPIP = tcp,
+    TCPIPNoLPR = tcp,
+    BluetoothSocket = serialVirtual,
+    BluetoothRFCOMM = serialVirtual,
+
+    SERIAL = serialReal,
+    PARALLEL = parallel,
+    /// <summary>
+    /// The two bits of all (0x40 and 0x80) that no port kind above uses, so that
+    /// All - IP_ThinClient - COM_NETWORK stays a subset of all. CanShow lists nothing for them.
+    /// </summary>
+    IP_ThinClient = 0x00000040,
+    COM_NETWORK = 0x00000080,
+    COMType = serialReal,
+    TCPType = tcp,
+    BluetoothType = serialVirtual,
+    OPCOMType = serialReal,
+    OPUSBType = usbPrinterClass, //!< USB printer class ports; the vendor class is RalleMexPortsTypeEx.OPOSUSBType
+    OPTCPType = tcp,
+    OPBluetoothType = serialVirtual,
+    FireWire = serialVirtual //!< shown like any other port name no bit above takes
   }
 
   public class PortDB : XmlDocument
   {
     private string configFilePath;
     private string modelName;
-    private List<IxneDor.PortInfo> ports = new List<IxneDor.PortInfo>();
+    private List<PortInfo> ports = new List<PortInfo>();
 
     public PortDB(){
       configFilePath = "";
@@ -100,7 +138,7 @@ namespace IxneDor{
       string forwer = "";
       // This searches the list filled by the last LoadDisplayPortNames call; before that call it
       // always returns an empty string.
-      foreach(IxneDor.PortInfo port in this.ports){
+      foreach(PortInfo port in this.ports){
         if(port.portName == usbprn){
           return port.portForwardingName;
         }
@@ -108,9 +146,9 @@ namespace IxneDor{
       return forwer;
     }
 
-    public IxneDor.PortInfo GetLPT1Name(string modelName)
+    public PortInfo GetLPT1Name(string modelName)
     {
-      IxneDor.PortInfo info = null;
+      PortInfo info = null;
 
       //コンフィグファイルロード
       try{
@@ -134,7 +172,7 @@ namespace IxneDor{
             text_ = text_.ToLower();
             // Only the first match is used; "LPT10" would also match this prefix.
             if (text_.StartsWith("lpt1")){
-              info = new IxneDor.PortInfo("lpt", pnNode.InnerText, "", "", "");
+              info = new PortInfo("lpt", pnNode.InnerText, "", "", "");
               break;
             }
           }
@@ -147,9 +185,9 @@ namespace IxneDor{
       return info;
     }
 
-    public List<IxneDor.PortInfo> GetEthernetPortNames(string modelName_)
+    public List<PortInfo> GetEthernetPortNames(string modelName_)
     {
-      List<IxneDor.PortInfo> etherPorts = new List<IxneDor.PortInfo>();
+      List<PortInfo> etherPorts = new List<PortInfo>();
 
       //コンフィグファイルロード
       try
@@ -180,7 +218,7 @@ namespace IxneDor{
               {
                 if (pmNode.InnerText.Contains(name))
                 {
-                  IxneDor.PortInfo info = new IxneDor.PortInfo("tcp", pnNode.InnerText, "", modelName_, "");
+                  PortInfo info = new PortInfo("tcp", pnNode.InnerText, "", modelName_, "");
                   etherPorts.Add(info);
                   break;
                 }
@@ -196,7 +234,7 @@ namespace IxneDor{
       return etherPorts;
     }
 
-    public List<IxneDor.PortInfo> LoadDisplayPortNames(RalleMexPortsType types_, string modelName_)
+    public List<PortInfo> LoadDisplayPortNames(RalleMexPortsType types_, string modelName_)
     {
       try
       {
@@ -228,7 +266,7 @@ namespace IxneDor{
               continue;
             // This is the six-argument PortInfo overload; the fifth value, the station, is always
             // empty here.
-            IxneDor.PortInfo info = new IxneDor.PortInfo("", pnNode.InnerText, pnNum, (modelNode == null) ? "" : modelNode.InnerText, "", pfName);
+            PortInfo info = new PortInfo("", pnNode.InnerText, pnNum, (modelNode == null) ? "" : modelNode.InnerText, "", pfName);
             ports.Add(info);
           }
           catch (System.NullReferenceException) { ;}
@@ -292,7 +330,7 @@ namespace IxneDor{
               string port = name_.Substring(name_.LastIndexOf(":") + 1);
 
               //対応ポートを取得
-              IxneDor.PortInfo port2 = PrinterDriverPort.GetPortName(port, modelPart);
+              PortInfo port2 = PrinterDriverPort.GetPortName(port, modelPart);
               return (port2.station == "receipt");
             }
             else
@@ -340,7 +378,7 @@ namespace IxneDor{
 
       bool isMatched;
       int count = 0;
-      foreach (IxneDor.PortInfo info in ports)
+      foreach (PortInfo info in ports)
       {
         isMatched = true;
 

@@ -37,16 +37,16 @@ namespace IxneDor
       return newName;
     }
 
-    public static IxneDor.PortInfo GetPortName(string queueName, string model)
+    public static PortInfo GetPortName(string queueName, string model)
     {
-      IxneDor.PortInfo retPort = null;
+      PortInfo retPort = null;
       Dictionary<string, string> usbModelName = new Dictionary<string, string>();
       List<UsbPrinterClassPort.PRINTER_INFO_2> printerInfos = UsbPrinterClassPort.GetPrinterDriverInfo();
       for (int i = 0; i < printerInfos.Count; ++i){
 
         //usbprn: USBポートの表示
         if (queueName == printerInfos[i].pPrinterName){
-          retPort = new IxneDor.PortInfo("PrinterDriver",
+          retPort = new PortInfo("PrinterDriver",
                                           ToUiPortName(queueName, printerInfos[i]),
                                           printerInfos[i].pPortName,
                                           model,

@@ -33,7 +33,7 @@ namespace Config_ValueAdd_UserInterface {
 
         // class
         StarPort starP;
-        StarPortEmp starPEmp;
+        StarPortEmpV starPEmp;
         StarPortJava starPJava;
         PrinterSettingsApp panelPrinterSetting;
         ImageListApp panelImageList;
@@ -209,7 +209,7 @@ namespace Config_ValueAdd_UserInterface {
         /// </summary>
         private void SetPanels () {
             // Init
-            starPEmp = StarPortEmp.Instance;
+            starPEmp = StarPortEmpV.Instance;
             starP = StarPort.Instance;
             starPJava = StarPortJava.Instance;
             panelPrinterSetting = new PrinterSettingsApp();
@@ -589,7 +589,7 @@ namespace Config_ValueAdd_UserInterface {
         /// <param name="sender"></param>
         /// <param name="e"></param>
         private void toolStripVersion_Click (object sender, EventArgs e) {
-            Config_ValueAdd_UserInterface.Forms.Version version = new Config_ValueAdd_UserInterface.Forms.Version();
+            Config_ValueAdd_UserInterface.Forms.Version_ValueAdd version = new Config_ValueAdd_UserInterface.Forms.Version_ValueAdd();
             // Dispose runs only when the dialog returns OK.
             if (version.ShowDialog(this) == DialogResult.OK) {
                 version.Dispose();

@@ -7,7 +7,7 @@ using System.Xml;
 namespace Config_ValueAdd_UserInterface
 {
     /// <summary>
-    /// Reads and writes the printer settings file at UIPanels.StarPortEmp.strconfigLocation through
+    /// Reads and writes the printer settings file at UIPanels.StarPortEmpV.strconfigLocation through
     /// xmlConfig, and the JavaPOS and value-list files through the paths callers pass in. Every
     /// method reloads its file before it works on it, so no state carries over between calls. Most
     /// methods catch their own exceptions and either show the message or return an empty or default
@@ -41,7 +41,7 @@ namespace Config_ValueAdd_UserInterface
             try
             {
                 //Load XML file
-                xmlConfig.Load(UIPanels.StarPortEmp.strconfigLocation);
+                xmlConfig.Load(UIPanels.StarPortEmpV.strconfigLocation);
 
                 //Get the information of each printer from the XML file
                 string strPrinterType, strModelName, strSupportInfo;
@@ -99,7 +99,7 @@ namespace Config_ValueAdd_UserInterface
                 string strFWPortName = "" ;
 
                 //Load XML file
-                xmlConfig.Load(UIPanels.StarPortEmp.strconfigLocation);
+                xmlConfig.Load(UIPanels.StarPortEmpV.strconfigLocation);
 
                 //Get each node (port information) from the XML file
                 XmlNode root= xmlConfig.DocumentElement;
@@ -319,7 +319,7 @@ namespace Config_ValueAdd_UserInterface
                 // This reads any existing record for the port before the file is reloaded. Only
                 // the usbprn update branch uses these values.
                 ArrayList ptlst = new ArrayList();
-                ptlst = getPortInfo(UIPanels.StarPortEmp.strconfigLocation, strportName);
+                ptlst = getPortInfo(UIPanels.StarPortEmpV.strconfigLocation, strportName);
                 foreach (StarPortSettings ptlstmem in ptlst)
                 {
                     if (ptlstmem.strPortName == strportName)
@@ -331,7 +331,7 @@ namespace Config_ValueAdd_UserInterface
                 }
 
                 //Load XML file
-                xmlConfig.Load(UIPanels.StarPortEmp.strconfigLocation);
+                xmlConfig.Load(UIPanels.StarPortEmpV.strconfigLocation);
 
                 //Get given information to the XML file
                 XmlNode root = xmlConfig.DocumentElement;
@@ -440,7 +440,7 @@ namespace Config_ValueAdd_UserInterface
                     // end, so the port's position in the list changes.
                     root.ChildNodes.Item(parentNodeNo).RemoveChild(root.ChildNodes.Item(parentNodeNo).ChildNodes.Item(defPortNo));
 
-                    xmlConfig.Save(UIPanels.StarPortEmp.strconfigLocation);
+                    xmlConfig.Save(UIPanels.StarPortEmpV.strconfigLocation);
 
                     ////Write information to the XML file
                     root.ChildNodes.Item(parentNodeNo).AppendChild(xmlConfig.CreateElement("Port"));
@@ -480,7 +480,7 @@ namespace Config_ValueAdd_UserInterface
                 }
 
                 // This saves for both the new-port branch and the update branch.
-                xmlConfig.Save(UIPanels.StarPortEmp.strconfigLocation);
+                xmlConfig.Save(UIPanels.StarPortEmpV.strconfigLocation);
             }
             catch (XmlException e)
             {
@@ -507,7 +507,7 @@ namespace Config_ValueAdd_UserInterface
                 string strModel = "";
 
                 //Load XML file
-                xmlConfig.Load(UIPanels.StarPortEmp.strconfigLocation);
+                xmlConfig.Load(UIPanels.StarPortEmpV.strconfigLocation);
 
                 //Get each node (printer setting information) from the XML file
                 XmlNode root = xmlConfig.DocumentElement;
@@ -643,7 +643,7 @@ namespace Config_ValueAdd_UserInterface
             try
             {
                 //Load XML file
-                xmlConfig.Load(UIPanels.StarPortEmp.strconfigLocation);
+                xmlConfig.Load(UIPanels.StarPortEmpV.strconfigLocation);
                 XmlNode root = xmlConfig.DocumentElement;
 
                 int parentNodeNo = 0;
@@ -678,7 +678,7 @@ namespace Config_ValueAdd_UserInterface
                             }
                         }
                         //Save going change
-                        xmlConfig.Save(UIPanels.StarPortEmp.strconfigLocation);
+                        xmlConfig.Save(UIPanels.StarPortEmpV.strconfigLocation);
                         // Only the first Port with this name is changed, and the file is saved
                         // only then. An unknown name returns without saving.
                         return;
@@ -701,7 +701,7 @@ namespace Config_ValueAdd_UserInterface
             try
             {
                 //Load XML file
-                xmlConfig.Load(UIPanels.StarPortEmp.strconfigLocation);
+                xmlConfig.Load(UIPanels.StarPortEmpV.strconfigLocation);
 
                 //Get each node (printer setting information) from the XML file
                 XmlNode root = xmlConfig.DocumentElement;
@@ -732,7 +732,7 @@ namespace Config_ValueAdd_UserInterface
                     }
                 }
                 //Save printer setting change
-                xmlConfig.Save(UIPanels.StarPortEmp.strconfigLocation);
+                xmlConfig.Save(UIPanels.StarPortEmpV.strconfigLocation);
             }
             catch (XmlException e)
             {
@@ -749,7 +749,7 @@ namespace Config_ValueAdd_UserInterface
 			try
 			{
 				//Load XML file
-				xmlConfig.Load(UIPanels.StarPortEmp.strconfigLocation);
+				xmlConfig.Load(UIPanels.StarPortEmpV.strconfigLocation);
 
 				//Get each node (printer setting information) from the XML file
 				XmlNode root = xmlConfig.DocumentElement;
@@ -759,15 +759,15 @@ namespace Config_ValueAdd_UserInterface
 
 				//Move to corresponding printer in "PrinterCurrentInfo" element
 				while (root.ChildNodes.Item(parentNodeNo).Name != "PrinterCurrentInfo") { parentNodeNo++; }
-				// The device comes from UIPanels.StarPortEmp.strDevName, not from an argument, and
+				// The device comes from UIPanels.StarPortEmpV.strDevName, not from an argument, and
 				// it must have a CurrentPort child.
-				while (root.ChildNodes.Item(parentNodeNo).ChildNodes.Item(ChildNo).Name != UIPanels.StarPortEmp.strDevName) { ChildNo++; }
+				while (root.ChildNodes.Item(parentNodeNo).ChildNodes.Item(ChildNo).Name != UIPanels.StarPortEmpV.strDevName) { ChildNo++; }
 				while (root.ChildNodes.Item(parentNodeNo).ChildNodes.Item(ChildNo).ChildNodes.Item(ChildNo2).Name != "CurrentPort") { ChildNo2++; }
 
 				root.ChildNodes.Item(parentNodeNo).ChildNodes.Item(ChildNo).ChildNodes.Item(ChildNo2).InnerText = strCurrentPort;
 		
 				//Save printer setting change
-				xmlConfig.Save(UIPanels.StarPortEmp.strconfigLocation);
+				xmlConfig.Save(UIPanels.StarPortEmpV.strconfigLocation);
 			}
 			catch (XmlException e)
 			{
@@ -1392,7 +1392,7 @@ namespace Config_ValueAdd_UserInterface
             try
             {
                 //Load XML file
-                xmlConfig.Load(UIPanels.StarPortEmp.strconfigLocation);
+                xmlConfig.Load(UIPanels.StarPortEmpV.strconfigLocation);
                 XmlNode root = xmlConfig.DocumentElement;
 
                 int parentNodeNo = 0;
@@ -1401,7 +1401,7 @@ namespace Config_ValueAdd_UserInterface
                 int ChildNo1 = 0;
                 // This walks PrinterList/<strDevName>/EthTroubleShooting/<strlocale>. Any missing
                 // step throws, and the method returns an empty string after showing the message.
-                while (root.ChildNodes.Item(parentNodeNo).ChildNodes.Item(ChildNo1).Name != UIPanels.StarPortEmp.strDevName) { ChildNo1++; }
+                while (root.ChildNodes.Item(parentNodeNo).ChildNodes.Item(ChildNo1).Name != UIPanels.StarPortEmpV.strDevName) { ChildNo1++; }
 
                 int ChildNo2 = 0;
                 while (root.ChildNodes.Item(parentNodeNo).ChildNodes.Item(ChildNo1).ChildNodes.Item(ChildNo2).Name != "EthTroubleShooting") { ChildNo2++; }
@@ -1430,7 +1430,7 @@ namespace Config_ValueAdd_UserInterface
 			try
 			{
 				//Load XML file
-				xmlConfig.Load(UIPanels.StarPortEmp.strconfigLocation);
+				xmlConfig.Load(UIPanels.StarPortEmpV.strconfigLocation);
                 XmlNode root = xmlConfig.DocumentElement;
 
                 int parentNodeNo = 0;
@@ -1452,7 +1452,7 @@ namespace Config_ValueAdd_UserInterface
                         root.ChildNodes.Item(parentNodeNo).RemoveChild(root.ChildNodes.Item(parentNodeNo).ChildNodes.Item(i));										
 					}
 				}
-				xmlConfig.Save(UIPanels.StarPortEmp.strconfigLocation);	//Save change
+				xmlConfig.Save(UIPanels.StarPortEmpV.strconfigLocation);	//Save change
 			}
 			catch (XmlException e)
 			{
@@ -1470,7 +1470,7 @@ namespace Config_ValueAdd_UserInterface
 			try
 			{
 				//Load XML file
-				xmlConfig.Load(UIPanels.StarPortEmp.strconfigLocation);
+				xmlConfig.Load(UIPanels.StarPortEmpV.strconfigLocation);
 				XmlNode root = xmlConfig.DocumentElement;
 
                 int parentNodeNo = 0;
@@ -1489,7 +1489,7 @@ namespace Config_ValueAdd_UserInterface
                         root.ChildNodes.Item(parentNodeNo).RemoveChild(root.ChildNodes.Item(parentNodeNo).ChildNodes.Item(i));
 					}
 				}
-				xmlConfig.Save(UIPanels.StarPortEmp.strconfigLocation);	//Save change
+				xmlConfig.Save(UIPanels.StarPortEmpV.strconfigLocation);	//Save change
 			}
 			catch (XmlException e)
 			{

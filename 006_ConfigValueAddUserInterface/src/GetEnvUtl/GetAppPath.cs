@@ -38,12 +38,13 @@ namespace GetEnvUtl
 			myBasePath    = "";
 			string[] workStr;
 			int n,i;
-			workStr       = myAppFullPath.Split( new Char[]{ '\\' } );
-			// Keeps every path segment except the last four, so "C:\A\B\C\D\app.exe" gives "C:\A\"
-			// before the trailing backslash is removed.
+			workStr       = myAppFullPath.Split( new Char[]{ Path.DirectorySeparatorChar } );
+			// Keeps every path segment except the last four, split on the platform's separator, so
+			// "C:\A\B\C\D\app.exe" gives "C:\A\" and "/A/B/C/D/app.exe" gives "/A/" before the
+			// trailing separator is removed.
 			for( n=workStr.GetLength(0),i=0;i<(n-4);i++ )
 			{
-				myBasePath = myBasePath + workStr[i] + @"\";
+				myBasePath = myBasePath + workStr[i] + Path.DirectorySeparatorChar;
 			}
 			// Throws when the path has four or fewer segments, because the base path is then
 			// empty.

@@ -1,7 +1,5 @@
 using System;
 using System.Collections;
-using StarIO;
-using STLCommonSettings;
 
 namespace MemorySW
 {

@@ -3,9 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using OpenSystem.Main.Messages;
 
-using CommonClass;
 
 namespace OPosRegister
 {

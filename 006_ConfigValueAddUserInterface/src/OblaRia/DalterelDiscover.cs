@@ -90,7 +90,7 @@ namespace OblaRia
             {
                 // Records sit back to back in the buffer, so record i starts at base + i *
                 // sizeof(SMJDSCDATA); with a 100-byte struct, record 2 starts at offset 200.
-                IntPtr ptr = new IntPtr(this.pBuf.ToInt32() + i * Marshal.SizeOf(typeof(SMJDSCDATA)));
+                IntPtr ptr = new IntPtr(this.pBuf.ToInt64() + i * Marshal.SizeOf(typeof(SMJDSCDATA)));
                 this.DscDataArray[i] = new SMJDSCDATA();
                 this.DscDataArray[i] = (SMJDSCDATA)Marshal.PtrToStructure(ptr, typeof(SMJDSCDATA));
             }

@@ -1,8 +1,5 @@
 using System.Windows.Forms;
 using Config_ValueAdd_UserInterface.Properties;
-using Star.Communication;
-using CommonUtil;
-using CommonTypes;
 
 namespace Config_ValueAdd_UserInterface.UIPanels
 {

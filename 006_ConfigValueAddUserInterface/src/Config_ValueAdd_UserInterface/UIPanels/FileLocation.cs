@@ -11,8 +11,8 @@ namespace Config_ValueAdd_UserInterface.UIPanels
     public class FileLocation
     {
         private const string virtualPortEmualtorName = "VirtualPortEmulator";
-        private const string configurationName = "\\Configuration";
-        private const string portemu_configName = "\\portemu_config.xml";
+        private static readonly string configurationName = Path.DirectorySeparatorChar + "Configuration";
+        private static readonly string portemu_configName = Path.DirectorySeparatorChar + "portemu_config.xml";
         private string currentDirLocation;
         private string xmlFileLocation;
         
@@ -37,7 +37,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             try
             {
                 string limitedLocation = this.currentDirLocation.Clone() as string;
-                int dotPosition = limitedLocation.LastIndexOf('\\');
+                int dotPosition = limitedLocation.LastIndexOf(Path.DirectorySeparatorChar);
                 if (dotPosition == -1)
                 {
                     return "";
@@ -46,11 +46,11 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                 {
                     int secondDotPosition;
 
-                    // Walks up from the executable's folder, trying <folder>\VirtualPortEmulator
-                    // at each level. The first level where it exists wins, and its Configuration
-                    // subfolder is created if needed. Example: C:\a\b\app.exe tries
-                    // C:\a\b\VirtualPortEmulator, then C:\a\VirtualPortEmulator, then
-                    // C:\VirtualPortEmulator.
+                    // Walks up from the executable's folder (split on the platform's separator),
+                    // trying <folder>\VirtualPortEmulator at each level. The first level where it
+                    // exists wins, and its Configuration subfolder is created if needed. Example:
+                    // C:\a\b\app.exe tries C:\a\b\VirtualPortEmulator, then C:\a\VirtualPortEmulator,
+                    // then C:\VirtualPortEmulator; /a/b/app.exe likewise up to /VirtualPortEmulator.
                     do
                     {
                         limitedLocation = limitedLocation.Remove(dotPosition + 1);
@@ -69,7 +69,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                         else
                         {   // フォルダが存在しない場合
                             limitedLocation = limitedLocation.Remove(dotPosition);
-                            secondDotPosition = limitedLocation.LastIndexOf('\\');
+                            secondDotPosition = limitedLocation.LastIndexOf(Path.DirectorySeparatorChar);
                             dotPosition = secondDotPosition;
                         }
                     }

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using Microsoft.Win32;
-using MivaDex.UtilityApplication.Constants;
 using MivaDex.StarIO;
 
 namespace Config_ValueAdd_UserInterface.UIPanels

@@ -428,7 +428,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 					// The dialog is prefilled with the port last recorded for this device name. If
 					// more than one entry matches, the last one wins.
 					foreach( xmlInformation.StarCurrentList sd in arryCurrent ) {
-						if ( sd.strPrntDevName == StarPortEmp.strDevName ) {
+						if ( sd.strPrntDevName == StarPortEmpV.strDevName ) {
 							dlg.strDlgPortName = sd.strCurrentPort;					//20070503
 						}
 					}
@@ -461,7 +461,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 							}
 
 							//..............20070308  Star Port 引継ぎ
-							xmlInfo.setCurrentToXml(	StarPortEmp.strDevName,
+							xmlInfo.setCurrentToXml(	StarPortEmpV.strDevName,
 														dlg.cmbPortName.SelectedItem.ToString(),
 														parentDlg.comboEmulation.SelectedItem.ToString(),
 														parentDlg.comboModel.SelectedItem.ToString() );
@@ -611,7 +611,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 					
 					StarPort parentDlg = StarPort.Instance;
 					//..............20070308  Star Port 引継ぎ
-					xmlInfo.setCurrentToXml(	StarPortEmp.strDevName,
+					xmlInfo.setCurrentToXml(	StarPortEmpV.strDevName,
 												dlg.cmbPortName.SelectedItem.ToString(),
 												parentDlg.comboEmulation.SelectedItem.ToString(),
 												parentDlg.comboModel.SelectedItem.ToString() );
@@ -660,7 +660,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 					ArrayList arryCurrent = new ArrayList();
 					arryCurrent = xmlInfo.getCurrentInfo();
 					foreach( xmlInformation.StarCurrentList sd in arryCurrent ) {
-						if ( sd.strPrntDevName == StarPortEmp.strDevName ) {
+						if ( sd.strPrntDevName == StarPortEmpV.strDevName ) {
 							dlg.strDlgPortName = sd.strCurrentPort;				//20070503
 						}
 					}
@@ -694,7 +694,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 							lstCashDrawerView.Items[iTmp].Selected = true;
 
 							//..............20070308  Star Port 引継ぎ
-							xmlInfo.setCurrentToXml(	StarPortEmp.strDevName,
+							xmlInfo.setCurrentToXml(	StarPortEmpV.strDevName,
 														dlg.cmbPortName.SelectedItem.ToString(),
 														parentDlg.comboEmulation.SelectedItem.ToString(),
 														parentDlg.comboModel.SelectedItem.ToString() );
@@ -796,7 +796,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
 					StarPort parentDlg = StarPort.Instance;
 					//..............20070308  Star Port 引継ぎ
-					xmlInfo.setCurrentToXml(	StarPortEmp.strDevName,
+					xmlInfo.setCurrentToXml(	StarPortEmpV.strDevName,
 												dlg.cmbPortName.SelectedItem.ToString(),
 												parentDlg.comboEmulation.SelectedItem.ToString(),
 												parentDlg.comboModel.SelectedItem.ToString() );
@@ -882,7 +882,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 					ArrayList arryCurrent = new ArrayList();
 					arryCurrent = xmlInfo.getCurrentInfo();
 					foreach( xmlInformation.StarCurrentList sd in arryCurrent ) {
-						if ( sd.strPrntDevName == StarPortEmp.strDevName ) {
+						if ( sd.strPrntDevName == StarPortEmpV.strDevName ) {
 							dlg.strDlgPortName = sd.strCurrentPort;					//20070503
 						}
 					}
@@ -916,7 +916,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 								lstMICRView.Items[iTmp].Selected = true;
 							}
 							//..............20070308  Star Port 引継ぎ
-							xmlInfo.setCurrentToXml(	StarPortEmp.strDevName,								
+							xmlInfo.setCurrentToXml(	StarPortEmpV.strDevName,								
 														dlg.cmbPortName.SelectedItem.ToString(),			
 														parentDlg.comboEmulation.SelectedItem.ToString(),
 														parentDlg.comboModel.SelectedItem.ToString() );
@@ -1050,7 +1050,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 					
 					StarPort parentDlg = StarPort.Instance;
 					//..............20070308  Star Port 引継ぎ
-					xmlInfo.setCurrentToXml(	StarPortEmp.strDevName,
+					xmlInfo.setCurrentToXml(	StarPortEmpV.strDevName,
 												dlg.cmbPortName.SelectedItem.ToString(),
 												parentDlg.comboEmulation.SelectedItem.ToString(),
 												parentDlg.comboModel.SelectedItem.ToString() );
@@ -1393,13 +1393,13 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 		/// </summary>
 		private string CreateClasspath()
 		{
-			string strDevName = StarPortEmp.strDevName;
+			string strDevName = StarPortEmpV.strDevName;
 			string strdir = Environment.GetEnvironmentVariable( "ProgramFiles" );
 			string strPath = "";
 			string strClassPath = "";
 
 			StarPort parentDlg = StarPort.Instance;
-			// The folder depends on StarPortEmp.strDevName, so it must be set before a health
+			// The folder depends on StarPortEmpV.strDevName, so it must be set before a health
 			// check runs.
 			strPath = strdir + MyConstants.strJavaPOSfilesPath + strDevName + @"\Software\JavaPOS\";
 			strClassPath =	strPath + "jpos191-controls.jar;" +

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using System.Text;
-using StarIO;
-using StarIO_Port;
 
 namespace Config_ValueAdd_UserInterface.UIPanels
 {
@@ -49,7 +47,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
         private void JposCashDrawerConfig_Load(object sender, EventArgs e)
         {
-            this.cmbPortName.SetPortDB(StarPortEmp.strconfigLocation, StarPortEmp.strDevName);
+            this.cmbPortName.SetPortDB(StarPortEmpV.strconfigLocation, StarPortEmpV.strDevName);
             // Replaces the port type mask set in the designer before any port is selected.
             this.cmbPortName.DisplayTypes = (IxneDor.RalleMexPortsType)509;
             System.Reflection.Assembly myAssembly = this.GetType().Assembly;

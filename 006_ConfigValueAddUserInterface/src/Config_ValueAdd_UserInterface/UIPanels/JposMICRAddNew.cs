@@ -178,7 +178,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
         {
             // The port database must be set before DisplayTypes and before any port is selected
             // below.
-            this.cmbPortName.SetPortDB(StarPortEmp.strconfigLocation, StarPortEmp.strDevName);
+            this.cmbPortName.SetPortDB(StarPortEmpV.strconfigLocation, StarPortEmpV.strDevName);
             this.cmbPortName.DisplayTypes = 
                 (IxneDor.RalleMexPortsType.Serial |
                  IxneDor.RalleMexPortsType.USB |
@@ -191,7 +191,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
             foreach( xmlInformation.RalleMextList objModelNameList in StarPort.Instance.arrPrinterList)
             {
-                if (objModelNameList.strDevName == StarPortEmp.strDevName && objModelNameList.strType == "Model")
+                if (objModelNameList.strDevName == StarPortEmpV.strDevName && objModelNameList.strType == "Model")
                     this.cmbModel.Items.Add(objModelNameList.strModelName);
             }
             Assembly thisEXE = this.GetType().Assembly;

@@ -410,7 +410,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 		private void JposPrinterAddNew_Load(object sender, System.EventArgs e)
 		{
             cmbPortName.SetPortDB(
-                StarPortEmp.strconfigLocation, StarPortEmp.strDevName);
+                StarPortEmpV.strconfigLocation, StarPortEmpV.strDevName);
             // The designer value for DisplayTypes is replaced here by this numeric flag set.
             cmbPortName.DisplayTypes = (IxneDor.RalleMexPortsType)509;
 
@@ -418,7 +418,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             // Only entries of type "Model" belonging to the current device are offered as models.
             foreach (xmlInformation.RalleMextList Model in StarPort.Instance.arrPrinterList)
 			{
-                if (Model.strDevName == StarPortEmp.strDevName 
+                if (Model.strDevName == StarPortEmpV.strDevName 
                     && Model.strType == "Model")
 				{
 					cmbModel.Items.Add(Model.strModelName);

@@ -5,10 +5,6 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.Layout;
-using Config_ValueAdd_UserInterface.WindowConstants;
-using MivaDex.UtilityApplication.Constants;
-using MivaDex.UtilityApplication.STLMCalculation;
-using MivaDex.UtilityApplication.STLMGeneral;
 using Config_ValueAdd_UserInterface.Properties;
 
 namespace Config_ValueAdd_UserInterface.UIPanels

@@ -4,8 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using MemorySW;
 
-using MivaDex.StarIOExtension;
-using CommandEmulatorPanel.CommandEmulator;
 namespace Config_ValueAdd_UserInterface.UIPanels
 {
     /// <summary>

@@ -396,11 +396,11 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
             StarPort starPort = StarPort.Instance;
             ArrayList currentList = xmlInfo.getCurrentInfo();
-            // When several entries match StarPortEmp.strDevName, the last one wins. When none
+            // When several entries match StarPortEmpV.strDevName, the last one wins. When none
             // match, strDlgPortName keeps the dialog's own value.
             foreach (xmlInformation.StarCurrentList current in currentList)
             {
-                if (current.strPrntDevName == StarPortEmp.strDevName)
+                if (current.strPrntDevName == StarPortEmpV.strDevName)
                 {
                     dlg.strDlgPortName = current.strCurrentPort;
                 }
@@ -422,7 +422,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                 // This assumes the dialog's port combo and StarPort's emulation and model combos
                 // all have a selection. A null SelectedItem throws here.
                 string strPortName = dlg.cmbPortName.SelectedItem.ToString();
-                xmlInfo.setCurrentToXml(StarPortEmp.strDevName, strPortName, starPort.comboEmulation.SelectedItem.ToString(), starPort.comboModel.SelectedItem.ToString());
+                xmlInfo.setCurrentToXml(StarPortEmpV.strDevName, strPortName, starPort.comboEmulation.SelectedItem.ToString(), starPort.comboModel.SelectedItem.ToString());
                 // Serial settings are stored only for COM ports. The test ignores case, so both
                 // "COM3" and "com3" qualify.
                 if (strPortName.ToLower().StartsWith("com"))
@@ -469,7 +469,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             ArrayList currentList = xmlInfo.getCurrentInfo();
             foreach (xmlInformation.StarCurrentList current in currentList)
             {
-                if (current.strPrntDevName == StarPortEmp.strDevName)
+                if (current.strPrntDevName == StarPortEmpV.strDevName)
                 {
                     dlg.strDlgPortName = current.strCurrentPort;
                 }
@@ -487,7 +487,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                 UpDateListViewDrawerSo();
 
                 string strPortName = dlg.cmbPortName.SelectedItem.ToString();
-                xmlInfo.setCurrentToXml(StarPortEmp.strDevName, strPortName, starPort.comboEmulation.SelectedItem.ToString(), starPort.comboModel.SelectedItem.ToString());
+                xmlInfo.setCurrentToXml(StarPortEmpV.strDevName, strPortName, starPort.comboEmulation.SelectedItem.ToString(), starPort.comboModel.SelectedItem.ToString());
                 if (strPortName.ToLower().StartsWith("com"))
                 {
                     // This is the default when no saved settings exist for the port. The last
@@ -528,7 +528,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             ArrayList currentList = xmlInfo.getCurrentInfo();
             foreach (xmlInformation.StarCurrentList current in currentList)
             {
-                if (current.strPrntDevName == StarPortEmp.strDevName)
+                if (current.strPrntDevName == StarPortEmpV.strDevName)
                 {
                     dlg.strDlgPortName = current.strCurrentPort;
                 }
@@ -546,7 +546,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                 UpDateListViewMICRSo();
 
                 string strPortName = dlg.cmbPortName.SelectedItem.ToString();
-                xmlInfo.setCurrentToXml(StarPortEmp.strDevName, strPortName, starPort.comboEmulation.SelectedItem.ToString(), starPort.comboModel.SelectedItem.ToString());
+                xmlInfo.setCurrentToXml(StarPortEmpV.strDevName, strPortName, starPort.comboEmulation.SelectedItem.ToString(), starPort.comboModel.SelectedItem.ToString());
                 if (strPortName.ToLower().StartsWith("com"))
                 {
                     // This is the default when no saved settings exist for the port. The last
@@ -692,7 +692,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                 // COM-only serial settings and the 10000 default timeout.
                 StarPort starPort = StarPort.Instance;
                 string strPortName = dlg.cmbPortName.SelectedItem.ToString();
-                xmlInfo.setCurrentToXml(StarPortEmp.strDevName, strPortName, starPort.comboEmulation.SelectedItem.ToString(), starPort.comboModel.SelectedItem.ToString());
+                xmlInfo.setCurrentToXml(StarPortEmpV.strDevName, strPortName, starPort.comboEmulation.SelectedItem.ToString(), starPort.comboModel.SelectedItem.ToString());
                 if (strPortName.ToLower().StartsWith("com"))
                 {
                     string strTimeOut = "10000";
@@ -740,7 +740,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
                 StarPort starPort = StarPort.Instance;
                 string strPortName = dlg.cmbPortName.SelectedItem.ToString();
-                xmlInfo.setCurrentToXml(StarPortEmp.strDevName, strPortName, starPort.comboEmulation.SelectedItem.ToString(), starPort.comboModel.SelectedItem.ToString());
+                xmlInfo.setCurrentToXml(StarPortEmpV.strDevName, strPortName, starPort.comboEmulation.SelectedItem.ToString(), starPort.comboModel.SelectedItem.ToString());
                 if (strPortName.ToLower().StartsWith("com"))
                 {
                     string strTimeOut = "10000";
@@ -788,7 +788,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
                 StarPort starPort = StarPort.Instance;
                 string strPortName = dlg.cmbPortName.SelectedItem.ToString();
-                xmlInfo.setCurrentToXml(StarPortEmp.strDevName, strPortName, starPort.comboEmulation.SelectedItem.ToString(), starPort.comboModel.SelectedItem.ToString());
+                xmlInfo.setCurrentToXml(StarPortEmpV.strDevName, strPortName, starPort.comboEmulation.SelectedItem.ToString(), starPort.comboModel.SelectedItem.ToString());
                 if (strPortName.ToLower().StartsWith("com"))
                 {
                     string strTimeOut = "10000";

@@ -6,10 +6,7 @@ using OPosRegister;
 using MyDebug;
 using Config_ValueAdd_UserInterface.Properties;
 using ComUISettings;
-using StarUIControlLibrary;
-using StarExtensionTool;
 using BrisaNex;
-using StarUIKits;
 
 namespace Config_ValueAdd_UserInterface.UIPanels
 {
@@ -22,7 +19,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
         public int DrawerSoIndex;
         int UIwidth;
         MyDebugUtl _Debug = new MyDebugUtl();
-        public SerialSetting mySerialSetting = new SerialSetting();
+        public OPosRegister.SerialSetting mySerialSetting = new OPosRegister.SerialSetting();
         xmlInformation xmlInfo = new xmlInformation();
 
         /// <summary>
@@ -42,7 +39,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
         /// </summary>
         private void myInit()
         {
-            cmbPortName.SetPortDB(StarPortEmp.strconfigLocation, StarPortEmp.strDevName);
+            cmbPortName.SetPortDB(StarPortEmpV.strconfigLocation, StarPortEmpV.strDevName);
             cmbPortName.DisplayTypes = IxneDor.RalleMexPortsTypeEx.OPOSUSBType | IxneDor.RalleMexPortsType.OPUSBType | IxneDor.RalleMexPortsType.OPCOMType;
 
             cmbDrawerNumber.DataSource = SOManage.SODrawerSerieslList;

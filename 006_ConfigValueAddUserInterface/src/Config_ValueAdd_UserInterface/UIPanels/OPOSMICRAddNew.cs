@@ -48,7 +48,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
         /// </summary>
         private void myInit()
         {
-            this.cmbPortName.SetPortDB(StarPortEmp.strconfigLocation, StarPortEmp.strDevName);
+            this.cmbPortName.SetPortDB(StarPortEmpV.strconfigLocation, StarPortEmpV.strDevName);
             this.cmbPortName.DisplayTypes = IxneDor.RalleMexPortsType.SERIAL | IxneDor.RalleMexPortsType.USB | IxneDor.RalleMexPortsType.LPT | IxneDor.RalleMexPortsType.PARALLEL;
             if (SOManage.SOMICRSeriesList != null)
             {

@@ -36,7 +36,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
         private void myInit()
         {
-            this.cmbPortName.SetPortDB(StarPortEmp.strconfigLocation, StarPortEmp.strDevName);
+            this.cmbPortName.SetPortDB(StarPortEmpV.strconfigLocation, StarPortEmpV.strDevName);
             // Subtracting the two flag values from All removes those two port types from the
             // drop-down.
             this.cmbPortName.DisplayTypes = 

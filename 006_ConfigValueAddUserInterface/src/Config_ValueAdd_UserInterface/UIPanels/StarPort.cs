@@ -103,7 +103,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
         {
             InitializeComponent();
 
-            lPort = this.ixneDor1.Load(StarPortEmp.strconfigLocation, StarPortEmp.strDevName, RalleMexPortsType.None | RalleMexPortsType.LPT | RalleMexPortsType.COM | RalleMexPortsType.USB | RalleMexPortsType.Bluetooth | RalleMexPortsType.EthernetTCP);
+            lPort = this.ixneDor1.Load(StarPortEmpV.strconfigLocation, StarPortEmpV.strDevName, RalleMexPortsType.None | RalleMexPortsType.LPT | RalleMexPortsType.COM | RalleMexPortsType.USB | RalleMexPortsType.Bluetooth | RalleMexPortsType.EthernetTCP);
 
             foreach (PortInfo tmp in lPort)
             {
@@ -114,7 +114,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
             // When opened from a printer driver, only the queue's own port is kept and marked
             // current before the current list is read.
-            if (StarPortEmp.strFrom == "PrinterDriver")
+            if (StarPortEmpV.strFrom == "PrinterDriver")
             {
                 SetPrinterDriverCurrent();
             }
@@ -133,7 +133,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
         public void ScanPort()
         {
             xmlInfo.clearAllPort();
-            lPort = this.ixneDor1.Load(StarPortEmp.strconfigLocation, StarPortEmp.strDevName, RalleMexPortsType.None | RalleMexPortsType.LPT | RalleMexPortsType.COM | RalleMexPortsType.USB | RalleMexPortsType.Bluetooth | RalleMexPortsType.EthernetTCP);
+            lPort = this.ixneDor1.Load(StarPortEmpV.strconfigLocation, StarPortEmpV.strDevName, RalleMexPortsType.None | RalleMexPortsType.LPT | RalleMexPortsType.COM | RalleMexPortsType.USB | RalleMexPortsType.Bluetooth | RalleMexPortsType.EthernetTCP);
 
             foreach (PortInfo tmp in lPort)
             {
@@ -169,7 +169,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
         /// </summary>
         private void SetPrinterDriverCurrent()
         {
-            PortInfo pRetInfo = ixneDor1.GetPrinterDriverPort(StarPortEmp.strQueueName, StarPortEmp.strDevName);
+            PortInfo pRetInfo = ixneDor1.GetPrinterDriverPort(StarPortEmpV.strQueueName, StarPortEmpV.strDevName);
             lPort.Clear();
             lPort.Add(pRetInfo);
             strStartPort = pRetInfo.portName;
@@ -207,17 +207,17 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
             foreach (xmlInformation.RalleMextList tList in arrPrinterList)
             {
-                if (tList.strDevName == StarPortEmp.strDevName && tList.strType == "Model")		// device name match
+                if (tList.strDevName == StarPortEmpV.strDevName && tList.strType == "Model")		// device name match
                 {
                     this.comboModel.Items.Add(tList.strModelName);
                 }
             }
-            this.ixneDor1.SetPortDB(StarPortEmp.strconfigLocation, StarPortEmp.strDevName);
+            this.ixneDor1.SetPortDB(StarPortEmpV.strconfigLocation, StarPortEmpV.strDevName);
             this.ixneDor1.DisplayTypes = RalleMexPortsType.None | RalleMexPortsType.LPT | RalleMexPortsType.COM | RalleMexPortsType.USB | RalleMexPortsType.Bluetooth | RalleMexPortsType.EthernetTCP;
 
             foreach (xmlInformation.RalleMextList tEmu in arrPrinterList)
             {
-                if (tEmu.strDevName == StarPortEmp.strDevName && tEmu.strType == "Emulation")
+                if (tEmu.strDevName == StarPortEmpV.strDevName && tEmu.strType == "Emulation")
                 {
                     this.comboEmulation.Items.Add(tEmu.strModelName);
                 }
@@ -228,7 +228,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             // model, port and emulation.
             foreach (xmlInformation.StarCurrentList tCur in arrCurrentList)
             {
-                if (tCur.strPrntDevName == StarPortEmp.strDevName)	// port show
+                if (tCur.strPrntDevName == StarPortEmpV.strDevName)	// port show
                 {
                     this.comboModel.SelectedItem = tCur.strModel;
                     this.ixneDor1.SelectedItem = tCur.strCurrentPort;
@@ -282,7 +282,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                 {
                     // Entry i starts i times the struct size into the buffer. With 4-byte pointers
                     // each entry is 32 bytes, so entry 2 starts at offset 64.
-                    IntPtr selIntPtr = new IntPtr(pByte.ToInt32() + i * Marshal.SizeOf(typeof(_SMJUSBDIRECT_INFO)));
+                    IntPtr selIntPtr = new IntPtr(pByte.ToInt64() + i * Marshal.SizeOf(typeof(_SMJUSBDIRECT_INFO)));
                     venderClassInfoArray[i] = new _SMJUSBDIRECT_INFO();
                     // PtrToStructure copies the strings into managed memory, so the entries stay
                     // usable after the buffer is freed.
@@ -336,7 +336,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                 {
                     // Records are packed one after another at the start of the buffer, one struct
                     // size apart.
-                    IntPtr selIntPtr = new IntPtr(pByte.ToInt32() + i * Marshal.SizeOf(typeof(PRINTER_INFO_2)));
+                    IntPtr selIntPtr = new IntPtr(pByte.ToInt64() + i * Marshal.SizeOf(typeof(PRINTER_INFO_2)));
                     PrinterDriverInfoArray[i] = new PRINTER_INFO_2();
                     PrinterDriverInfoArray[i] = (PRINTER_INFO_2)Marshal.PtrToStructure(selIntPtr, typeof(PRINTER_INFO_2));
                 }
@@ -363,7 +363,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 		private void buttonPort_Click(object sender, EventArgs e)
 		{   // タイムアウト設定のみの場合ダイアログが異なる
 			ArrayList arrPortSettings = new ArrayList();
-			arrPortSettings = xmlInfo.getPortSettings(StarPortEmp.strDevName);
+			arrPortSettings = xmlInfo.getPortSettings(StarPortEmpV.strDevName);
 			if (this.ixneDor1.SelectedItem.ToString().ToLower().StartsWith("com"))
 			{
                 FrmComSetting frmComSetting = new FrmComSetting();
@@ -446,7 +446,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             string pEmu = this.comboEmulation.SelectedItem.ToString();
             strPortName = this.ixneDor1.SelectedItem.ToString();
 
-            xmlInfo.setCurrentToXml(StarPortEmp.strDevName, strPortName, pEmu, pModel);
+            xmlInfo.setCurrentToXml(StarPortEmpV.strDevName, strPortName, pEmu, pModel);
         }
 
         #endregion

@@ -1,9 +1,6 @@
 using System.Windows.Forms;
 using Config_ValueAdd_UserInterface.Properties;
 using Microsoft.Win32;
-using Star.Communication;
-using CommonUtil;
-using CommonTypes;
 
 
 namespace Config_ValueAdd_UserInterface.UIPanels
