@@ -312,6 +312,14 @@ namespace Config_ValueAdd_UserInterface {
                 panelAppSetting.lblExplanation2.Visible = false;
             }
 
+            if (this.strLaunch == "opt") {
+                addDisplayPanelB(new SelectValueAddPanel());
+                addDisplayPanelApp(new SelectValueAddApp());
+                num++;
+                this.intAppSetValue++;
+                arrListIndex.Add(new PanelName(num, "SelectValueAddPanel"));
+            }
+
             /* ---- Group3 Start ---- */
             listBoxUIPanelMenu.Items.Add("");
             addDisplayPanel(new CommonDataPanel());

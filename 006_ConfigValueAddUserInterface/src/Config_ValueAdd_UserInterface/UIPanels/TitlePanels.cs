@@ -29,4 +29,9 @@ namespace Config_ValueAdd_UserInterface.UIPanels
     /// Title of the text processing page.
     /// </summary>
     public class TextProcessingPanel : TitlePanel { }
+
+    /// <summary>
+    /// Title of the value-add page of an "opt" launch.
+    /// </summary>
+    public class SelectValueAddPanel : TitlePanel { }
 }
