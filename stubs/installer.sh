@@ -27,6 +27,8 @@ key() {
 key 'SOFTWARE\MivaDex\HSP7000\Configuration' \
     EthSetupTool Installed PortEmulator Installed OPOS Installed JavaPOS Installed \
     'ManagementXML Path' "$run/data/StarSettings.xml" \
+    'Star_Config Path' "$run/data/Star_Config.xml" 'ESCPOS_Config Path' "$run/data/ESCPOS_Config.xml" \
+    'MSW_Star Path' "$run/data/MSW_Star.xml" 'MSW_EscPos Path' "$run/data/MSW_EscPos.xml" \
     'ConfigLocation_PD' "$run/data" 'ConfigLocation_VPE' "$run/data"
 key 'SYSTEM\CurrentControlSet\Control\Print\Printers\POS80_Receipt' \
     Name POS80_Receipt Port USB001 'Printer Driver' 'POS80 Receipt'

@@ -612,6 +612,7 @@ namespace Config_ValueAdd_UserInterface
 					// StarPortEmpV.strDefaultConfigLocation as it stands after this call.
 					starPortV.setValueAddConfigPath(saveFileDialog1.FileName);
 					panelInformation.setFilePath();
+					frmHexDump.setXmlfile = StarPortEmpV.strDefaultConfigLocation;
 
 					if (StarPortEmpV.strEmulation == "ESC") {
 						System.IO.File.Copy(StarPortEmpV.strESCPOSConfigRes, saveFileDialog1.FileName, true);
@@ -765,7 +766,7 @@ namespace Config_ValueAdd_UserInterface
 			switch (StarPortEmpV.strEmulation) {
 				case "ESC":
 					//「ESCPOSSEのDefaults」
-					setESCGeneralSetting(StarPortEmpV.strDefaultConfigLocation, StarPortEmpV.strMSW_Star, StarPortEmpV.strUsingPortName);
+					setESCGeneralSetting(StarPortEmpV.strDefaultConfigLocation, StarPortEmpV.strMSW_ESCPOS, StarPortEmpV.strUsingPortName);
 					break;
 				case "star":
 					//「StarLineModeSEのDefaults」
