@@ -273,6 +273,16 @@ namespace Config_ValueAdd_UserInterface.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to The test page could not be printed.
+        ///Check the port and that the printer is online..
+        /// </summary>
+        internal static string PrintTest_Failed {
+            get {
+                return ResourceManager.GetString("PrintTest_Failed", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Rescan Ports.
         /// </summary>
         internal static string RescanPort {

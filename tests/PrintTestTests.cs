@@ -1,0 +1,60 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Config_ValueAdd_UserInterface.UIPanels;
+using Xunit;
+
+namespace Tests
+{
+    public class PrintTestTests
+    {
+        /// <summary>
+        /// Presses Print Test and returns what the simulated printer on COM1 received.
+        /// </summary>
+        static string PrintTest(Form form, out string message)
+        {
+            int before = MemorySwitchTests.Sent().Length;
+            Button button = (Button)form.Controls.Find("btnPrintTest", true)[0];
+            message = MemorySwitchTests.Answer(DialogResult.OK, button.PerformClick);
+            return new string(MemorySwitchTests.Sent().Skip(before).Select(b => (char)b).ToArray());
+        }
+
+        [Fact]
+        public void PrintTestPrintsThePortsPageInTheChosenEmulation()
+        {
+            using (Form form = MemorySwitchTests.Open(3, "Star Line Mode"))
+            {
+                string message;
+                string page = PrintTest(form, out message);
+                Assert.Null(message);
+                Assert.StartsWith("\u001B@Print Test\nDevice: POS80\nModel: POS80\nEmulation: Star Line Mode\nPort: COM1\n", page);
+                Assert.EndsWith("\n\u001Bd\u0003", page);
+
+                StarPort.Instance.comboEmulation.SelectedItem = "ESC/POS Mode";
+                page = PrintTest(form, out message);
+                Assert.Contains("Emulation: ESC/POS Mode\n", page);
+                Assert.EndsWith("\n\u001DVB\0", page);
+            }
+        }
+
+        [Fact]
+        public void PrintTestOnAnOfflinePrinterShowsTheErrorAndPrintsNothing()
+        {
+            using (Form form = MemorySwitchTests.Open(3, "ESC/POS Mode"))
+            {
+                string offline = Path.Combine(Install.Run, "state", "offline");
+                File.WriteAllText(offline, "");
+                string message;
+                try
+                {
+                    Assert.Equal("", PrintTest(form, out message));
+                }
+                finally
+                {
+                    File.Delete(offline);
+                }
+                Assert.Equal("Error", message);
+            }
+        }
+    }
+}
