@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Config_ValueAdd_UserInterface;
 using Config_ValueAdd_UserInterface.UIPanels;
 using Xunit;
@@ -46,6 +47,36 @@ namespace Tests
                 menu.SelectedIndex = 4;
                 menu.SelectedIndex = 5;
                 Assert.Equal(6, menu.SelectedIndex);
+            }
+        }
+
+        [Fact]
+        public void VersionShowsTheAssemblyVersion()
+        {
+            Install.Launch("Config", "menu", "POS80", "std");
+            using (FrmMain form = new FrmMain())
+            {
+                var shown = Dialogs.Close(DialogResult.OK);
+                ((ToolStripMenuItem)form.MainMenuStrip.Items[1]).DropDownItems[0].PerformClick();
+                Assert.Contains("Version " + typeof(FrmMain).Assembly.GetName().Version, shown());
+            }
+        }
+
+        [Fact]
+        public void StarIOSettingSavesThePacketSizeOption()
+        {
+            Install.Launch("Config", "menu", "POS80", "std");
+            using (FrmMain form = new FrmMain())
+            {
+                ToolStripItem starIO = ((ToolStripMenuItem)form.MainMenuStrip.Items[0]).DropDownItems[1];
+                // The box starts checked when no value is kept, and a checked box saves "0".
+                Dialogs.Answer(d => ((Button)Find(d, "buttonOK")).PerformClick());
+                starIO.PerformClick();
+                Assert.Equal("0", Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\MivaDex\StarIO", "USBPrinterClassPacketDataSize", null));
+
+                Dialogs.Answer(d => { ((CheckBox)Find(d, "checkBox1")).Checked = false; ((Button)Find(d, "buttonOK")).PerformClick(); });
+                starIO.PerformClick();
+                Assert.Equal("1", Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\MivaDex\StarIO", "USBPrinterClassPacketDataSize", null));
             }
         }
     }
