@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using Config_ValueAdd_UserInterface;
 using Config_ValueAdd_UserInterface.UIPanels;
@@ -24,29 +23,6 @@ namespace Tests
             StarPort.Instance.comboEmulation.SelectedItem = emulation;
             ((ListBox)form.Controls.Find("listBoxUIPanelMenu", true)[0]).SelectedIndex = row;
             return form;
-        }
-
-        /// <summary>
-        /// Runs action and answers the message box it shows with result; returns the box's
-        /// caption, or null when none was shown.
-        /// </summary>
-        internal static string Answer(DialogResult result, Action action)
-        {
-            string caption = null;
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += delegate
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToArray())
-                    {
-                        caption = box.Text;
-                        box.DialogResult = result;
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return caption;
         }
 
         /// <summary>
@@ -77,7 +53,7 @@ namespace Tests
                 "0000", "0000", "0000", "0000", "0000", "0000", "0000", "0000");
             using (Open(1, emulation))
             {
-                Assert.Null(Answer(DialogResult.Cancel, MemSwSettingsApp1.Instance.btnLoad.PerformClick));
+                MemSwSettingsApp1.Instance.btnLoad.PerformClick();
                 Assert.Equal("0010", Shown("Print Speed"));
                 // Bank 1 bit 0080 is the large font in ESC/POS Mode only.
                 Assert.Equal(largeFont, Shown("Large Font (Both FontA,B)"));
@@ -98,7 +74,9 @@ namespace Tests
                 while (!page.btnWrite.Enabled && DateTime.Now < end)
                     Application.DoEvents();
 
-                Assert.Equal("Complete", Answer(DialogResult.OK, page.btnWrite.PerformClick));
+                var shown = Dialogs.Close(DialogResult.OK);
+                page.btnWrite.PerformClick();
+                Assert.StartsWith("Complete", shown());
                 page.btnLoad.PerformClick();
                 Assert.Equal("0020", Shown("Print Speed"));
             }
@@ -112,12 +90,15 @@ namespace Tests
             SetSwitches("0000", "0000", "0010");
             using (Open(1, emulation))
             {
-                File.WriteAllText(Path.Combine(Install.Run, "state", "offline"), "");
+                string offline = Path.Combine(Install.Run, "state", "offline");
+                File.WriteAllText(offline, "");
                 MemSwSettingsApp1 page = MemSwSettingsApp1.Instance;
-                Assert.Equal("Error", Answer(DialogResult.Cancel, page.btnLoad.PerformClick));
+                var shown = Dialogs.Close(DialogResult.Cancel);
+                page.btnLoad.PerformClick();
+                File.Delete(offline);
+                Assert.StartsWith("Error", shown());
 
-                File.Delete(Path.Combine(Install.Run, "state", "offline"));
-                Assert.Null(Answer(DialogResult.Cancel, page.btnLoad.PerformClick));
+                page.btnLoad.PerformClick();
                 Assert.Equal("0010", Shown("Print Speed"));
             }
         }

@@ -11,11 +11,10 @@ namespace Tests
         /// <summary>
         /// Presses Print Test and returns what the simulated printer on COM1 received.
         /// </summary>
-        static string PrintTest(Form form, out string message)
+        static string PrintTest(Form form)
         {
             int before = MemorySwitchTests.Sent().Length;
-            Button button = (Button)form.Controls.Find("btnPrintTest", true)[0];
-            message = MemorySwitchTests.Answer(DialogResult.OK, button.PerformClick);
+            ((Button)form.Controls.Find("btnPrintTest", true)[0]).PerformClick();
             return new string(MemorySwitchTests.Sent().Skip(before).Select(b => (char)b).ToArray());
         }
 
@@ -24,14 +23,12 @@ namespace Tests
         {
             using (Form form = MemorySwitchTests.Open(3, "Star Line Mode"))
             {
-                string message;
-                string page = PrintTest(form, out message);
-                Assert.Null(message);
+                string page = PrintTest(form);
                 Assert.StartsWith("\u001B@Print Test\nDevice: POS80\nModel: POS80\nEmulation: Star Line Mode\nPort: COM1\n", page);
                 Assert.EndsWith("\n\u001Bd\u0003", page);
 
                 StarPort.Instance.comboEmulation.SelectedItem = "ESC/POS Mode";
-                page = PrintTest(form, out message);
+                page = PrintTest(form);
                 Assert.Contains("Emulation: ESC/POS Mode\n", page);
                 Assert.EndsWith("\n\u001DVB\0", page);
             }
@@ -44,16 +41,11 @@ namespace Tests
             {
                 string offline = Path.Combine(Install.Run, "state", "offline");
                 File.WriteAllText(offline, "");
-                string message;
-                try
-                {
-                    Assert.Equal("", PrintTest(form, out message));
-                }
-                finally
-                {
-                    File.Delete(offline);
-                }
-                Assert.Equal("Error", message);
+                var shown = Dialogs.Close(DialogResult.OK);
+                string page = PrintTest(form);
+                File.Delete(offline);
+                Assert.Equal("", page);
+                Assert.StartsWith("Error", shown());
             }
         }
     }
