@@ -30,3 +30,16 @@ key 'SOFTWARE\MivaDex\HSP7000\Configuration' \
     'ConfigLocation_PD' "$run/data" 'ConfigLocation_VPE' "$run/data"
 key 'SYSTEM\CurrentControlSet\Control\Print\Printers\POS80_Receipt' \
     Name POS80_Receipt Port USB001 'Printer Driver' 'POS80 Receipt'
+# One OPOS service object of each kind, on COM1, as the OPOS page registers them.
+serial=(Timeout 10000 Port 0 Baud 3 Data 1 Parity 0 Stop 0)
+key 'SOFTWARE\OLEforRetail\ServiceOPOS\POSPrinter\HSP7000_1' \
+    '' DALTEREL.OPOSPOSPrinter.Service.2008 Service POSPrinterSO.dll Version 1.8 DeviceClass 1 \
+    CapRecNvBitImage 1 CapRecPaperCut 1 Description 'DALTEREL HSP7000D OPOS POSPrinter' \
+    Model HSP7000D Interface 0 "${serial[@]}"
+key 'SOFTWARE\OLEforRetail\ServiceOPOS\CashDrawer\HSP7000_1' \
+    '' DALTEREL.OPOSCashDrawer.Service.2008 Service CashDrawerSO.dll Version 1.8 DeviceClass 1 \
+    Channel1 1 Model HSP7000D Description 'DALTEREL HSP7000D OPOS CashDrawer' Interface 0 \
+    OnPulse 200 OffPulse 200 CapStatus 0 Active 1 "${serial[@]}"
+key 'SOFTWARE\OLEforRetail\ServiceOPOS\MICR\HSP7000_1' \
+    '' DALTEREL.OPOSMICR.Service.2008 Service MICRSO.dll Version 1.8 DeviceClass 1 Format 0 \
+    Description 'DALTEREL HSP7000D OPOS MICR' Model HSP7000D Interface 0 "${serial[@]}"

@@ -29,8 +29,9 @@ namespace IxneDor
 
     /// <summary>
     /// The port types listed. Setting it refills the items from the PortList and keeps the
-    /// selected port when it is still listed. Before SetPortDB only the value is kept (designers
-    /// set it first).
+    /// selected port when it is still listed; with the oposNames bit the items are the OPOS names
+    /// (ToOposPortName) and ports without one are left out. Before SetPortDB only the value is kept
+    /// (designers set it first).
     /// </summary>
     public RalleMexPortsType DisplayTypes
     {
@@ -46,12 +47,31 @@ namespace IxneDor
         BeginUpdate();
         Items.Clear();
         foreach (PortInfo info in portDB.LoadDisplayPortNames(value, device)){
-          Items.Add(info.portName);
+          string name = ((value & RalleMexPortsType.oposNames) != 0) ? ToOposPortName(info.portName) : info.portName;
+          if (name != null)
+            Items.Add(name);
         }
         EndUpdate();
         if (selected != null && Items.Contains(selected))
           SelectedItem = selected;
       }
+    }
+
+    /// <summary>
+    /// The name the OPOS register (PortNameCnv) gives a raw port name: "COM1" and "LPT1" stay,
+    /// "usbven:COM3" gives "COM3:DALTEREL USB Device" and "tcp:127.0.0.1" gives
+    /// "TCP/IP:127.0.0.1". Other ports (usbprn:…) have none: null.
+    /// </summary>
+    private static string ToOposPortName(string name)
+    {
+      string lower = name.ToLower();
+      if (lower.StartsWith("com") || lower.StartsWith("lpt"))
+        return name;
+      if (lower.StartsWith("usbven:"))
+        return name.Substring("usbven:".Length) + ":DALTEREL USB Device";
+      if (lower.StartsWith("tcp:"))
+        return "TCP/IP:" + name.Substring("tcp:".Length);
+      return null;
     }
 
     /// <summary>

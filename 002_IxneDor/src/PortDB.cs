@@ -40,6 +40,11 @@ namespace IxneDor{
     /// for equality to apply the receipt-only rule.
     /// </summary>
     jposUse = 0x000001FD, //!< Jpos
+    /// <summary>
+    /// Lists the ports under the names the OPOS register reads (IxneDor.ToOposPortName). The names
+    /// below that only the OPOS dialogs use (All, SERIAL, PARALLEL, OP...) carry this bit.
+    /// </summary>
+    oposNames = 0x00000200,
 
     /// <summary>
     /// The names below are the ones the port strip and the OPOS/JavaPOS dialogs use. Each one
@@ -53,7 +58,7 @@ namespace IxneDor{
     Bluetooth = serialVirtual,
     EthernetTCP = tcp,
 
-    All = all,
+    All = all | oposNames,
     Parallel = parallel,
     Serial = serialReal,
     LAN = tcp,
@@ -62,21 +67,21 @@ namespace IxneDor{
     BluetoothSocket = serialVirtual,
     BluetoothRFCOMM = serialVirtual,
 
-    SERIAL = serialReal,
-    PARALLEL = parallel,
+    SERIAL = serialReal | oposNames,
+    PARALLEL = parallel | oposNames,
     /// <summary>
     /// The two bits of all (0x40 and 0x80) that no port kind above uses, so that
-    /// All - IP_ThinClient - COM_NETWORK stays a subset of all. CanShow lists nothing for them.
+    /// All - IP_ThinClient - COM_NETWORK stays a subset of All. CanShow lists nothing for them.
     /// </summary>
     IP_ThinClient = 0x00000040,
     COM_NETWORK = 0x00000080,
     COMType = serialReal,
     TCPType = tcp,
     BluetoothType = serialVirtual,
-    OPCOMType = serialReal,
-    OPUSBType = usbPrinterClass, //!< USB printer class ports; the vendor class is RalleMexPortsTypeEx.OPOSUSBType
-    OPTCPType = tcp,
-    OPBluetoothType = serialVirtual,
+    OPCOMType = serialReal | oposNames,
+    OPUSBType = usbPrinterClass | oposNames, //!< USB printer class ports, which have no OPOS name; the vendor class is RalleMexPortsTypeEx.OPOSUSBType
+    OPTCPType = tcp | oposNames,
+    OPBluetoothType = serialVirtual | oposNames,
     FireWire = serialVirtual //!< shown like any other port name no bit above takes
   }
 

@@ -9,6 +9,6 @@ namespace IxneDor
     /// <summary>
     /// The USB ports OPOS drives through the vendor class device (PortNameCnv's USB interface).
     /// </summary>
-    public const RalleMexPortsType OPOSUSBType = RalleMexPortsType.usbVender;
+    public const RalleMexPortsType OPOSUSBType = RalleMexPortsType.usbVender | RalleMexPortsType.oposNames;
   }
 }

@@ -205,7 +205,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     // This loop variable hides the dSO field only inside the loop.
                     foreach (DrawerSO dSO in SOManage.DrawerSOList)
                     {
-                        if (dSO.LogicalName_Current == strLogicalNameHead + "_" + iLogical)
+                        if (string.Compare(dSO.LogicalName_Current, strLogicalNameHead + "_" + iLogical, true) == 0)
                         {
                             iLogical++;
                             blDuplication = true;
@@ -258,7 +258,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                 {
                     continue;
                 }
-                if (drawer.LogicalName_Current == txtDeviceName.Text)
+                if (string.Compare(drawer.LogicalName_Current, txtDeviceName.Text, true) == 0)
                 {
                     blDuplication = true;
                 }

@@ -170,7 +170,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                 if ((this.blAddNewFlag == true)
                    || ((MICRSO)SOManage.MICRSOList[this.MICRSoIndex] != ObjMICRSO))
                 {
-                    if (ObjMICRSO.LogicalName_Current == this.txtDeviceName.Text)
+                    if (string.Compare(ObjMICRSO.LogicalName_Current, this.txtDeviceName.Text, true) == 0)
                     {
                         blDeviceNameUsedFlag = true;
                     }
@@ -231,8 +231,8 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     }
                     foreach (MICRSO ObjMICRSO in SOManage.MICRSOList)
                     {
-                        if (ObjMICRSO.LogicalName_Current ==
-                            (string)this.cmbModel.SelectedItem + "_" + index)
+                        if (string.Compare(ObjMICRSO.LogicalName_Current,
+                            (string)this.cmbModel.SelectedItem + "_" + index, true) == 0)
                         {
                             index++;
                             loop = true;

@@ -158,8 +158,8 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
             bool DuplicationFlg = false;
 
-            // The name check is an exact, case-sensitive string comparison against every logical
-            // name in the list.
+            // The name check ignores case, as registry key names do, against every logical name in
+            // the list.
             foreach (PrinterSO CheckPrtSO in SOManage.PrinterSOList)
             {
                 if (!this.blAddNewFlag)
@@ -172,7 +172,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     }
                 }
 
-                if (CheckPrtSO.LogicalName_Current == this.txtDeviceName.Text)
+                if (string.Compare(CheckPrtSO.LogicalName_Current, this.txtDeviceName.Text, true) == 0)
                 {
                     DuplicationFlg = true;
                 }
@@ -239,7 +239,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     }
                     foreach (PrinterSO MyPrinterSO in this.SOManage.PrinterSOList)
                     {
-                        if (MyPrinterSO.LogicalName_Current == ((string)(this.cmbModel.SelectedItem)) + "_" + count)
+                        if (string.Compare(MyPrinterSO.LogicalName_Current, ((string)(this.cmbModel.SelectedItem)) + "_" + count, true) == 0)
                         {
                             count++;
                             BlLoopFlg = true;
