@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Tests
@@ -39,6 +41,71 @@ namespace Tests
         public static Func<string> Close(DialogResult result)
         {
             return Answer(dialog => dialog.DialogResult = result);
+        }
+
+        /// <summary>
+        /// Runs act while a timer hands each window it opens, in turn, to the next answer. A window
+        /// beyond the answers is closed. Returns the captions of the windows seen.
+        /// </summary>
+        public static List<string> Answering(Action act, params Action<Form>[] answers)
+        {
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+            List<Form> handled = new List<Form>();
+            List<string> captions = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                handled.RemoveAll(f => !f.Visible);
+                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !before.Contains(f) && !handled.Contains(f));
+                if (form == null)
+                    return;
+                handled.Add(form);
+                captions.Add(form.Text);
+                // The answer runs from the window's queue, not from this tick, so that the timer
+                // goes on answering the windows the answer itself opens.
+                Action<Form> answer = captions.Count <= answers.Length ? answers[captions.Count - 1] : f => f.Close();
+                form.BeginInvoke((Action)(() => answer(form)));
+            };
+            timer.Start();
+            try
+            {
+                act();
+            }
+            finally
+            {
+                timer.Dispose();
+            }
+            return captions;
+        }
+
+        /// <summary>
+        /// Under Mono, Application.Exit can leave its quit behind, which would end the next
+        /// window's loop at once; an empty window takes it (or is closed by the timer).
+        /// </summary>
+        public static void TakeQuit()
+        {
+            using (Form form = new Form())
+                Answering(() => form.ShowDialog());
+        }
+
+        /// <summary>
+        /// Presses the window's button with this text, e.g. a message box's OK, Yes or No.
+        /// </summary>
+        public static Action<Form> Press(string button)
+        {
+            return f => f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+        }
+
+        /// <summary>
+        /// Types the path into a file dialog and presses its Save or Open button.
+        /// </summary>
+        public static Action<Form> Choose(string path)
+        {
+            return f =>
+            {
+                f.Controls.OfType<ComboBox>().ElementAt(1).Text = path;
+                f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            };
         }
 
         static string Text(Control control)

@@ -11,10 +11,32 @@ using Xunit;
 
 namespace Tests
 {
-    public class ValueAddTests
+    /// <summary>
+    /// The value-add window of a printer driver launch. Each test puts back the menu launch, the
+    /// port strip's file and the launch's statics as it found them.
+    /// </summary>
+    public class ValueAddTests : IDisposable
     {
         const string Queue = "POS80_Receipt";
         const string QueueKey = @"SYSTEM\CurrentControlSet\Control\Print\Printers\" + Queue;
+
+        readonly string settings = Install.Data("StarSettings.xml");
+        readonly byte[] saved;
+        readonly string config = StarPortEmpV.strDefaultConfigLocation, used = StarPortEmpV.strUsingPortName, emulation = StarPortEmpV.strEmulation;
+
+        public ValueAddTests()
+        {
+            saved = File.ReadAllBytes(settings);
+        }
+
+        public void Dispose()
+        {
+            Install.Launch("Config", "menu", "POS80", "std");
+            File.WriteAllBytes(settings, saved);
+            StarPortEmpV.strDefaultConfigLocation = config;
+            StarPortEmpV.strUsingPortName = used;
+            StarPortEmpV.strEmulation = emulation;
+        }
 
         /// <summary>
         /// A printer driver launch on the installer's queue, with no configuration saved for it yet.
@@ -73,68 +95,6 @@ namespace Tests
             return node == null ? null : node.InnerText;
         }
 
-        /// <summary>
-        /// Runs act while a timer hands each window it opens, in turn, to the next answer. A window
-        /// beyond the answers is closed. Returns the captions of the windows seen.
-        /// </summary>
-        static List<string> Answering(Action act, params Action<Form>[] answers)
-        {
-            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
-            List<Form> handled = new List<Form>();
-            List<string> captions = new List<string>();
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                handled.RemoveAll(f => !f.Visible);
-                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !before.Contains(f) && !handled.Contains(f));
-                if (form == null)
-                    return;
-                handled.Add(form);
-                captions.Add(form.Text);
-                // The answer runs from the window's queue, not from this tick, so that the timer
-                // goes on answering the windows the answer itself opens.
-                Action<Form> answer = captions.Count <= answers.Length ? answers[captions.Count - 1] : f => f.Close();
-                form.BeginInvoke((Action)(() => answer(form)));
-            };
-            timer.Start();
-            try
-            {
-                act();
-            }
-            finally
-            {
-                timer.Dispose();
-            }
-            return captions;
-        }
-
-        /// <summary>
-        /// Under Mono, Application.Exit can leave its quit behind, which would end the next
-        /// window's loop at once; an empty window takes it (or is closed by the timer).
-        /// </summary>
-        static void TakeQuit()
-        {
-            using (Form form = new Form())
-                Answering(() => form.ShowDialog());
-        }
-
-        static Action<Form> Press(string button)
-        {
-            return f => f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
-        }
-
-        /// <summary>
-        /// Types the path into a file dialog and presses its Save or Open button.
-        /// </summary>
-        static Action<Form> Choose(string path)
-        {
-            return f =>
-            {
-                f.Controls.OfType<ComboBox>().ElementAt(1).Text = path;
-                f.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
-            };
-        }
-
         [Fact]
         public void PrinterDriverLaunchShowsTheValueAddRowAndItsButtonOpensTheWindowOnTheQueue()
         {
@@ -157,7 +117,7 @@ namespace Tests
                 ((RadioButton)Find(form, "radioButton1")).Checked = true;
                 string queue = null;
                 Type page = null;
-                Answering(() => Click(form, "btnOpnValueAdd"), f =>
+                Dialogs.Answering(() => Click(form, "btnOpnValueAdd"), f =>
                 {
                     queue = Find(f, "lblQueueNameV").Text;
                     page = ShownPage(f);
@@ -175,7 +135,7 @@ namespace Tests
             string path = TempFile();
             using (FrmValueAdd form = Open())
             {
-                Answering(() => Click(form, "buttonApply"), Choose(path));
+                Dialogs.Answering(() => Click(form, "buttonApply"), Dialogs.Choose(path));
                 Assert.Equal(path, SavedPath());
                 Assert.Equal(path, Find(form, "lblFilePathV").Text);
                 // The pages' settings.
@@ -188,7 +148,7 @@ namespace Tests
                 Assert.Equal("WallMountGAF2.dll", Value(path, "CommandEmulator/GenericActionFilterPluginPaths", "#5"));
 
                 Find(form, "txtboxNumberOfLine").Text = "5";
-                Assert.Empty(Answering(() => Click(form, "buttonApply")));
+                Assert.Empty(Dialogs.Answering(() => Click(form, "buttonApply")));
                 Assert.Equal("5", Value(path, "CmdSubPP", "End Of Page Line Feeds"));
             }
         }
@@ -200,19 +160,19 @@ namespace Tests
             string path = TempFile(), exported = TempFile();
             using (FrmValueAdd form = Open())
             {
-                Assert.Equal(new[] { "Export" }, Answering(() => Menu(form, "toolStripMenuExport"), Press("OK")));
+                Assert.Equal(new[] { "Export" }, Dialogs.Answering(() => Menu(form, "toolStripMenuExport"), Dialogs.Press("OK")));
                 Find(form, "txtboxNumberOfLine").Text = "7";
-                Answering(() => Click(form, "buttonApply"), Choose(path));
+                Dialogs.Answering(() => Click(form, "buttonApply"), Dialogs.Choose(path));
 
-                Answering(() => Menu(form, "toolStripMenuExport"), Choose(exported), Press("OK"));
+                Dialogs.Answering(() => Menu(form, "toolStripMenuExport"), Dialogs.Choose(exported), Dialogs.Press("OK"));
                 Assert.Equal(File.ReadAllText(path), File.ReadAllText(exported));
 
                 Find(form, "txtboxNumberOfLine").Text = "2";
-                Answering(() => Click(form, "buttonApply"));
-                Answering(() => Menu(form, "toolStripMenuImport"), Press("OK"), Choose(exported), Press("OK"));
+                Dialogs.Answering(() => Click(form, "buttonApply"));
+                Dialogs.Answering(() => Menu(form, "toolStripMenuImport"), Dialogs.Press("OK"), Dialogs.Choose(exported), Dialogs.Press("OK"));
                 Assert.Equal("7", Find(form, "txtboxNumberOfLine").Text);
                 Assert.Equal("2", Value(path, "CmdSubPP", "End Of Page Line Feeds"));
-                Answering(() => Click(form, "buttonApply"));
+                Dialogs.Answering(() => Click(form, "buttonApply"));
                 Assert.Equal("7", Value(path, "CmdSubPP", "End Of Page Line Feeds"));
             }
         }
@@ -225,13 +185,13 @@ namespace Tests
             using (FrmValueAdd form = Open())
             {
                 List<Form> seen = new List<Form>();
-                Answering(() => Menu(form, "toolStripMenuHexDump"), f => { seen.Add(f); Press("OK")(f); });
+                Dialogs.Answering(() => Menu(form, "toolStripMenuHexDump"), f => { seen.Add(f); Dialogs.Press("OK")(f); });
                 Assert.IsNotType<FrmHexDumpApp>(seen[0]);
                 Assert.Equal("Hex Dump", seen[0].Text);
 
-                Answering(() => Click(form, "buttonApply"), Choose(path));
+                Dialogs.Answering(() => Click(form, "buttonApply"), Dialogs.Choose(path));
                 string dump = null;
-                Answering(() => Menu(form, "toolStripMenuHexDump"), f => { dump = Find(f, "textBoxDump").Text; f.Close(); });
+                Dialogs.Answering(() => Menu(form, "toolStripMenuHexDump"), f => { dump = Find(f, "textBoxDump").Text; f.Close(); });
                 Assert.StartsWith("00000000  EF BB BF 3C 3F 78 6D 6C 20 76 65 72 73 69 6F 6E  ...<?xml version\r\n00000010  ", dump);
             }
         }
@@ -242,7 +202,7 @@ namespace Tests
             using (FrmValueAdd form = Open())
             {
                 string version = null;
-                Answering(() => Menu(form, "versionToolStripMenuItem2"), f => { version = Find(f, "lblVersion").Text; Press("OK")(f); });
+                Dialogs.Answering(() => Menu(form, "versionToolStripMenuItem2"), f => { version = Find(f, "lblVersion").Text; Dialogs.Press("OK")(f); });
                 Assert.StartsWith("Star Value Add Setting Tool  Version ", version);
 
                 ListView menu = (ListView)Find(form, "listViewUIPanelMenu");
@@ -262,16 +222,16 @@ namespace Tests
             using (FrmValueAdd form = new FrmValueAdd())
             {
                 Assert.Equal(new[] { "Value Add Setting Tool", "Save Changes", "Save As" },
-                    Answering(() => form.ShowDialog(), f => Click(f, "buttonClose"), Press("Yes"), Choose(path)));
+                    Dialogs.Answering(() => form.ShowDialog(), f => Click(f, "buttonClose"), Dialogs.Press("Yes"), Dialogs.Choose(path)));
             }
-            TakeQuit();
+            Dialogs.TakeQuit();
             Assert.Equal(path, SavedPath());
 
             using (FrmValueAdd form = new FrmValueAdd())
             {
-                Assert.Single(Answering(() => form.ShowDialog(), f => { Find(f, "txtboxNumberOfLine").Text = "9"; Click(f, "buttonCancel"); }));
+                Assert.Single(Dialogs.Answering(() => form.ShowDialog(), f => { Find(f, "txtboxNumberOfLine").Text = "9"; Click(f, "buttonCancel"); }));
             }
-            TakeQuit();
+            Dialogs.TakeQuit();
             Assert.Equal("3", Value(path, "CmdSubPP", "End Of Page Line Feeds"));
         }
 
@@ -282,7 +242,7 @@ namespace Tests
             string path = Path.Combine(Install.Run, "\u00e9t\u00e9.xml");
             using (FrmValueAdd form = Open())
             {
-                Assert.Equal(new[] { "Save As", "Error" }, Answering(() => Click(form, "buttonApply"), Choose(path), Press("OK")));
+                Assert.Equal(new[] { "Save As", "Error" }, Dialogs.Answering(() => Click(form, "buttonApply"), Dialogs.Choose(path), Dialogs.Press("OK")));
                 Assert.False(File.Exists(path));
                 Assert.Null(SavedPath());
                 Assert.Equal("New", Find(form, "lblFilePathV").Text);
@@ -296,7 +256,7 @@ namespace Tests
             string path = TempFile();
             using (FrmValueAdd form = Open())
             {
-                Answering(() => Click(form, "buttonApply"), Choose(path));
+                Dialogs.Answering(() => Click(form, "buttonApply"), Dialogs.Choose(path));
                 Assert.Null(Value(path, "StarLineModeSE/Defaults", "Code Page"));
             }
         }
@@ -309,7 +269,7 @@ namespace Tests
             using (FrmValueAdd form = Open())
             {
                 StarPortEmpV.strEmulation = "ESC";
-                Answering(() => Click(form, "buttonApply"), Choose(path));
+                Dialogs.Answering(() => Click(form, "buttonApply"), Dialogs.Choose(path));
                 Assert.Equal("middle", Value(path, "ESCPOSSE/Defaults", "Print Speed"));
                 Assert.Equal("single byte", Value(path, "ESCPOSSE/Defaults", "Character Set Encoding"));
                 Assert.Equal("76mm", Value(path, "StarTSPTC", "Paper Width"));
