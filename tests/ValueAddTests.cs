@@ -15,16 +15,16 @@ namespace Tests
     /// The value-add window of a printer driver launch. Each test puts back the menu launch, the
     /// port strip's file and the launch's statics as it found them.
     /// </summary>
-    public class ValueAddTests : IDisposable
+    public abstract class ValueAddWindow : IDisposable
     {
-        const string Queue = "POS80_Receipt";
+        protected const string Queue = "POS80_Receipt";
         const string QueueKey = @"SYSTEM\CurrentControlSet\Control\Print\Printers\" + Queue;
 
         readonly string settings = Install.Data("StarSettings.xml");
         readonly byte[] saved;
         readonly string config = StarPortEmpV.strDefaultConfigLocation, used = StarPortEmpV.strUsingPortName, emulation = StarPortEmpV.strEmulation;
 
-        public ValueAddTests()
+        protected ValueAddWindow()
         {
             saved = File.ReadAllBytes(settings);
         }
@@ -41,53 +41,53 @@ namespace Tests
         /// <summary>
         /// A printer driver launch on the installer's queue, with no configuration saved for it yet.
         /// </summary>
-        static void NewQueue(string device = "POS80")
+        protected static void NewQueue(string device = "POS80")
         {
             Install.Launch("Config", "PrinterDriver", device, "opt", "x", Queue);
             using (RegistryKey key = Registry.LocalMachine.OpenSubKey(QueueKey, true))
                 key.DeleteValue("gdiCommandEmulatorConfigPath", false);
         }
 
-        static string SavedPath()
+        protected static string SavedPath()
         {
             using (RegistryKey key = Registry.LocalMachine.OpenSubKey(QueueKey))
                 return (string)key.GetValue("gdiCommandEmulatorConfigPath");
         }
 
-        static string TempFile()
+        protected static string TempFile()
         {
             return Path.Combine(Install.Run, Guid.NewGuid().ToString("N") + ".xml");
         }
 
-        static FrmValueAdd Open()
+        protected static FrmValueAdd Open()
         {
             FrmValueAdd form = new FrmValueAdd();
             form.Show();
             return form;
         }
 
-        static Control Find(Control form, string name)
+        protected static Control Find(Control form, string name)
         {
             return form.Controls.Find(name, true)[0];
         }
 
-        static void Click(Control form, string name)
+        protected static void Click(Control form, string name)
         {
             ((Button)Find(form, name)).PerformClick();
         }
 
-        static void Menu(Control form, string name)
+        protected static void Menu(Control form, string name)
         {
             ((MenuStrip)Find(form, "menuStrip1")).Items.Cast<ToolStripMenuItem>()
                 .SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(i => i.Name == name).PerformClick();
         }
 
-        static Type ShownPage(Control form)
+        protected static Type ShownPage(Control form)
         {
             return ((SplitContainer)Find(form, "splitContainer2")).Panel2.Controls.Cast<Control>().Single(c => c.Visible).GetType();
         }
 
-        static string Value(string file, string section, string name)
+        protected static string Value(string file, string section, string name)
         {
             XmlDocument doc = new XmlDocument();
             doc.Load(file);
@@ -95,6 +95,10 @@ namespace Tests
             return node == null ? null : node.InnerText;
         }
 
+    }
+
+    public class ValueAddTests : ValueAddWindow
+    {
         [Fact]
         public void PrinterDriverLaunchShowsTheValueAddRowAndItsButtonOpensTheWindowOnTheQueue()
         {
