@@ -8,6 +8,7 @@ run=$(realpath -m "${1:?usage: installer.sh <folder>}")
 root=$(cd "$(dirname "$0")/.." && pwd)
 mkdir -p "$run/data" "$run/state"
 cp -r "$root/006_ConfigValueAddUserInterface/src/Config_ValueAdd_UserInterface/Configuration/." "$run/data/"
+mkdir -p "$run/data/Images"
 
 # key <path> <name> <value> ...: one key with string values; Mono keeps keys as lower-cased folders.
 key() {
@@ -27,6 +28,7 @@ key() {
 key 'SOFTWARE\MivaDex\HSP7000\Configuration' \
     EthSetupTool Installed PortEmulator Installed OPOS Installed JavaPOS Installed \
     'ManagementXML Path' "$run/data/StarSettings.xml" \
+    'Imagelist Directory' "$run/data/Images" 'Imagelist Path' "$run/data/ImageList.xml" \
     'ConfigLocation_PD' "$run/data" 'ConfigLocation_VPE' "$run/data"
 key 'SYSTEM\CurrentControlSet\Control\Print\Printers\POS80_Receipt' \
     Name POS80_Receipt Port USB001 'Printer Driver' 'POS80 Receipt'

@@ -273,6 +273,24 @@ namespace Config_ValueAdd_UserInterface.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to The NV logos could not be stored in the printer..
+        /// </summary>
+        internal static string NVLogo_CantStore {
+            get {
+                return ResourceManager.GetString("NVLogo_CantStore", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to The NV logos were stored in the printer..
+        /// </summary>
+        internal static string NVLogo_StoreComplete {
+            get {
+                return ResourceManager.GetString("NVLogo_StoreComplete", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Rescan Ports.
         /// </summary>
         internal static string RescanPort {

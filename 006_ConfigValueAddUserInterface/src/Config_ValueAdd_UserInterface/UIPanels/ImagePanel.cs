@@ -24,8 +24,8 @@ namespace Config_ValueAdd_UserInterface.UIPanels
         /// Static, so every ImagePanel shares these paths, and each constructor overwrites both
         /// from the registry.
         /// </summary>
-        static String ImageListXMLPath;
-        static String ImageListFolderPath;
+        internal static String ImageListXMLPath;
+        internal static String ImageListFolderPath;
 
         ArrayList ImageList = new ArrayList();
         ArrayList aryImageList = new ArrayList();
@@ -73,7 +73,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
         }
 
-        private void LoadXML()
+        internal void LoadXML()
         {
             listView1.Items.Clear();
             aryImageList.Clear();
