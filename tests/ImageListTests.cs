@@ -7,6 +7,7 @@ using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
 using System.Xml.Linq;
+using Microsoft.Win32;
 using Config_ValueAdd_UserInterface;
 using Config_ValueAdd_UserInterface.UIPanels;
 using Xunit;
@@ -32,15 +33,23 @@ namespace Tests
         }
 
         /// <summary>
-        /// The program's main window, shown on the page whose menu row reads title.
+        /// The program's main window, shown as at the start.
         /// </summary>
-        static FrmMain Start(string title)
+        static FrmMain Start()
         {
             FrmMain form = new FrmMain();
             form.Show();
+            return form;
+        }
+
+        /// <summary>
+        /// Selects the menu row that reads title and returns the page it shows.
+        /// </summary>
+        static T Page<T>(FrmMain form, string title) where T : Control
+        {
             ListBox menu = Find<ListBox>(form, "listBoxUIPanelMenu");
             menu.SelectedIndex = menu.Items.Cast<object>().Select(i => i.ToString().Trim()).ToList().IndexOf(title);
-            return form;
+            return Find<T>(form, typeof(T).Name);
         }
 
         static T Find<T>(Control parent, string name) where T : Control
@@ -70,22 +79,32 @@ namespace Tests
         }
 
         /// <summary>
-        /// Adds a file on the Image List page through its Add button and the file dialog.
+        /// Adds a file on the Image List page as its Add button does with the file chosen in its
+        /// dialog (answering Mono's file dialog from a test races with its folder listing).
         /// </summary>
         static void AddImage(ImageListApp page, string file)
         {
+            typeof(ImageListApp).GetMethod("AddImage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(page, new object[] { file });
+        }
+
+        /// <summary>
+        /// Adds the image in the given row of the catalogue on the NV Logo page, through its Add
+        /// button and the picker.
+        /// </summary>
+        static void PickLogo(NVLogoApp page, int row)
+        {
             Dialogs.Answer(dialog =>
             {
-                Control[] all = Descendants(dialog);
-                all.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = file;
-                all.OfType<Button>().First(b => b.Text.Contains("Open")).PerformClick();
+                Find<ListView>(dialog, "listView1").Items[row].Selected = true;
+                Find<Button>(dialog, "btnUse").PerformClick();
             });
             Find<Button>(page, "btnAdd").PerformClick();
         }
 
-        static Control[] Descendants(Control control)
+        static void Delete(Control page, ListView list, int row)
         {
-            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Descendants(c))).ToArray();
+            list.Items[row].Selected = true;
+            Find<Button>(page, "btnDelete").PerformClick();
         }
 
         /// <summary>
@@ -105,9 +124,9 @@ namespace Tests
         [Fact]
         public void ImageListAddsTwoImagesPreviewsThemAndDeletesOne()
         {
-            using (FrmMain form = Start("Image List"))
+            using (FrmMain form = Start())
             {
-                ImageListApp page = Find<ImageListApp>(form, "ImageListApp");
+                ImageListApp page = Page<ImageListApp>(form, "Image List");
                 AddImage(page, Picture("first", 16, 8, (x, y) => x < 8));
                 AddImage(page, Picture("second", 12, 4, (x, y) => y == 0));
 
@@ -130,6 +149,127 @@ namespace Tests
                     images.Element("Image1").Elements("setting").Select(e => e.Value));
                 Assert.Equal(new[] { "2.png" }, Directory.GetFiles(Folder).Select(Path.GetFileName));
             }
+        }
+
+        [Fact]
+        public void ABrokenOrMissingCatalogueIsReported()
+        {
+            File.WriteAllText(Catalogue, "<configuration><Images><Image1><setting name=\"Name\" type=\"string\">x</setting></Image1></Images></configuration>");
+            Func<string> said = AnswerMessage(DialogResult.OK);
+            new ImageListApp().Dispose();
+            Assert.Equal(Strings.GetString("ImageList_Broken"), said());
+            Assert.Empty(XDocument.Load(Catalogue).Root.Element("Images").Elements());
+
+            RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\\MivaDex\\HSP7000\\Configuration", true);
+            string path = (string)key.GetValue("Imagelist Path");
+            key.DeleteValue("Imagelist Path");
+            try
+            {
+                said = AnswerMessage(DialogResult.OK);
+                new ImageListApp().Dispose();
+                Assert.Equal(Strings.GetString("ImageList_LoadErr"), said());
+            }
+            finally
+            {
+                key.SetValue("Imagelist Path", path);
+            }
+        }
+
+        [Fact]
+        public void NVLogoAddsImagesOfTheCatalogueAndDeletesOne()
+        {
+            using (FrmMain form = Start())
+            {
+                ImageListApp images = Page<ImageListApp>(form, "Image List");
+                AddImage(images, Picture("left", 10, 3, (x, y) => x == 0));
+                AddImage(images, Picture("top", 9, 9, (x, y) => y == 0));
+
+                NVLogoApp page = Page<NVLogoApp>(form, "NV Logo");
+                PickLogo(page, 0);
+                PickLogo(page, 1);
+                ListView logos = Find<ListView>(page, "lstNVLogo");
+                Assert.Equal(new[] { "left", "top" }, Rows(logos, 1));
+                Assert.Equal(new[] { "10 x 3", "9 x 9" }, Rows(logos, 2));
+
+                Delete(page, logos, 0);
+                Assert.Equal(new[] { "1" }, Rows(logos, 0));
+                Assert.Equal(new[] { "top" }, Rows(logos, 1));
+            }
+        }
+
+        [Fact]
+        public void NVLogoAddOnAnEmptyCatalogueSaysThereIsNoImage()
+        {
+            using (FrmMain form = Start())
+            {
+                NVLogoApp page = Page<NVLogoApp>(form, "NV Logo");
+                Func<string> said = AnswerMessage(DialogResult.OK);
+                Find<Button>(page, "btnAdd").PerformClick();
+                Assert.Equal(Strings.GetString("ImageList_NoList"), said());
+                Assert.Empty(Find<ListView>(page, "lstNVLogo").Items);
+            }
+        }
+
+        [Fact]
+        public void AnImageDeletedOnTheImageListLeavesTheNVLogos()
+        {
+            using (FrmMain form = Start())
+            {
+                ImageListApp images = Page<ImageListApp>(form, "Image List");
+                AddImage(images, Picture("first", 8, 8, (x, y) => x == y));
+                AddImage(images, Picture("second", 8, 8, (x, y) => x != y));
+                NVLogoApp page = Page<NVLogoApp>(form, "NV Logo");
+                PickLogo(page, 0);
+                PickLogo(page, 1);
+
+                Page<ImageListApp>(form, "Image List");
+                AnswerMessage(DialogResult.Yes);
+                Delete(images, Find<ListView>(images, "listView1"), 0);
+
+                ListView logos = Find<ListView>(Page<NVLogoApp>(form, "NV Logo"), "lstNVLogo");
+                Assert.Equal(new[] { "1" }, Rows(logos, 0));
+                Assert.Equal(new[] { "second" }, Rows(logos, 1));
+            }
+        }
+
+        [Fact]
+        public void ThresholdBlackensEveryDotBelowTheLevelWhileDitherMixesInWhite()
+        {
+            // The page's ImagePanel reads the image folder FrmConvertImage reads from.
+            new ImageListApp().Dispose();
+            using (Bitmap gray = new Bitmap(8, 8))
+            {
+                using (Graphics graphics = Graphics.FromImage(gray))
+                    graphics.Clear(Color.FromArgb(64, 64, 64));
+                gray.Save(Path.Combine(Folder, "gray.png"), ImageFormat.Png);
+            }
+            Func<string, int> white = kind =>
+            {
+                using (FrmConvertImage converter = new FrmConvertImage())
+                {
+                    converter.Set(new LogoData { FileName = "gray.png", width = 8, height = 8, convertkind = kind, para1 = 128 });
+                    Bitmap image = (Bitmap)converter.picOut.Image;
+                    return Enumerable.Range(0, 64).Count(i => image.GetPixel(i % 8, i / 8).ToArgb() == Color.White.ToArgb());
+                }
+            };
+            Assert.Equal(0, white("Threshold"));
+            Assert.InRange(white("Dither"), 12, 20);
+        }
+
+        [Fact]
+        public void SaveXMLPutsTheCatalogueIntoAValueAddConfigurationOnce()
+        {
+            string config = Path.Combine(Install.Run, "valueadd.xml");
+            File.WriteAllText(config, "<configuration><AddImageGAF /></configuration>");
+            using (FrmMain form = Start())
+            {
+                ImageListApp page = Page<ImageListApp>(form, "Image List");
+                AddImage(page, Picture("logo", 8, 8, (x, y) => x < 4));
+                page.SaveXML(config);
+                page.SaveXML(config);
+            }
+            Func<string, string[]> images = file => XDocument.Load(file).Root.Element("Images").Descendants().Select(e => e.Name + "=" + (e.HasElements ? "" : e.Value)).ToArray();
+            Assert.Equal(images(Catalogue), images(config));
         }
     }
 }
