@@ -27,6 +27,7 @@ key() {
 key 'SOFTWARE\MivaDex\HSP7000\Configuration' \
     EthSetupTool Installed PortEmulator Installed OPOS Installed JavaPOS Installed \
     'ManagementXML Path' "$run/data/StarSettings.xml" \
+    'ConfigLocation_JavaPOS' "$run/data" \
     'ConfigLocation_PD' "$run/data" 'ConfigLocation_VPE' "$run/data"
 key 'SYSTEM\CurrentControlSet\Control\Print\Printers\POS80_Receipt' \
     Name POS80_Receipt Port USB001 'Printer Driver' 'POS80 Receipt'

@@ -55,12 +55,30 @@ namespace IxneDor
     }
 
     /// <summary>
-    /// The raw port name of the selected item, or null when nothing is selected.
+    /// The selected port as the JavaPOS lists show it: a COM or LPT name as it is,
+    /// "TCP/IP:&lt;address&gt;" for "tcp:", "&lt;n&gt;:DALTEREL USB Device" for "usbven:", and for
+    /// "usbprn:&lt;name&gt;" the USB port of the first spooler queue whose driver name contains the
+    /// name, then ":" and the name. Prefixes count in all upper or all lower case; any other port,
+    /// or a usbprn name no driver matches, gives "".
     /// </summary>
     public string SelectedItemRaw
     {
       get{
-        return (string)SelectedItem;
+        string name = (string)SelectedItem;
+        string[] parts = name.Split(':');
+        if (name.StartsWith("LPT") || name.StartsWith("lpt") || name.StartsWith("COM") || name.StartsWith("com"))
+          return name;
+        if (name.StartsWith("USBVEN:") || name.StartsWith("usbven:"))
+          return parts[1] + ":DALTEREL USB Device";
+        if (name.StartsWith("TCP:") || name.StartsWith("tcp:"))
+          return "TCP/IP:" + parts[1];
+        if (name.StartsWith("USBPRN:") || name.StartsWith("usbprn:")){
+          foreach (UsbPrinterClassPort.PRINTER_INFO_2 info in UsbPrinterClassPort.GetPrinterDriverInfo()){
+            if (info.pDriverName.IndexOf(parts[1]) >= 0 && info.pPortName.IndexOf("USB") >= 0)
+              return info.pPortName + ":" + parts[1];
+          }
+        }
+        return "";
       }
     }
 
