@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -49,7 +50,7 @@ namespace Tests
         /// <summary>
         /// Presses the strip's Load or Save button and picks path in its file dialog.
         /// </summary>
-        static void File(string button, string path)
+        static void PickFile(string button, string path)
         {
             Dialogs.Answer(d =>
             {
@@ -66,8 +67,8 @@ namespace Tests
         {
             string[][] before = { Rows("lstPosPrinerView"), Rows("lstCashDrawerView"), Rows("lstMICRView") };
             string saved = Path.Combine(Install.Run, Path.GetRandomFileName() + ".xml");
-            File("btnSaveXmlFile", saved);
-            File("btnLoadXmlFile", saved);
+            PickFile("btnSaveXmlFile", saved);
+            PickFile("btnLoadXmlFile", saved);
             Assert.Equal(saved, StarPortJava.Instance.xmlFileFullPath);
             Assert.Equal(before, new[] { Rows("lstPosPrinerView"), Rows("lstCashDrawerView"), Rows("lstMICRView") });
             return saved;
@@ -80,108 +81,11 @@ namespace Tests
             return doc.SelectSingleNode("//JposEntry[@logicalName='" + logicalName + "']/prop[@name='" + name + "']/@value").Value;
         }
 
-        [Fact]
-        public void LoadShowsTheSampleDevicesInTheirLists()
-        {
-            using (FrmMain form = Open())
-            {
-                File("btnLoadXmlFile", Sample);
-                Assert.Equal(new[] { "POS80_1|POS80|COM1" }, Rows("lstPosPrinerView"));
-                Assert.Equal(new[] { "POS80_CashDrawer_1|COM1" }, Rows("lstCashDrawerView"));
-                Assert.Equal(new[] { "POS80_MICR_1|POS80|COM1" }, Rows("lstMICRView"));
-                Assert.Equal(Sample, StarPortJava.Instance.xmlFileFullPath);
-            }
-        }
-
-        [Fact]
-        public void PrinterAddEditDeleteIsSavedAndLoadsBackTheSame()
-        {
-            // A LAN port of the model in the port list: its row shows "TCP/IP:…" both after the
-            // dialog and after a reload.
-            string settings = Install.Data("StarSettings.xml");
-            string kept = System.IO.File.ReadAllText(settings);
-            System.IO.File.WriteAllText(settings, kept.Replace("</PortList>",
-                "<Port><portName>tcp:127.0.0.1</portName><portSettings></portSettings><TimeOut>15000</TimeOut><ModelName>POS80</ModelName></Port></PortList>"));
-            try
-            {
-                using (FrmMain form = Open())
-                {
-                    File("btnLoadXmlFile", Sample);
-                    Dialogs.Answer(d => { ((ComboBox)Find(d, "cmbPortName")).SelectedItem = "tcp:127.0.0.1"; Click(d, "btnOK"); });
-                    Click(JavaPOSApp.Instance, "btnPrinterAddNew");
-                    Assert.Equal(new[] { "POS80_1|POS80|COM1", "POS80_2|POS80|TCP/IP:127.0.0.1" }, Rows("lstPosPrinerView"));
-
-                    Dialogs.Answer(d => { Find(d, "txtTimeout").Text = "20000"; Click(d, "btnOK"); });
-                    Click(JavaPOSApp.Instance, "btnPrinterConfig");
-                    Select("lstPosPrinerView", 0);
-                    Dialogs.Close(DialogResult.Yes);
-                    Click(JavaPOSApp.Instance, "btnPrinterDelete");
-                    Assert.Equal(new[] { "POS80_2|POS80|TCP/IP:127.0.0.1" }, Rows("lstPosPrinerView"));
-
-                    string saved = SaveAndReload();
-                    Assert.Equal("tcp:127.0.0.1", Prop(saved, "POS80_2", "portName"));
-                    Assert.Equal("20000", Prop(saved, "POS80_2", "ioTimeoutMillis"));
-                }
-            }
-            finally
-            {
-                System.IO.File.WriteAllText(settings, kept);
-            }
-        }
-
-        [Fact]
-        public void CashDrawerAddEditDeleteIsSavedAndLoadsBackTheSame()
-        {
-            using (FrmMain form = Open())
-            {
-                File("btnLoadXmlFile", Sample);
-                Dialogs.Answer(d => Click(d, "btnOK"));
-                Click(JavaPOSApp.Instance, "btnCashDraweAddNew");
-                Assert.Equal(new[] { "POS80_CashDrawer_1|COM1", "POS80_CashDrawer_2|COM1" }, Rows("lstCashDrawerView"));
-
-                Dialogs.Answer(d => { ((ComboBox)Find(d, "cmbAvtivationPulseWidth")).SelectedItem = "500"; Click(d, "btnOK"); });
-                Click(JavaPOSApp.Instance, "btnCashDrawerConfig");
-                Select("lstCashDrawerView", 0);
-                Dialogs.Close(DialogResult.Yes);
-                Click(JavaPOSApp.Instance, "btnCashDrawerDelete");
-                Assert.Equal(new[] { "POS80_CashDrawer_2|COM1" }, Rows("lstCashDrawerView"));
-
-                SaveAndReload();
-                // The edit dialog reselects the stored pulse width.
-                object pulse = null;
-                Select("lstCashDrawerView", 0);
-                Dialogs.Answer(d => { pulse = ((ComboBox)Find(d, "cmbAvtivationPulseWidth")).SelectedItem; Click(d, "btnCancel"); });
-                Click(JavaPOSApp.Instance, "btnCashDrawerConfig");
-                Assert.Equal("500", pulse);
-            }
-        }
-
-        [Fact]
-        public void MICRAddEditDeleteIsSavedAndLoadsBackTheSame()
-        {
-            using (FrmMain form = Open())
-            {
-                File("btnLoadXmlFile", Sample);
-                Dialogs.Answer(d => Click(d, "btnOK"));
-                Click(JavaPOSApp.Instance, "btnMICRAddNew");
-                Assert.Equal(new[] { "POS80_MICR_1|POS80|COM1", "POS80_MICR_2|POS80|COM1" }, Rows("lstMICRView"));
-
-                Dialogs.Answer(d => { ((ComboBox)Find(d, "cmbFormat")).SelectedItem = "CMC7"; Click(d, "btnOK"); });
-                Click(JavaPOSApp.Instance, "btnMICRConfig");
-                Select("lstMICRView", 0);
-                Dialogs.Close(DialogResult.Yes);
-                Click(JavaPOSApp.Instance, "btnMICRDelete");
-                Assert.Equal(new[] { "POS80_MICR_2|POS80|COM1" }, Rows("lstMICRView"));
-
-                Assert.Equal("CMC7", Prop(SaveAndReload(), "POS80_MICR_2", "format"));
-            }
-        }
-
         /// <summary>
         /// Closes the next message box with this title (Mono draws its text, so the title is what
         /// a test can read); tells whether it came.
         /// </summary>
-        static System.Func<bool> CloseMessage(string title)
+        static Func<bool> CloseMessage(string title)
         {
             bool seen = false;
             Timer timer = new Timer { Interval = 100 };
@@ -199,13 +103,106 @@ namespace Tests
         }
 
         [Fact]
+        public void LoadShowsTheSampleDevicesInTheirLists()
+        {
+            using (FrmMain form = Open())
+            {
+                PickFile("btnLoadXmlFile", Sample);
+                Assert.Equal(new[] { "POS80_1|POS80|COM1" }, Rows("lstPosPrinerView"));
+                Assert.Equal(new[] { "POS80_CashDrawer_1|COM1" }, Rows("lstCashDrawerView"));
+                Assert.Equal(new[] { "POS80_MICR_1|POS80|COM1" }, Rows("lstMICRView"));
+                Assert.Equal(Sample, StarPortJava.Instance.xmlFileFullPath);
+            }
+        }
+
+        /// <summary>
+        /// Loads the sample, adds a device through its dialog (add answers it), edits the new row
+        /// (edit answers that dialog), deletes the sample's row and saves; returns the saved file,
+        /// whose load showed the same lists. buttons are the list's add, edit and delete buttons.
+        /// </summary>
+        static string AddEditDeleteSave(string list, string[] buttons, Action<Form> add, Action<Form> edit, string sampleRow, string addedRow)
+        {
+            PickFile("btnLoadXmlFile", Sample);
+            Dialogs.Answer(add);
+            Click(JavaPOSApp.Instance, buttons[0]);
+            Assert.Equal(new[] { sampleRow, addedRow }, Rows(list));
+
+            Dialogs.Answer(edit);
+            Click(JavaPOSApp.Instance, buttons[1]);
+            Select(list, 0);
+            Dialogs.Close(DialogResult.Yes);
+            Click(JavaPOSApp.Instance, buttons[2]);
+            Assert.Equal(new[] { addedRow }, Rows(list));
+            return SaveAndReload();
+        }
+
+        [Fact]
+        public void PrinterAddEditDeleteIsSavedAndLoadsBackTheSame()
+        {
+            // A LAN port of the model in the port list: its row shows "TCP/IP:…" both after the
+            // dialog and after a reload.
+            string settings = Install.Data("StarSettings.xml");
+            string kept = File.ReadAllText(settings);
+            File.WriteAllText(settings, kept.Replace("</PortList>",
+                "<Port><portName>tcp:127.0.0.1</portName><portSettings></portSettings><TimeOut>15000</TimeOut><ModelName>POS80</ModelName></Port></PortList>"));
+            try
+            {
+                using (FrmMain form = Open())
+                {
+                    string saved = AddEditDeleteSave("lstPosPrinerView", new[] { "btnPrinterAddNew", "btnPrinterConfig", "btnPrinterDelete" },
+                        d => { ((ComboBox)Find(d, "cmbPortName")).SelectedItem = "tcp:127.0.0.1"; Click(d, "btnOK"); },
+                        d => { Find(d, "txtTimeout").Text = "20000"; Click(d, "btnOK"); },
+                        "POS80_1|POS80|COM1", "POS80_2|POS80|TCP/IP:127.0.0.1");
+                    Assert.Equal("tcp:127.0.0.1", Prop(saved, "POS80_2", "portName"));
+                    Assert.Equal("20000", Prop(saved, "POS80_2", "ioTimeoutMillis"));
+                }
+            }
+            finally
+            {
+                File.WriteAllText(settings, kept);
+            }
+        }
+
+        [Fact]
+        public void CashDrawerAddEditDeleteIsSavedAndLoadsBackTheSame()
+        {
+            using (FrmMain form = Open())
+            {
+                AddEditDeleteSave("lstCashDrawerView", new[] { "btnCashDraweAddNew", "btnCashDrawerConfig", "btnCashDrawerDelete" },
+                    d => Click(d, "btnOK"),
+                    d => { ((ComboBox)Find(d, "cmbAvtivationPulseWidth")).SelectedItem = "500"; Click(d, "btnOK"); },
+                    "POS80_CashDrawer_1|COM1", "POS80_CashDrawer_2|COM1");
+
+                // The edit dialog reselects the stored pulse width.
+                object pulse = null;
+                Select("lstCashDrawerView", 0);
+                Dialogs.Answer(d => { pulse = ((ComboBox)Find(d, "cmbAvtivationPulseWidth")).SelectedItem; Click(d, "btnCancel"); });
+                Click(JavaPOSApp.Instance, "btnCashDrawerConfig");
+                Assert.Equal("500", pulse);
+            }
+        }
+
+        [Fact]
+        public void MICRAddEditDeleteIsSavedAndLoadsBackTheSame()
+        {
+            using (FrmMain form = Open())
+            {
+                string saved = AddEditDeleteSave("lstMICRView", new[] { "btnMICRAddNew", "btnMICRConfig", "btnMICRDelete" },
+                    d => Click(d, "btnOK"),
+                    d => { ((ComboBox)Find(d, "cmbFormat")).SelectedItem = "CMC7"; Click(d, "btnOK"); },
+                    "POS80_MICR_1|POS80|COM1", "POS80_MICR_2|POS80|COM1");
+                Assert.Equal("CMC7", Prop(saved, "POS80_MICR_2", "format"));
+            }
+        }
+
+        [Fact]
         public void AFileThatIsNotAJavaPOSConfigurationIsRefusedAndTheListsStay()
         {
             using (FrmMain form = Open())
             {
-                File("btnLoadXmlFile", Sample);
-                System.Func<bool> shown = CloseMessage("Load Error");
-                File("btnLoadXmlFile", Install.Data("StarSettings.xml"));
+                PickFile("btnLoadXmlFile", Sample);
+                Func<bool> shown = CloseMessage("Load Error");
+                PickFile("btnLoadXmlFile", Install.Data("StarSettings.xml"));
                 Assert.True(shown());
                 Assert.Equal(new[] { "POS80_1|POS80|COM1" }, Rows("lstPosPrinerView"));
                 Assert.Equal(Sample, StarPortJava.Instance.xmlFileFullPath);
@@ -217,9 +214,9 @@ namespace Tests
         {
             using (FrmMain form = Open())
             {
-                File("btnLoadXmlFile", Sample);
+                PickFile("btnLoadXmlFile", Sample);
                 // The title comes from the printer dialog's resources, as all of the drawer's messages.
-                System.Func<bool> shown = CloseMessage("Device Name");
+                Func<bool> shown = CloseMessage("Device Name");
                 Dialogs.Answer(d =>
                 {
                     Find(d, "txtDeviceName").Text = "POS80_CashDrawer_1";
