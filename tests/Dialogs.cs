@@ -44,6 +44,10 @@ namespace Tests
         static string Text(Control control)
         {
             string text = control.Text;
+            // Mono's message box paints its message rather than holding it in a control.
+            var message = control.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            if (message != null)
+                text += "\n" + message.GetValue(control);
             foreach (Control child in control.Controls)
                 text += "\n" + Text(child);
             return text;

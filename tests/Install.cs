@@ -9,8 +9,9 @@ using Xunit;
 namespace Tests
 {
     /// <summary>
-    /// Lays the installer's part (stubs/installer.sh) into a fresh folder once per test run, points
-    /// Mono's registry and the stand-ins' state at it, and gives the program its command line.
+    /// Lays the installer's part (stubs/installer.sh) into a fresh folder once per test run (and the
+    /// documents beside the program's folder), points Mono's registry and the stand-ins' state at
+    /// it, and gives the program its command line.
     /// </summary>
     static class Install
     {
@@ -23,7 +24,7 @@ namespace Tests
             while (!File.Exists(Path.Combine(Root, "PrinterConfig.slnx")))
                 Root = Path.GetDirectoryName(Root);
             Run = Path.Combine(Path.GetTempPath(), "printer-config-tests-" + Guid.NewGuid().ToString("N"));
-            Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(Root, "stubs", "installer.sh") + "\" \"" + Run + "\"") { UseShellExecute = false }).WaitForExit();
+            Process.Start(new ProcessStartInfo("bash", "\"" + Path.Combine(Root, "stubs", "installer.sh") + "\" \"" + Run + "\" \"" + AppDomain.CurrentDomain.BaseDirectory + "\"") { UseShellExecute = false }).WaitForExit();
             Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(Run, "registry"));
             Environment.SetEnvironmentVariable("STUB_STATE_DIR", Path.Combine(Run, "state"));
         }

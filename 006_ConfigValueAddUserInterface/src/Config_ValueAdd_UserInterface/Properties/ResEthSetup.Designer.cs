@@ -71,6 +71,15 @@ namespace Config_ValueAdd_UserInterface.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to No print server answered on the network..
+        /// </summary>
+        internal static string MsgEthPrintServerNotFound {
+            get {
+                return ResourceManager.GetString("MsgEthPrintServerNotFound", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Ethernet Setup Error.
         /// </summary>
         internal static string TitleEthErrDlg {

@@ -104,17 +104,18 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             try
             {
                 // The Documents folder is found from the entry executable: every path segment
-                // except the last two is kept, so the folder sits beside the executable's parent.
-                // For example C:\A\Bin\Tool.exe gives C:\A\Documents\.
+                // except the last two is kept, split on the platform's separator, so the folder
+                // sits beside the executable's parent. For example C:\A\Bin\Tool.exe gives
+                // C:\A\Documents\ and /A/Bin/Tool.exe gives /A/Documents/.
                 string exePath = Assembly.GetEntryAssembly().Location;
-                string[] splitPath = exePath.Split('\\');
+                string[] splitPath = exePath.Split(System.IO.Path.DirectorySeparatorChar);
                 int len = splitPath.Length;
                 string tempPath = "";
                 for (int count = 0; count < len - 2; count++)
                 {
-                    tempPath += splitPath[count] + "\\";
+                    tempPath += splitPath[count] + System.IO.Path.DirectorySeparatorChar;
                 }
-                tempPath += "Documents\\";
+                tempPath += "Documents" + System.IO.Path.DirectorySeparatorChar;
 
                 xmlInformation xmlInfo = new xmlInformation();
 
