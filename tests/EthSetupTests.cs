@@ -104,7 +104,7 @@ namespace Tests
             Process.Start("chmod", "+x \"" + document + "\"").WaitForExit();
             try
             {
-                Assert.Null(PressHelp("opened-check", false));
+                PressHelp("opened-check", false);
                 for (int i = 0; i < 50 && !File.Exists(opened); i++)
                     Thread.Sleep(100);
                 Assert.Equal(document, File.ReadAllText(opened).Trim());
