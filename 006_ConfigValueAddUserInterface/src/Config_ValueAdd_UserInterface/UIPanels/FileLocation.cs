@@ -22,9 +22,9 @@ namespace Config_ValueAdd_UserInterface.UIPanels
         /// </summary>
         public FileLocation()
         {
-            // This holds the full path of the executable file, not its folder. The search below
-            // cuts the file name off first.
-            this.currentDirLocation = System.Reflection.Assembly.GetEntryAssembly().Location;
+            // This holds the full path of the executable file (the assembly of this class), not its
+            // folder. The search below cuts the file name off first.
+            this.currentDirLocation = typeof(FileLocation).Assembly.Location;
             this.xmlFileLocation = RetrieveConfigFileLocation();
         }
 
