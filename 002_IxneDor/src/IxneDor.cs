@@ -29,8 +29,9 @@ namespace IxneDor
 
     /// <summary>
     /// The port types listed. Setting it refills the items from the PortList and keeps the
-    /// selected port when it is still listed. Before SetPortDB only the value is kept (designers
-    /// set it first).
+    /// selected port when it is still listed; with the oposNames bit the items are the OPOS names
+    /// (ToOposPortName) and ports without one are left out. Before SetPortDB only the value is kept
+    /// (designers set it first).
     /// </summary>
     public RalleMexPortsType DisplayTypes
     {
@@ -46,7 +47,9 @@ namespace IxneDor
         BeginUpdate();
         Items.Clear();
         foreach (PortInfo info in portDB.LoadDisplayPortNames(value, device)){
-          Items.Add(info.portName);
+          string name = ((value & RalleMexPortsType.oposNames) != 0) ? ToOposPortName(info.portName) : info.portName;
+          if (name != null)
+            Items.Add(name);
         }
         EndUpdate();
         if (selected != null && Items.Contains(selected))
@@ -55,30 +58,39 @@ namespace IxneDor
     }
 
     /// <summary>
-    /// The selected port as the JavaPOS lists show it: a COM or LPT name as it is,
-    /// "TCP/IP:&lt;address&gt;" for "tcp:", "&lt;n&gt;:DALTEREL USB Device" for "usbven:", and for
-    /// "usbprn:&lt;name&gt;" the USB port of the first spooler queue whose driver name contains the
-    /// name, then ":" and the name. Prefixes count in all upper or all lower case; any other port,
-    /// or a usbprn name no driver matches, gives "".
+    /// The name the OPOS register (PortNameCnv) gives a raw port name: "COM1" and "LPT1" stay,
+    /// "usbven:COM3" gives "COM3:DALTEREL USB Device" and "tcp:127.0.0.1" gives
+    /// "TCP/IP:127.0.0.1". Other ports (usbprn:…) have none: null.
+    /// </summary>
+    private static string ToOposPortName(string name)
+    {
+      string lower = name.ToLower();
+      if (lower.StartsWith("com") || lower.StartsWith("lpt"))
+        return name;
+      if (lower.StartsWith("usbven:"))
+        return name.Substring("usbven:".Length) + ":DALTEREL USB Device";
+      if (lower.StartsWith("tcp:"))
+        return "TCP/IP:" + name.Substring("tcp:".Length);
+      return null;
+    }
+
+    /// <summary>
+    /// The selected port as the JavaPOS lists show it: the OPOS name (ToOposPortName) of a COM,
+    /// LPT, usbven or tcp port, and for "usbprn:&lt;name&gt;" the USB port of the first spooler queue
+    /// whose driver name contains the name, then ":" and the name; "" for any other port.
     /// </summary>
     public string SelectedItemRaw
     {
       get{
         string name = (string)SelectedItem;
-        string[] parts = name.Split(':');
-        if (name.StartsWith("LPT") || name.StartsWith("lpt") || name.StartsWith("COM") || name.StartsWith("com"))
-          return name;
-        if (name.StartsWith("USBVEN:") || name.StartsWith("usbven:"))
-          return parts[1] + ":DALTEREL USB Device";
-        if (name.StartsWith("TCP:") || name.StartsWith("tcp:"))
-          return "TCP/IP:" + parts[1];
-        if (name.StartsWith("USBPRN:") || name.StartsWith("usbprn:")){
+        if (name.ToLower().StartsWith("usbprn:")){
+          string queue = name.Substring("usbprn:".Length);
           foreach (UsbPrinterClassPort.PRINTER_INFO_2 info in UsbPrinterClassPort.GetPrinterDriverInfo()){
-            if (info.pDriverName.IndexOf(parts[1]) >= 0 && info.pPortName.IndexOf("USB") >= 0)
-              return info.pPortName + ":" + parts[1];
+            if (info.pDriverName.IndexOf(queue) >= 0 && info.pPortName.IndexOf("USB") >= 0)
+              return info.pPortName + ":" + queue;
           }
         }
-        return "";
+        return ToOposPortName(name) ?? "";
       }
     }
 
