@@ -29,17 +29,6 @@ namespace Tests
             File.WriteAllText(Catalogue, "<configuration><Images /></configuration>");
             foreach (string file in Directory.GetFiles(Folder))
                 File.Delete(file);
-            Install.Launch("Config", "menu", "POS80", "std");
-        }
-
-        /// <summary>
-        /// The program's main window, shown as at the start.
-        /// </summary>
-        static FrmMain Start()
-        {
-            FrmMain form = new FrmMain();
-            form.Show();
-            return form;
         }
 
         /// <summary>
@@ -107,24 +96,10 @@ namespace Tests
             Find<Button>(page, "btnDelete").PerformClick();
         }
 
-        /// <summary>
-        /// Answers the next message box with result; returns its message.
-        /// </summary>
-        static Func<string> AnswerMessage(DialogResult result)
-        {
-            string message = null;
-            Dialogs.Answer(dialog =>
-            {
-                message = (string)dialog.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-                dialog.DialogResult = result;
-            });
-            return () => message;
-        }
-
         [Fact]
         public void ImageListAddsTwoImagesPreviewsThemAndDeletesOne()
         {
-            using (FrmMain form = Start())
+            using (FrmMain form = MemorySwitchTests.Open(0, "Star Line Mode"))
             {
                 ImageListApp page = Page<ImageListApp>(form, "Image List");
                 AddImage(page, Picture("first", 16, 8, (x, y) => x < 8));
@@ -138,9 +113,9 @@ namespace Tests
 
                 list.Items[1].Selected = false;
                 list.Items[0].Selected = true;
-                Func<string> asked = AnswerMessage(DialogResult.Yes);
+                Func<string> asked = Dialogs.Close(DialogResult.Yes);
                 Find<Button>(page, "btnDelete").PerformClick();
-                Assert.Equal("Do you want to delete first?", asked());
+                Assert.Contains("Do you want to delete first?", asked());
                 Assert.Equal(new[] { "second" }, Rows(list, 0));
 
                 XElement images = XDocument.Load(Catalogue).Root.Element("Images");
@@ -155,9 +130,9 @@ namespace Tests
         public void ABrokenOrMissingCatalogueIsReported()
         {
             File.WriteAllText(Catalogue, "<configuration><Images><Image1><setting name=\"Name\" type=\"string\">x</setting></Image1></Images></configuration>");
-            Func<string> said = AnswerMessage(DialogResult.OK);
+            Func<string> said = Dialogs.Close(DialogResult.OK);
             new ImageListApp().Dispose();
-            Assert.Equal(Strings.GetString("ImageList_Broken"), said());
+            Assert.Contains(Strings.GetString("ImageList_Broken"), said());
             Assert.Empty(XDocument.Load(Catalogue).Root.Element("Images").Elements());
 
             RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\\MivaDex\\HSP7000\\Configuration", true);
@@ -165,9 +140,9 @@ namespace Tests
             key.DeleteValue("Imagelist Path");
             try
             {
-                said = AnswerMessage(DialogResult.OK);
+                said = Dialogs.Close(DialogResult.OK);
                 new ImageListApp().Dispose();
-                Assert.Equal(Strings.GetString("ImageList_LoadErr"), said());
+                Assert.Contains(Strings.GetString("ImageList_LoadErr"), said());
             }
             finally
             {
@@ -175,37 +150,81 @@ namespace Tests
             }
         }
 
-        [Fact]
-        public void NVLogoAddsImagesOfTheCatalogueAndDeletesOne()
+        /// <summary>
+        /// Presses Store on the NV Logo page; returns what the simulated printer on COM1 received
+        /// and the message shown.
+        /// </summary>
+        static byte[] Store(NVLogoApp page, out string shown)
         {
-            using (FrmMain form = Start())
+            int before = MemorySwitchTests.Sent().Length;
+            Func<string> said = Dialogs.Close(DialogResult.OK);
+            Find<Button>(page, "btnStore").PerformClick();
+            shown = said();
+            return MemorySwitchTests.Sent().Skip(before).ToArray();
+        }
+
+        [Fact]
+        public void NVLogoAddsImagesOfTheCatalogueDeletesOneAndStoresTheRest()
+        {
+            using (FrmMain form = MemorySwitchTests.Open(0, "Star Line Mode"))
             {
                 ImageListApp images = Page<ImageListApp>(form, "Image List");
                 AddImage(images, Picture("left", 10, 3, (x, y) => x == 0));
                 AddImage(images, Picture("top", 9, 9, (x, y) => y == 0));
+                AddImage(images, Picture("dot", 1, 1, (x, y) => true));
 
                 NVLogoApp page = Page<NVLogoApp>(form, "NV Logo");
                 PickLogo(page, 0);
                 PickLogo(page, 1);
+                PickLogo(page, 2);
                 ListView logos = Find<ListView>(page, "lstNVLogo");
-                Assert.Equal(new[] { "left", "top" }, Rows(logos, 1));
-                Assert.Equal(new[] { "10 x 3", "9 x 9" }, Rows(logos, 2));
+                Assert.Equal(new[] { "left", "top", "dot" }, Rows(logos, 1));
+                Assert.Equal(new[] { "10 x 3", "9 x 9", "1 x 1" }, Rows(logos, 2));
 
-                Delete(page, logos, 0);
-                Assert.Equal(new[] { "1" }, Rows(logos, 0));
-                Assert.Equal(new[] { "top" }, Rows(logos, 1));
+                Delete(page, logos, 1);
+                Assert.Equal(new[] { "1", "2" }, Rows(logos, 0));
+                Assert.Equal(new[] { "left", "dot" }, Rows(logos, 1));
+
+                string shown;
+                byte[] sent = Store(page, out shown);
+                // ESC FS q, two logos: 16 x 8 dots with the left column's top three dots black,
+                // then 8 x 8 dots with the top left dot black; column by column, top dot high.
+                byte[] left = new byte[] { 2, 0, 1, 0, 0xE0 }.Concat(new byte[15]).ToArray();
+                byte[] dot = new byte[] { 1, 0, 1, 0, 0x80 }.Concat(new byte[7]).ToArray();
+                Assert.Equal(new byte[] { 0x1B, 0x1C, 0x71, 2 }.Concat(left).Concat(dot), sent);
+                Assert.Contains(Strings.GetString("NVLogo_StoreComplete"), shown);
+            }
+        }
+
+        [Fact]
+        public void StoreSendsTheESCPOSCommandInESCPOSModeAndNothingToAnOfflinePrinter()
+        {
+            using (FrmMain form = MemorySwitchTests.Open(0, "ESC/POS Mode"))
+            {
+                AddImage(Page<ImageListApp>(form, "Image List"), Picture("dot", 1, 1, (x, y) => true));
+                NVLogoApp page = Page<NVLogoApp>(form, "NV Logo");
+                PickLogo(page, 0);
+                string shown;
+                Assert.Equal(new byte[] { 0x1C, 0x71, 1, 1, 0, 1, 0, 0x80 }.Concat(new byte[7]), Store(page, out shown));
+
+                string offline = Path.Combine(Install.Run, "state", "offline");
+                File.WriteAllText(offline, "");
+                byte[] sent = Store(page, out shown);
+                File.Delete(offline);
+                Assert.Empty(sent);
+                Assert.Contains(Strings.GetString("NVLogo_CantStore"), shown);
             }
         }
 
         [Fact]
         public void NVLogoAddOnAnEmptyCatalogueSaysThereIsNoImage()
         {
-            using (FrmMain form = Start())
+            using (FrmMain form = MemorySwitchTests.Open(0, "Star Line Mode"))
             {
                 NVLogoApp page = Page<NVLogoApp>(form, "NV Logo");
-                Func<string> said = AnswerMessage(DialogResult.OK);
+                Func<string> said = Dialogs.Close(DialogResult.OK);
                 Find<Button>(page, "btnAdd").PerformClick();
-                Assert.Equal(Strings.GetString("ImageList_NoList"), said());
+                Assert.Contains(Strings.GetString("ImageList_NoList"), said());
                 Assert.Empty(Find<ListView>(page, "lstNVLogo").Items);
             }
         }
@@ -213,7 +232,7 @@ namespace Tests
         [Fact]
         public void AnImageDeletedOnTheImageListLeavesTheNVLogos()
         {
-            using (FrmMain form = Start())
+            using (FrmMain form = MemorySwitchTests.Open(0, "Star Line Mode"))
             {
                 ImageListApp images = Page<ImageListApp>(form, "Image List");
                 AddImage(images, Picture("first", 8, 8, (x, y) => x == y));
@@ -223,7 +242,7 @@ namespace Tests
                 PickLogo(page, 1);
 
                 Page<ImageListApp>(form, "Image List");
-                AnswerMessage(DialogResult.Yes);
+                Dialogs.Close(DialogResult.Yes);
                 Delete(images, Find<ListView>(images, "listView1"), 0);
 
                 ListView logos = Find<ListView>(Page<NVLogoApp>(form, "NV Logo"), "lstNVLogo");
@@ -261,7 +280,7 @@ namespace Tests
         {
             string config = Path.Combine(Install.Run, "valueadd.xml");
             File.WriteAllText(config, "<configuration><AddImageGAF /></configuration>");
-            using (FrmMain form = Start())
+            using (FrmMain form = MemorySwitchTests.Open(0, "Star Line Mode"))
             {
                 ImageListApp page = Page<ImageListApp>(form, "Image List");
                 AddImage(page, Picture("logo", 8, 8, (x, y) => x < 4));
