@@ -75,12 +75,22 @@ namespace IxneDor
     }
 
     /// <summary>
-    /// The raw port name of the selected item, or null when nothing is selected.
+    /// The selected port as the JavaPOS lists show it: the OPOS name (ToOposPortName) of a COM,
+    /// LPT, usbven or tcp port, and for "usbprn:&lt;name&gt;" the USB port of the first spooler queue
+    /// whose driver name contains the name, then ":" and the name; "" for any other port.
     /// </summary>
     public string SelectedItemRaw
     {
       get{
-        return (string)SelectedItem;
+        string name = (string)SelectedItem;
+        if (name.ToLower().StartsWith("usbprn:")){
+          string queue = name.Substring("usbprn:".Length);
+          foreach (UsbPrinterClassPort.PRINTER_INFO_2 info in UsbPrinterClassPort.GetPrinterDriverInfo()){
+            if (info.pDriverName.IndexOf(queue) >= 0 && info.pPortName.IndexOf("USB") >= 0)
+              return info.pPortName + ":" + queue;
+          }
+        }
+        return ToOposPortName(name) ?? "";
       }
     }
 
