@@ -1,3 +1,4 @@
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Config_ValueAdd_UserInterface;
@@ -11,6 +12,31 @@ namespace Tests
     /// </summary>
     public class ValueAddPagesTests : ValueAddWindow
     {
+        readonly string catalogue = Install.Data("ImageList.xml");
+        readonly string kept;
+
+        /// <summary>
+        /// The image catalogue holds two images, "first" and "second", while the test runs.
+        /// </summary>
+        public ValueAddPagesTests()
+        {
+            kept = File.ReadAllText(catalogue);
+            string[] settings = { "Name", "ID", "CopyName", "Height", "Width", "Convert", "Para1", "Para2", "Para3", "ColorType", "Black Data", "ImageType" };
+            string images = "";
+            for (int n = 1; n <= 2; n++)
+            {
+                string[] values = { n == 1 ? "first" : "second", n.ToString(), n + ".png", "8", "16", "Dither", "128", "0", "0", "Black", "", "Receipt" };
+                images += "<Image" + n + ">" + string.Concat(settings.Select((name, i) => "<setting name=\"" + name + "\" type=\"string\">" + values[i] + "</setting>")) + "</Image" + n + ">";
+            }
+            File.WriteAllText(catalogue, "<configuration><Images>" + images + "</Images></configuration>");
+        }
+
+        public override void Dispose()
+        {
+            base.Dispose();
+            File.WriteAllText(catalogue, kept);
+        }
+
         /// <summary>Shows the page of this menu row, as a click on the row does.</summary>
         static void Page(FrmValueAdd form, int row)
         {
@@ -24,9 +50,57 @@ namespace Tests
             Dialogs.Answering(() => Click(form, "buttonAdd"), f => { Find(f, "textBoxKeyword").Text = keyword; Click(f, "buttonOK"); });
         }
 
+        /// <summary>
+        /// Presses the button, then picks the catalogue's row with the alignment's radio button in
+        /// the image dialog it opens.
+        /// </summary>
+        static void PickImage(FrmValueAdd form, string button, int row, string alignment)
+        {
+            Dialogs.Answering(() => Click(form, button), f =>
+            {
+                ((ListView)Find(f, "listView1")).Items[row].Selected = true;
+                ((RadioButton)Find(f, alignment)).Checked = true;
+                Click(f, "btnUse");
+            });
+        }
+
+        static string[] Rows(FrmValueAdd form, string list)
+        {
+            return ((ListView)Find(form, list)).Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text).ToArray();
+        }
+
         static void Apply(FrmValueAdd form, string path)
         {
             Dialogs.Answering(() => Click(form, "buttonApply"), Dialogs.Choose(path));
+        }
+
+        [Fact]
+        public void LogosFromTheCatalogueAreAppliedAndShownOnReopening()
+        {
+            NewQueue();
+            string path = TempFile();
+            using (FrmValueAdd form = Open())
+            {
+                Page(form, 1);
+                PickImage(form, "btnTopImageAdd", 0, "radioLeft");
+                PickImage(form, "btnTopImageAdd", 1, "radioRight");
+                PickImage(form, "btnBottomImageAdd", 1, "radioCentre");
+                ((ComboBox)Find(form, "cmbTopImageMode")).SelectedIndex = 0;
+                ((ListView)Find(form, "lstTopImageView")).Items[0].Selected = true;
+                Assert.Equal(new[] { "Delete" }, Dialogs.Answering(() => Click(form, "btnTopImageDelete"), Dialogs.Press("Yes")));
+                Apply(form, path);
+            }
+            Assert.Equal("second", Value(path, "AddImageGAF/Top", "Image 1"));
+            Assert.Equal("right", Value(path, "AddImageGAF/Top", "Image 1 Alignment"));
+            Assert.Equal("all", Value(path, "AddImageGAF/Top", "Print Mode"));
+            Assert.Equal("centre", Value(path, "AddImageGAF/Bottom", "Image 1 Alignment"));
+
+            using (FrmValueAdd form = Open())
+            {
+                Assert.Equal(new[] { "second Right" }, Rows(form, "lstTopImageView"));
+                Assert.Equal(new[] { "second Center" }, Rows(form, "lstBottomImageView"));
+                Assert.Equal(0, ((ComboBox)Find(form, "cmbTopImageMode")).SelectedIndex);
+            }
         }
 
         [Fact]
@@ -40,18 +114,26 @@ namespace Tests
                 AddKeyword(form, "TOTAL");
                 ((CheckBox)Find(form, "chkBoxReplaceWith")).Checked = true;
                 Find(form, "textBoxReplacementData").Text = "SUM";
+                AddKeyword(form, "COUPON");
+                ((CheckBox)Find(form, "chkBoxAddCoupon")).Checked = true;
+                PickImage(form, "buttonSelectCoupon", 1, "radioLeft");
                 AddKeyword(form, "DROP");
                 Assert.Equal(new[] { "Delete Keyword" }, Dialogs.Answering(() => Click(form, "buttonDelete"), Dialogs.Press("Yes")));
                 Apply(form, path);
             }
             Assert.Equal("SUM", Value(path, "CmdSubPP/Key14", "Substitute"));
+            Assert.Equal("second", Value(path, "CmdSubPP/Key15", "Coupon Image"));
+            Assert.Equal("left", Value(path, "CmdSubPP/Key15", "Coupon Alignment"));
 
             using (FrmValueAdd form = Open())
             {
                 ListBox keywords = (ListBox)Find(form, "listBoxKeyword");
-                Assert.Equal(new object[] { "TOTAL" }, keywords.Items.Cast<object>());
+                Assert.Equal(new object[] { "TOTAL", "COUPON" }, keywords.Items.Cast<object>());
                 Assert.True(((CheckBox)Find(form, "chkBoxReplaceWith")).Checked);
                 Assert.Equal("SUM", Find(form, "textBoxReplacementData").Text);
+                keywords.SelectedIndex = 1;
+                Assert.True(((CheckBox)Find(form, "chkBoxAddCoupon")).Checked);
+                Assert.Equal("second", Find(form, "textBoxAddCoupon").Text);
             }
         }
 

@@ -29,7 +29,7 @@ namespace Tests
             saved = File.ReadAllBytes(settings);
         }
 
-        public void Dispose()
+        public virtual void Dispose()
         {
             Install.Launch("Config", "menu", "POS80", "std");
             File.WriteAllBytes(settings, saved);
