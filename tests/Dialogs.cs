@@ -17,22 +17,15 @@ namespace Tests
         /// </summary>
         public static Func<string> Answer(Action<Form> answer)
         {
-            int before = Application.OpenForms.Count;
-            string seen = null;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                if (Application.OpenForms.Count <= before)
-                    return;
-                Form dialog = Application.OpenForms[Application.OpenForms.Count - 1];
-                if (!dialog.Visible)
-                    return;
-                timer.Stop();
-                seen = Text(dialog);
-                answer(dialog);
-            };
-            timer.Start();
-            return () => seen;
+            return Answer(answer, Text);
+        }
+
+        /// <summary>
+        /// Answer for a dialog of a known type.
+        /// </summary>
+        public static Func<string> Answer<T>(Action<T> answer) where T : Form
+        {
+            return Answer(dialog => answer((T)dialog));
         }
 
         /// <summary>
@@ -44,10 +37,50 @@ namespace Tests
         }
 
         /// <summary>
+        /// Closes the next message box with the given result; returns its "caption: message".
+        /// </summary>
+        public static Func<string> Message(DialogResult result)
+        {
+            return Answer(box => box.DialogResult = result, box => box.Text + ": " + Drawn(box));
+        }
+
+        static Func<string> Answer(Action<Form> answer, Func<Form, string> read)
+        {
+            List<Form> before = Application.OpenForms.Cast<Form>().ToList();
+            string seen = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                Form dialog = Opened(before);
+                if (dialog == null)
+                    return;
+                timer.Stop();
+                seen = read(dialog);
+                answer(dialog);
+            };
+            timer.Start();
+            return () => seen;
+        }
+
+        /// <summary>
         /// Runs act while a timer hands each window it opens, in turn, to the next answer. A window
         /// beyond the answers is closed. Returns the captions of the windows seen.
         /// </summary>
         public static List<string> Answering(Action act, params Action<Form>[] answers)
+        {
+            return Answering(act, false, answers);
+        }
+
+        /// <summary>
+        /// As Answering, but a window that is on top again once another has been answered (a
+        /// dialog that refused its input with a message) takes the next answer too.
+        /// </summary>
+        public static List<string> AnsweringAgain(Action act, params Action<Form>[] answers)
+        {
+            return Answering(act, true, answers);
+        }
+
+        static List<string> Answering(Action act, bool again, Action<Form>[] answers)
         {
             List<Form> before = Application.OpenForms.Cast<Form>().ToList();
             List<Form> handled = new List<Form>();
@@ -56,9 +89,11 @@ namespace Tests
             timer.Tick += (s, e) =>
             {
                 handled.RemoveAll(f => !f.Visible);
-                Form form = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !before.Contains(f) && !handled.Contains(f));
-                if (form == null)
+                Form form = Opened(before);
+                if (form == null || handled.Contains(form))
                     return;
+                if (again)
+                    handled.Clear();
                 handled.Add(form);
                 captions.Add(form.Text);
                 // The answer runs from the window's queue, not from this tick, so that the timer
@@ -93,7 +128,7 @@ namespace Tests
         /// </summary>
         public static Action<Form> Press(string button)
         {
-            return f => f.Controls.OfType<Button>().First(b => b.Text == button).PerformClick();
+            return f => f.Controls.OfType<Button>().Single(b => b.Text == button).PerformClick();
         }
 
         /// <summary>
@@ -108,16 +143,34 @@ namespace Tests
             };
         }
 
+        /// <summary>
+        /// The top window of those shown that were not open before. (While Mono shows a message
+        /// box, the dialog under it can be missing from Application.OpenForms, so a count of the
+        /// windows tells nothing.)
+        /// </summary>
+        static Form Opened(List<Form> before)
+        {
+            return Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && !before.Contains(f));
+        }
+
         static string Text(Control control)
         {
             string text = control.Text;
-            // Mono's message box paints its message rather than holding it in a control.
-            var message = control.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
-            if (message != null)
-                text += "\n" + message.GetValue(control);
+            if (Drawn(control) != null)
+                text += "\n" + Drawn(control);
             foreach (Control child in control.Controls)
                 text += "\n" + Text(child);
             return text;
+        }
+
+        /// <summary>
+        /// The message of Mono's message box, which paints it rather than holding it in a control;
+        /// null for another window.
+        /// </summary>
+        static string Drawn(Control control)
+        {
+            var message = control.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
+            return message == null ? null : (string)message.GetValue(control);
         }
     }
 }

@@ -1,11 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Config_ValueAdd_UserInterface;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -23,7 +22,7 @@ namespace Tests
             Install.Launch("Config", "menu", "POS80", "std");
             Dialogs.Answer(main =>
             {
-                ((ListBox)main.Controls.Find("listBoxUIPanelMenu", true)[0]).SelectedIndex = 4;
+                ShowRow(main, "Ethernet Setup");
                 onPage(main);
                 main.Close();
             });
@@ -32,9 +31,8 @@ namespace Tests
 
         static string[] Search(Form main)
         {
-            ((Button)main.Controls.Find("btnSearch", true)[0]).PerformClick();
-            return ((ListView)main.Controls.Find("listViewServer", true)[0]).Items.Cast<ListViewItem>()
-                .Select(i => string.Join(" ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
+            Click(main, "btnSearch");
+            return Rows(Find<ListView>(main, "listViewServer"), " ");
         }
 
         /// <summary>
@@ -53,7 +51,7 @@ namespace Tests
                 {
                     if (message)
                         shown = Dialogs.Close(DialogResult.OK);
-                    ((Button)main.Controls.Find("EthSetupPanel", true)[0].Controls["button1"]).PerformClick();
+                    Click(Find(main, "EthSetupPanel"), "button1");
                 });
             }
             finally
@@ -105,8 +103,7 @@ namespace Tests
             try
             {
                 PressHelp("opened-check", false);
-                for (int i = 0; i < 50 && !File.Exists(opened); i++)
-                    Thread.Sleep(100);
+                Pump(() => File.Exists(opened));
                 Assert.Equal(document, File.ReadAllText(opened).Trim());
             }
             finally

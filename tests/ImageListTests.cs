@@ -11,6 +11,7 @@ using Microsoft.Win32;
 using Config_ValueAdd_UserInterface;
 using Config_ValueAdd_UserInterface.UIPanels;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -29,21 +30,6 @@ namespace Tests
             File.WriteAllText(Catalogue, "<configuration><Images /></configuration>");
             foreach (string file in Directory.GetFiles(Folder))
                 File.Delete(file);
-        }
-
-        /// <summary>
-        /// Selects the menu row that reads title and returns the page it shows.
-        /// </summary>
-        static T Page<T>(FrmMain form, string title) where T : Control
-        {
-            ListBox menu = Find<ListBox>(form, "listBoxUIPanelMenu");
-            menu.SelectedIndex = menu.Items.Cast<object>().Select(i => i.ToString().Trim()).ToList().IndexOf(title);
-            return Find<T>(form, typeof(T).Name);
-        }
-
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
         }
 
         static string[] Rows(ListView list, int column)
@@ -85,21 +71,21 @@ namespace Tests
             Dialogs.Answer(dialog =>
             {
                 Find<ListView>(dialog, "listView1").Items[row].Selected = true;
-                Find<Button>(dialog, "btnUse").PerformClick();
+                Click(dialog, "btnUse");
             });
-            Find<Button>(page, "btnAdd").PerformClick();
+            Click(page, "btnAdd");
         }
 
         static void Delete(Control page, ListView list, int row)
         {
             list.Items[row].Selected = true;
-            Find<Button>(page, "btnDelete").PerformClick();
+            Click(page, "btnDelete");
         }
 
         [Fact]
         public void ImageListAddsTwoImagesPreviewsThemAndDeletesOne()
         {
-            using (FrmMain form = MemorySwitchTests.Open(0, "Star Line Mode"))
+            using (FrmMain form = Open("Printer Settings", "Star Line Mode"))
             {
                 ImageListApp page = Page<ImageListApp>(form, "Image List");
                 AddImage(page, Picture("first", 16, 8, (x, y) => x < 8));
@@ -114,7 +100,7 @@ namespace Tests
                 list.Items[1].Selected = false;
                 list.Items[0].Selected = true;
                 Func<string> asked = Dialogs.Close(DialogResult.Yes);
-                Find<Button>(page, "btnDelete").PerformClick();
+                Click(page, "btnDelete");
                 Assert.Contains("Do you want to delete first?", asked());
                 Assert.Equal(new[] { "second" }, Rows(list, 0));
 
@@ -158,7 +144,7 @@ namespace Tests
         {
             int before = MemorySwitchTests.Sent().Length;
             Func<string> said = Dialogs.Close(DialogResult.OK);
-            Find<Button>(page, "btnStore").PerformClick();
+            Click(page, "btnStore");
             shown = said();
             return MemorySwitchTests.Sent().Skip(before).ToArray();
         }
@@ -166,7 +152,7 @@ namespace Tests
         [Fact]
         public void NVLogoAddsImagesOfTheCatalogueDeletesOneAndStoresTheRest()
         {
-            using (FrmMain form = MemorySwitchTests.Open(0, "Star Line Mode"))
+            using (FrmMain form = Open("Printer Settings", "Star Line Mode"))
             {
                 ImageListApp images = Page<ImageListApp>(form, "Image List");
                 AddImage(images, Picture("left", 10, 3, (x, y) => x == 0));
@@ -199,7 +185,7 @@ namespace Tests
         [Fact]
         public void StoreSendsTheESCPOSCommandInESCPOSModeAndNothingToAnOfflinePrinter()
         {
-            using (FrmMain form = MemorySwitchTests.Open(0, "ESC/POS Mode"))
+            using (FrmMain form = Open("Printer Settings", "ESC/POS Mode"))
             {
                 AddImage(Page<ImageListApp>(form, "Image List"), Picture("dot", 1, 1, (x, y) => true));
                 NVLogoApp page = Page<NVLogoApp>(form, "NV Logo");
@@ -219,11 +205,11 @@ namespace Tests
         [Fact]
         public void NVLogoAddOnAnEmptyCatalogueSaysThereIsNoImage()
         {
-            using (FrmMain form = MemorySwitchTests.Open(0, "Star Line Mode"))
+            using (FrmMain form = Open("Printer Settings", "Star Line Mode"))
             {
                 NVLogoApp page = Page<NVLogoApp>(form, "NV Logo");
                 Func<string> said = Dialogs.Close(DialogResult.OK);
-                Find<Button>(page, "btnAdd").PerformClick();
+                Click(page, "btnAdd");
                 Assert.Contains(Strings.GetString("ImageList_NoList"), said());
                 Assert.Empty(Find<ListView>(page, "lstNVLogo").Items);
             }
@@ -232,7 +218,7 @@ namespace Tests
         [Fact]
         public void AnImageDeletedOnTheImageListLeavesTheNVLogos()
         {
-            using (FrmMain form = MemorySwitchTests.Open(0, "Star Line Mode"))
+            using (FrmMain form = Open("Printer Settings", "Star Line Mode"))
             {
                 ImageListApp images = Page<ImageListApp>(form, "Image List");
                 AddImage(images, Picture("first", 8, 8, (x, y) => x == y));
@@ -280,7 +266,7 @@ namespace Tests
         {
             string config = Path.Combine(Install.Run, "valueadd.xml");
             File.WriteAllText(config, "<configuration><AddImageGAF /></configuration>");
-            using (FrmMain form = MemorySwitchTests.Open(0, "Star Line Mode"))
+            using (FrmMain form = Open("Printer Settings", "Star Line Mode"))
             {
                 ImageListApp page = Page<ImageListApp>(form, "Image List");
                 AddImage(page, Picture("logo", 8, 8, (x, y) => x < 4));

@@ -1,11 +1,12 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using Config_ValueAdd_UserInterface;
 using Config_ValueAdd_UserInterface.UIPanels;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -13,51 +14,23 @@ namespace Tests
     {
         static readonly string Sample = Install.Data("jpos.xml");
 
-        static Control Find(Control form, string name)
-        {
-            return form.Controls.Find(name, true)[0];
-        }
-
-        /// <summary>
-        /// Starts the program and shows its JavaPOS page.
-        /// </summary>
-        static FrmMain Open()
-        {
-            Install.Launch("Config", "menu", "POS80", "std");
-            FrmMain form = new FrmMain();
-            form.Show();
-            ListBox menu = (ListBox)Find(form, "listBoxUIPanelMenu");
-            menu.SelectedIndex = menu.Items.Cast<object>().Select(i => i.ToString().Trim()).ToList().IndexOf("JavaPOS");
-            return form;
-        }
-
         static string[] Rows(string list)
         {
-            return ((ListView)Find(JavaPOSApp.Instance, list)).Items.Cast<ListViewItem>()
-                .Select(i => string.Join("|", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
+            return Ui.Rows(Find<ListView>(JavaPOSApp.Instance, list), "|");
         }
 
         static void Select(string list, int row)
         {
-            ((ListView)Find(JavaPOSApp.Instance, list)).Items[row].Selected = true;
-        }
-
-        static void Click(Control form, string button)
-        {
-            ((Button)Find(form, button)).PerformClick();
+            Find<ListView>(JavaPOSApp.Instance, list).Items[row].Selected = true;
         }
 
         /// <summary>
-        /// Presses the strip's Load or Save button and picks path in its file dialog.
+        /// Presses the strip's Load or Save button and picks path in its file dialog; returns the
+        /// captions of the windows that opened (a message after the dialog is closed).
         /// </summary>
-        static void PickFile(string button, string path)
+        static List<string> PickFile(string button, string path)
         {
-            Dialogs.Answer(d =>
-            {
-                d.Controls.OfType<ComboBox>().First(c => c.Text == "jpos.xml").Text = path;
-                d.Controls.OfType<Button>().First(b => b.Text == "Open" || b.Text == "Save").PerformClick();
-            });
-            Click(StarPortJava.Instance, button);
+            return Dialogs.Answering(() => Click(StarPortJava.Instance, button), Dialogs.Choose(path));
         }
 
         /// <summary>
@@ -81,31 +54,10 @@ namespace Tests
             return doc.SelectSingleNode("//JposEntry[@logicalName='" + logicalName + "']/prop[@name='" + name + "']/@value").Value;
         }
 
-        /// <summary>
-        /// Closes the next message box with this title (Mono draws its text, so the title is what
-        /// a test can read); tells whether it came.
-        /// </summary>
-        static Func<bool> CloseMessage(string title)
-        {
-            bool seen = false;
-            Timer timer = new Timer { Interval = 100 };
-            timer.Tick += delegate
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && f.Text == title);
-                if (box == null)
-                    return;
-                timer.Stop();
-                seen = true;
-                box.DialogResult = DialogResult.OK;
-            };
-            timer.Start();
-            return () => seen;
-        }
-
         [Fact]
         public void LoadShowsTheSampleDevicesInTheirLists()
         {
-            using (FrmMain form = Open())
+            using (FrmMain form = Open("JavaPOS"))
             {
                 PickFile("btnLoadXmlFile", Sample);
                 Assert.Equal(new[] { "POS80_1|POS80|COM1" }, Rows("lstPosPrinerView"));
@@ -147,10 +99,10 @@ namespace Tests
                 "<Port><portName>tcp:127.0.0.1</portName><portSettings></portSettings><TimeOut>15000</TimeOut><ModelName>POS80</ModelName></Port></PortList>"));
             try
             {
-                using (FrmMain form = Open())
+                using (FrmMain form = Open("JavaPOS"))
                 {
                     string saved = AddEditDeleteSave("lstPosPrinerView", new[] { "btnPrinterAddNew", "btnPrinterConfig", "btnPrinterDelete" },
-                        d => { ((ComboBox)Find(d, "cmbPortName")).SelectedItem = "tcp:127.0.0.1"; Click(d, "btnOK"); },
+                        d => { Find<ComboBox>(d, "cmbPortName").SelectedItem = "tcp:127.0.0.1"; Click(d, "btnOK"); },
                         d => { Find(d, "txtTimeout").Text = "20000"; Click(d, "btnOK"); },
                         "POS80_1|POS80|COM1", "POS80_2|POS80|TCP/IP:127.0.0.1");
                     Assert.Equal("tcp:127.0.0.1", Prop(saved, "POS80_2", "portName"));
@@ -166,17 +118,17 @@ namespace Tests
         [Fact]
         public void CashDrawerAddEditDeleteIsSavedAndLoadsBackTheSame()
         {
-            using (FrmMain form = Open())
+            using (FrmMain form = Open("JavaPOS"))
             {
                 AddEditDeleteSave("lstCashDrawerView", new[] { "btnCashDraweAddNew", "btnCashDrawerConfig", "btnCashDrawerDelete" },
                     d => Click(d, "btnOK"),
-                    d => { ((ComboBox)Find(d, "cmbAvtivationPulseWidth")).SelectedItem = "500"; Click(d, "btnOK"); },
+                    d => { Find<ComboBox>(d, "cmbAvtivationPulseWidth").SelectedItem = "500"; Click(d, "btnOK"); },
                     "POS80_CashDrawer_1|COM1", "POS80_CashDrawer_2|COM1");
 
                 // The edit dialog reselects the stored pulse width.
                 object pulse = null;
                 Select("lstCashDrawerView", 0);
-                Dialogs.Answer(d => { pulse = ((ComboBox)Find(d, "cmbAvtivationPulseWidth")).SelectedItem; Click(d, "btnCancel"); });
+                Dialogs.Answer(d => { pulse = Find<ComboBox>(d, "cmbAvtivationPulseWidth").SelectedItem; Click(d, "btnCancel"); });
                 Click(JavaPOSApp.Instance, "btnCashDrawerConfig");
                 Assert.Equal("500", pulse);
             }
@@ -185,11 +137,11 @@ namespace Tests
         [Fact]
         public void MICRAddEditDeleteIsSavedAndLoadsBackTheSame()
         {
-            using (FrmMain form = Open())
+            using (FrmMain form = Open("JavaPOS"))
             {
                 string saved = AddEditDeleteSave("lstMICRView", new[] { "btnMICRAddNew", "btnMICRConfig", "btnMICRDelete" },
                     d => Click(d, "btnOK"),
-                    d => { ((ComboBox)Find(d, "cmbFormat")).SelectedItem = "CMC7"; Click(d, "btnOK"); },
+                    d => { Find<ComboBox>(d, "cmbFormat").SelectedItem = "CMC7"; Click(d, "btnOK"); },
                     "POS80_MICR_1|POS80|COM1", "POS80_MICR_2|POS80|COM1");
                 Assert.Equal("CMC7", Prop(saved, "POS80_MICR_2", "format"));
             }
@@ -198,12 +150,10 @@ namespace Tests
         [Fact]
         public void AFileThatIsNotAJavaPOSConfigurationIsRefusedAndTheListsStay()
         {
-            using (FrmMain form = Open())
+            using (FrmMain form = Open("JavaPOS"))
             {
                 PickFile("btnLoadXmlFile", Sample);
-                Func<bool> shown = CloseMessage("Load Error");
-                PickFile("btnLoadXmlFile", Install.Data("StarSettings.xml"));
-                Assert.True(shown());
+                Assert.Contains("Load Error", PickFile("btnLoadXmlFile", Install.Data("StarSettings.xml")));
                 Assert.Equal(new[] { "POS80_1|POS80|COM1" }, Rows("lstPosPrinerView"));
                 Assert.Equal(Sample, StarPortJava.Instance.xmlFileFullPath);
             }
@@ -212,19 +162,17 @@ namespace Tests
         [Fact]
         public void ADrawerNameInUseIsRefusedWithThePrinterDialogsMessage()
         {
-            using (FrmMain form = Open())
+            using (FrmMain form = Open("JavaPOS"))
             {
                 PickFile("btnLoadXmlFile", Sample);
                 // The title comes from the printer dialog's resources, as all of the drawer's messages.
-                Func<bool> shown = CloseMessage("Device Name");
-                Dialogs.Answer(d =>
+                List<string> shown = Dialogs.Answering(() => Click(JavaPOSApp.Instance, "btnCashDraweAddNew"), d =>
                 {
                     Find(d, "txtDeviceName").Text = "POS80_CashDrawer_1";
                     Click(d, "btnOK");
                     Click(d, "btnCancel");
-                });
-                Click(JavaPOSApp.Instance, "btnCashDraweAddNew");
-                Assert.True(shown());
+                }, Dialogs.Press("OK"));
+                Assert.Contains("Device Name", shown);
                 Assert.Equal(new[] { "POS80_CashDrawer_1|COM1" }, Rows("lstCashDrawerView"));
             }
         }

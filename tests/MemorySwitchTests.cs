@@ -1,30 +1,13 @@
-using System;
 using System.IO;
 using System.Windows.Forms;
-using Config_ValueAdd_UserInterface;
 using Config_ValueAdd_UserInterface.UIPanels;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
     public class MemorySwitchTests
     {
-        /// <summary>
-        /// Starts the program as the menu does and shows the page of the given menu row on COM1 in
-        /// the given emulation, the simulated printer online.
-        /// </summary>
-        internal static FrmMain Open(int row, string emulation)
-        {
-            File.Delete(Path.Combine(Install.Run, "state", "offline"));
-            Install.Launch("Config", "menu", "POS80", "std");
-            FrmMain form = new FrmMain();
-            form.Show();
-            StarPort.Instance.ixneDor1.SelectedItem = "COM1";
-            StarPort.Instance.comboEmulation.SelectedItem = emulation;
-            ((ListBox)form.Controls.Find("listBoxUIPanelMenu", true)[0]).SelectedIndex = row;
-            return form;
-        }
-
         /// <summary>
         /// The simulated printer's record of what COM1 was sent.
         /// </summary>
@@ -41,7 +24,7 @@ namespace Tests
 
         static string Shown(string function)
         {
-            return (string)((ComboBox)MemSwSettingsApp1.Instance.Controls.Find("Cmb_" + function, true)[0]).SelectedValue;
+            return (string)Find<ComboBox>(MemSwSettingsApp1.Instance, "Cmb_" + function).SelectedValue;
         }
 
         [Theory]
@@ -51,7 +34,7 @@ namespace Tests
         {
             SetSwitches("0000", "0080", "0010", "0000", "0000", "0000", "0000", "0000",
                 "0000", "0000", "0000", "0000", "0000", "0000", "0000", "0000");
-            using (Open(1, emulation))
+            using (Open("Memory Switch", emulation))
             {
                 MemSwSettingsApp1.Instance.btnLoad.PerformClick();
                 Assert.Equal("0010", Shown("Print Speed"));
@@ -64,15 +47,13 @@ namespace Tests
         public void WriteStoresTheChangedSwitchInThePrinter()
         {
             SetSwitches();
-            using (Open(1, "ESC/POS Mode"))
+            using (Open("Memory Switch", "ESC/POS Mode"))
             {
                 MemSwSettingsApp1 page = MemSwSettingsApp1.Instance;
                 page.btnLoad.PerformClick();
-                ((ComboBox)page.Controls.Find("Cmb_Print Speed", true)[0]).SelectedIndex = 2;
+                Find<ComboBox>(page, "Cmb_Print Speed").SelectedIndex = 2;
                 // The page's timer enables Write once a switch differs from the printer's.
-                DateTime end = DateTime.Now.AddSeconds(5);
-                while (!page.btnWrite.Enabled && DateTime.Now < end)
-                    Application.DoEvents();
+                Pump(() => page.btnWrite.Enabled);
 
                 var shown = Dialogs.Close(DialogResult.OK);
                 page.btnWrite.PerformClick();
@@ -88,7 +69,7 @@ namespace Tests
         public void LoadFromAnOfflinePrinterShowsTheErrorAndThePageStaysUsable(string emulation)
         {
             SetSwitches("0000", "0000", "0010");
-            using (Open(1, emulation))
+            using (Open("Memory Switch", emulation))
             {
                 string offline = Path.Combine(Install.Run, "state", "offline");
                 File.WriteAllText(offline, "");

@@ -2,13 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml;
 using Config_ValueAdd_UserInterface;
 using Config_ValueAdd_UserInterface.UIPanels;
 using Microsoft.Win32;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -52,29 +52,14 @@ namespace Tests
 
         static FrmMain Start(out OPOSApp page)
         {
-            Install.Launch("Config", "menu", "POS80", "std");
-            FrmMain form = new FrmMain();
-            form.Show();
-            ListBox menu = Find<ListBox>(form, "listBoxUIPanelMenu");
-            menu.SelectedIndex = menu.Items.Cast<object>().Select(i => i.ToString().Trim()).ToList().IndexOf("OPOS");
-            page = (OPOSApp)Find<ListView>(form, "lstPosPrinerView").Parent;
+            FrmMain form = Open();
+            page = Page<OPOSApp>(form, "OPOS");
             return form;
-        }
-
-        static T Find<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
-
-        static void Click(Control parent, string button)
-        {
-            Find<Button>(parent, button).PerformClick();
         }
 
         static string[] Rows(OPOSApp page, string list)
         {
-            return Find<ListView>(page, list).Items.Cast<ListViewItem>()
-                .Select(i => string.Join(" | ", i.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text))).ToArray();
+            return Ui.Rows(Find<ListView>(page, list), " | ");
         }
 
         static void Select(OPOSApp page, string list, int row)
@@ -82,39 +67,6 @@ namespace Tests
             ListView view = Find<ListView>(page, list);
             view.SelectedItems.Clear();
             view.Items[row].Selected = true;
-        }
-
-        /// <summary>
-        /// Runs act on the first shown form that match accepts, from a timer that ticks in the
-        /// modal loop of the dialog the next step opens.
-        /// </summary>
-        static void WhenShown(Func<Form, bool> match, Action<Form> act)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
-                if (form == null)
-                    return;
-                timer.Dispose();
-                act(form);
-            };
-            timer.Start();
-        }
-
-        static void WhenShown<T>(Action<T> act) where T : Form
-        {
-            WhenShown(f => f is T, f => act((T)f));
-        }
-
-        /// <summary>Answers the next message box, handing its "caption: text" to seen.</summary>
-        static void WhenMessage(DialogResult answer, Action<string> seen)
-        {
-            WhenShown(f => f.GetType().Name == "MessageBoxForm", box =>
-            {
-                seen(box.Text + ": " + box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box));
-                box.DialogResult = answer;
-            });
         }
 
         static string Xml(string path)
@@ -140,7 +92,7 @@ namespace Tests
         {
             using (FrmMain form = Start(out OPOSApp page))
             {
-                WhenShown<OPOSPrinterAddNew>(d =>
+                Dialogs.Answer<OPOSPrinterAddNew>(d =>
                 {
                     // The suggestion steps over the registered hsp7000_1.
                     Assert.Equal("HSP7000_2", Find<TextBox>(d, "txtDeviceName").Text);
@@ -150,13 +102,13 @@ namespace Tests
                     Click(d, "btnOK");
                 });
                 Click(page, "btnPrinterAddNew");
-                WhenShown<OPOSCashDrawerAddNew>(d =>
+                Dialogs.Answer<OPOSCashDrawerAddNew>(d =>
                 {
                     Find<ComboBox>(d, "cmbDrawerNumber").Text = "CashDrawer 2";
                     Click(d, "btnOK");
                 });
                 Click(page, "btnCashDraweAddNew");
-                WhenShown<OPOSMICRAddNew>(d =>
+                Dialogs.Answer<OPOSMICRAddNew>(d =>
                 {
                     Find<ComboBox>(d, "cmbFormat").Text = "CMC7";
                     Click(d, "btnOK");
@@ -182,7 +134,7 @@ namespace Tests
             using (FrmMain form = Start(out OPOSApp page))
             {
                 Select(page, "lstPosPrinerView", 0);
-                WhenShown<OPOSPrinterAddNew>(d =>
+                Dialogs.Answer<OPOSPrinterAddNew>(d =>
                 {
                     Assert.Equal("COM1", d.cmbPortName.SelectedItem);
                     d.cmbPortName.SelectedItem = "LPT1";
@@ -193,15 +145,14 @@ namespace Tests
                 Assert.Equal("Model=HSP7000C Interface=1 Port=0", Values(@"posprinter\hsp7000_1", "Model", "Interface", "Port"));
                 Assert.Equal("LPT1", Xml("//PrinterCurrentInfo/POS80/CurrentPort"));
 
-                string question = null;
                 Select(page, "lstCashDrawerView", 0);
-                WhenMessage(DialogResult.No, m => question = m);
+                Func<string> question = Dialogs.Message(DialogResult.No);
                 Click(page, "btnCashDrawerDelete");
-                Assert.Equal("Delete Device: Do you want to delete the device \"hsp7000_1\"?", question);
+                Assert.Equal("Delete Device: Do you want to delete the device \"hsp7000_1\"?", question());
                 Assert.Single(Rows(page, "lstCashDrawerView"));
 
                 Select(page, "lstCashDrawerView", 0);
-                WhenMessage(DialogResult.Yes, m => { });
+                Dialogs.Close(DialogResult.Yes);
                 Click(page, "btnCashDrawerDelete");
                 Assert.Empty(Rows(page, "lstCashDrawerView"));
                 Assert.DoesNotContain(@"cashdrawer\hsp7000_1", Devices().Keys);
@@ -213,19 +164,19 @@ namespace Tests
         {
             using (FrmMain form = Start(out OPOSApp page))
             {
-                string message = null;
+                Func<string> message = null;
                 bool stayedOpen = false;
-                WhenShown<OPOSMICRAddNew>(d =>
+                Dialogs.Answer<OPOSMICRAddNew>(d =>
                 {
                     Find<TextBox>(d, "txtDeviceName").Text = "HSP7000_1";
-                    WhenMessage(DialogResult.Yes, m => message = m);
+                    message = Dialogs.Message(DialogResult.Yes);
                     Click(d, "btnOK");
                     stayedOpen = d.Visible;
                     Click(d, "btnCancel");
                 });
                 Click(page, "btnMICRAddNew");
 
-                Assert.Equal("Configure MICR: The device name \"HSP7000_1\" is already in use.\nPlease enter another name.", message);
+                Assert.Equal("Configure MICR: The device name \"HSP7000_1\" is already in use.\nPlease enter another name.", message());
                 Assert.True(stayedOpen);
                 Assert.Equal(new[] { "hsp7000_1 | HSP7000 | COM1" }, Rows(page, "lstMICRView"));
                 Assert.Equal("Format=0", Values(@"micr\hsp7000_1", "Format"));
@@ -241,7 +192,7 @@ namespace Tests
                 xmlInfo.addPortInfoToXml("usbven", "usbven:COM3", "", 15000, "", "", "");
                 xmlInfo.addPortInfoToXml("tcp", "tcp:127.0.0.1", "", 15000, "POS80", "", "");
                 string[] ports = null;
-                WhenShown<OPOSPrinterAddNew>(d =>
+                Dialogs.Answer<OPOSPrinterAddNew>(d =>
                 {
                     ports = d.cmbPortName.Items.Cast<string>().ToArray();
                     d.cmbPortName.SelectedItem = "TCP/IP:127.0.0.1";
@@ -264,10 +215,9 @@ namespace Tests
                 // Ticking the box runs the control object's registration, which cannot start here.
                 Find<CheckBox>(page, "checkBox1").Checked = true;
                 Select(page, "lstPosPrinerView", 0);
-                string message = null;
-                WhenMessage(DialogResult.OK, m => message = m);
+                Func<string> message = Dialogs.Message(DialogResult.OK);
                 Click(page, "btnPrinterChkHealth");
-                Assert.Equal("Error: Check Health failed.", message);
+                Assert.Equal("Error: Check Health failed.", message());
             }
         }
     }

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -8,6 +7,7 @@ using System.Xml;
 using Config_ValueAdd_UserInterface;
 using Config_ValueAdd_UserInterface.UIPanels;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -32,73 +32,12 @@ namespace Tests
             return node == null ? null : node.InnerText;
         }
 
-        static FrmMain Start()
-        {
-            Install.Launch("Config", "menu", "POS80", "std");
-            FrmMain form = new FrmMain();
-            form.Show();
-            ListBox menu = Get<ListBox>(form, "listBoxUIPanelMenu");
-            menu.SelectedIndex = menu.Items.Cast<object>().Select(i => i.ToString().Trim()).ToList().IndexOf("Port Emulator");
-            return form;
-        }
-
-        static T Get<T>(Control parent, string name) where T : Control
-        {
-            return (T)parent.Controls.Find(name, true)[0];
-        }
-
-        static void Click(Form form, string text)
-        {
-            form.Controls.OfType<Button>().Single(b => b.Text.Replace("&", "") == text).PerformClick();
-        }
-
-        /// <summary>
-        /// Handles window messages until done holds, for at most 10 s; returns done.
-        /// </summary>
-        static bool Pump(Func<bool> done)
-        {
-            Stopwatch watch = Stopwatch.StartNew();
-            while (!done() && watch.ElapsedMilliseconds < 10000)
-            {
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(20);
-            }
-            return done();
-        }
-
-        /// <summary>
-        /// Runs action; each modal window it opens gets the next answer (once, until another window
-        /// has been answered). Returns the titles of the windows answered.
-        /// </summary>
-        static List<string> Modals(Action action, params Action<Form>[] answers)
-        {
-            List<string> titles = new List<string>();
-            int next = 0;
-            Form answered = null;
-            using (Timer timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal && f.Visible);
-                    if (top == null || top == answered || next == answers.Length)
-                        return;
-                    answered = top;
-                    titles.Add(top.Text);
-                    Action<Form> answer = answers[next++];
-                    top.BeginInvoke((Action)(() => answer(top)));
-                };
-                timer.Start();
-                action();
-            }
-            return titles;
-        }
-
         /// <summary>
         /// Waits for the page's first report of the service's state and stops the service if it runs.
         /// </summary>
         static void Stopped(FrmMain form)
         {
-            Button start = Get<Button>(form, "btnStart"), stop = Get<Button>(form, "btnStop");
+            Button start = Find<Button>(form, "btnStart"), stop = Find<Button>(form, "btnStop");
             Pump(() => start.Enabled || stop.Enabled);
             if (stop.Enabled)
             {
@@ -109,22 +48,22 @@ namespace Tests
 
         static void Answer(Form dialog, string portName, string printerPort, string emulation)
         {
-            Get<TextBox>(dialog, "txtInputPortName").Text = portName;
-            Get<ComboBox>(dialog, "cmbOutputPortName").SelectedItem = printerPort;
-            Get<ComboBox>(dialog, "cmbEmulation").SelectedItem = emulation;
-            Click(dialog, "OK");
+            Find<TextBox>(dialog, "txtInputPortName").Text = portName;
+            Find<ComboBox>(dialog, "cmbOutputPortName").SelectedItem = printerPort;
+            Find<ComboBox>(dialog, "cmbEmulation").SelectedItem = emulation;
+            Dialogs.Press("OK")(dialog);
         }
 
         [Fact]
         public void ListsAddsModifiesAndDeletesThePairsOfTheFile()
         {
             string file = ResetConfig();
-            using (FrmMain form = Start())
+            using (FrmMain form = Open("Port Emulator"))
             {
-                ListView list = Get<ListView>(form, "lstPorts");
+                ListView list = Find<ListView>(form, "lstPorts");
                 Assert.Equal(new[] { "COM5", "COM1", "15000" }, list.Items[0].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
 
-                Assert.Equal(new[] { "Add Virtual Port" }, Modals(() => Get<Button>(form, "btnAddPort").PerformClick(),
+                Assert.Equal(new[] { "Add Virtual Port" }, Dialogs.Answering(() => Click(form, "btnAddPort"),
                     f => Answer(f, "COM7", "LPT1", "Star Line Mode")));
                 Assert.Equal(new[] { "COM7", "LPT1", "15000" }, list.Items[1].SubItems.Cast<ListViewItem.ListViewSubItem>().Select(s => s.Text));
                 Assert.Equal(new[] { "COM7", "LPT1", "" }, new[] { "emulated", "real", "forwarding" }.Select(n => Setting(file, 1, n)));
@@ -132,13 +71,12 @@ namespace Tests
                 // Modifying keeps the pair's own name, which the name check must let through.
                 Stopped(form);
                 list.Items[1].Selected = true;
-                Assert.Equal(new[] { "Modify Virtual Port" }, Modals(() => Get<Button>(form, "btnModifyPort").PerformClick(),
+                Assert.Equal(new[] { "Modify Virtual Port" }, Dialogs.Answering(() => Click(form, "btnModifyPort"),
                     f => Answer(f, "COM7", "COM1", "ESC/POS Mode")));
                 Assert.Equal(new[] { "COM7", "COM1", "ESC/POS Mode" }, new[] { "emulated", "real", "emulation" }.Select(n => Setting(file, 1, n)));
 
                 list.Items[1].Selected = true;
-                Assert.Equal(new[] { "Delete Ports" }, Modals(() => Get<Button>(form, "btnDeletePort").PerformClick(),
-                    f => Click(f, "Yes")));
+                Assert.Equal(new[] { "Delete Ports" }, Dialogs.Answering(() => Click(form, "btnDeletePort"), Dialogs.Press("Yes")));
                 Assert.Equal(1, list.Items.Count);
                 Assert.Equal("COM5", Setting(file, 0, "emulated"));
                 Assert.Null(Setting(file, 1, "emulated"));
@@ -149,21 +87,21 @@ namespace Tests
         public void RefusedPortNamesAreNotAdded()
         {
             string file = ResetConfig();
-            using (FrmMain form = Start())
+            using (FrmMain form = Open("Port Emulator"))
             {
                 // Empty, not COM, no number, a number over 255, and the name of the pair listed.
                 List<Action<Form>> answers = new List<Action<Form>>();
                 foreach (string name in new[] { "", "LPT2", "COMA", "COM256", "com5" })
                 {
                     answers.Add(f => Answer(f, name, "LPT1", "Star Line Mode"));
-                    answers.Add(f => Click(f, "OK"));
+                    answers.Add(Dialogs.Press("OK"));
                 }
-                answers.Add(f => Click(f, "Cancel"));
+                answers.Add(Dialogs.Press("Cancel"));
 
-                List<string> titles = Modals(() => Get<Button>(form, "btnAddPort").PerformClick(), answers.ToArray());
+                List<string> titles = Dialogs.AnsweringAgain(() => Click(form, "btnAddPort"), answers.ToArray());
                 Assert.Equal(5, titles.Count(t => t == "Invalid Input"));
                 Assert.Equal(11, titles.Count);
-                Assert.Equal(1, Get<ListView>(form, "lstPorts").Items.Count);
+                Assert.Equal(1, Find<ListView>(form, "lstPorts").Items.Count);
                 Assert.Null(Setting(file, 1, "emulated"));
             }
         }
@@ -172,10 +110,10 @@ namespace Tests
         public void StartAndStopShowTheServiceStateAndModifyWaitsForStop()
         {
             ResetConfig();
-            using (FrmMain form = Start())
+            using (FrmMain form = Open("Port Emulator"))
             {
-                Button start = Get<Button>(form, "btnStart"), stop = Get<Button>(form, "btnStop");
-                Label status = Get<Label>(form, "lblDisplayStatus");
+                Button start = Find<Button>(form, "btnStart"), stop = Find<Button>(form, "btnStop");
+                Label status = Find<Label>(form, "lblDisplayStatus");
                 Stopped(form);
                 Assert.Equal("Stopped", status.Text);
 
@@ -184,9 +122,8 @@ namespace Tests
                 Assert.False(start.Enabled);
                 Assert.Equal("Running...", status.Text);
 
-                Get<ListView>(form, "lstPorts").Items[0].Selected = true;
-                Assert.Equal(new[] { "Service Is Running" }, Modals(() => Get<Button>(form, "btnModifyPort").PerformClick(),
-                    f => Click(f, "OK")));
+                Find<ListView>(form, "lstPorts").Items[0].Selected = true;
+                Assert.Equal(new[] { "Service Is Running" }, Dialogs.Answering(() => Click(form, "btnModifyPort"), Dialogs.Press("OK")));
 
                 stop.PerformClick();
                 Assert.True(Pump(() => start.Enabled));
@@ -199,15 +136,15 @@ namespace Tests
         public void StartupTypeIsShownAgainAtTheNextStart()
         {
             int chosen;
-            using (FrmMain form = Start())
+            using (FrmMain form = Open("Port Emulator"))
             {
-                ComboBox startup = Get<ComboBox>(form, "cmbStartupType");
+                ComboBox startup = Find<ComboBox>(form, "cmbStartupType");
                 chosen = startup.SelectedIndex == 0 ? 1 : 0;
                 startup.SelectedIndex = chosen;
             }
-            using (FrmMain form = Start())
+            using (FrmMain form = Open("Port Emulator"))
             {
-                Assert.Equal(chosen, Get<ComboBox>(form, "cmbStartupType").SelectedIndex);
+                Assert.Equal(chosen, Find<ComboBox>(form, "cmbStartupType").SelectedIndex);
             }
         }
 
@@ -217,18 +154,18 @@ namespace Tests
             ResetConfig();
             string record = Path.Combine(Environment.GetEnvironmentVariable("STUB_STATE_DIR"), "port_COM5.bin");
             File.Delete(record);
-            using (FrmMain form = Start())
+            using (FrmMain form = Open("Port Emulator"))
             {
-                Button check = Get<Button>(form, "btnCheckHealth");
+                Button check = Find<Button>(form, "btnCheckHealth");
                 Stopped(form);
-                Get<ListView>(form, "lstPorts").Items[0].Selected = true;
-                Assert.Equal(new[] { "Service Is Not Running" }, Modals(() => check.PerformClick(), f => Click(f, "OK")));
+                Find<ListView>(form, "lstPorts").Items[0].Selected = true;
+                Assert.Equal(new[] { "Service Is Not Running" }, Dialogs.Answering(() => check.PerformClick(), Dialogs.Press("OK")));
                 Assert.False(File.Exists(record));
 
-                Get<Button>(form, "btnStart").PerformClick();
-                Assert.True(Pump(() => Get<Button>(form, "btnStop").Enabled));
+                Click(form, "btnStart");
+                Assert.True(Pump(() => Find<Button>(form, "btnStop").Enabled));
                 Assert.Equal(new[] { "Please select a printer that supports ESC/POS commands.", "Port Emulator Status" },
-                    Modals(() => check.PerformClick(), f => Click(f, "OK"), f => Click(f, "OK")));
+                    Dialogs.Answering(() => check.PerformClick(), Dialogs.Press("OK"), Dialogs.Press("OK")));
                 Assert.Contains("Port Emulator test print", File.ReadAllText(record));
                 Stopped(form);
             }

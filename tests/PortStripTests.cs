@@ -7,6 +7,7 @@ using System.Xml;
 using Config_ValueAdd_UserInterface;
 using Config_ValueAdd_UserInterface.UIPanels;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -23,21 +24,11 @@ namespace Tests
         public PortStripTests()
         {
             saved = File.ReadAllBytes(xml);
-            Install.Launch("Config", "menu", "POS80", "std");
         }
 
         public void Dispose()
         {
             File.WriteAllBytes(xml, saved);
-        }
-
-        /// <summary>FrmMain shown on the Memory Switch page, whose port strip is StarPort.</summary>
-        static FrmMain Open()
-        {
-            FrmMain form = new FrmMain();
-            form.Show();
-            ((ListBox)form.Controls.Find("listBoxUIPanelMenu", true)[0]).SelectedIndex = 1;
-            return form;
         }
 
         /// <summary>Picks an item as a person does: select it, then commit the choice.</summary>
@@ -48,29 +39,9 @@ namespace Tests
                 .Invoke(combo, new object[] { EventArgs.Empty });
         }
 
-        static void Click(Control owner, string button)
-        {
-            ((Button)owner.Controls.Find(button, true)[0]).PerformClick();
-        }
-
-        /// <summary>Runs answer on the next modal dialog (a message box included) once it is open.</summary>
-        static void WhenDialogOpens(Action<Form> answer)
-        {
-            Timer timer = new Timer { Interval = 50 };
-            timer.Tick += (s, e) =>
-            {
-                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Modal);
-                if (dialog == null)
-                    return;
-                timer.Dispose();
-                answer(dialog);
-            };
-            timer.Start();
-        }
-
         static void RescanPort(FrmMain form, DialogResult answer)
         {
-            WhenDialogOpens(d => d.DialogResult = answer);
+            Dialogs.Close(answer);
             ToolStripMenuItem item = (ToolStripMenuItem)typeof(FrmMain)
                 .GetField("toolStripMenuItem2", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
             item.PerformClick();
@@ -101,7 +72,7 @@ namespace Tests
         [Fact]
         public void ChoosingModelPortOrEmulationSavesThemAsCurrent()
         {
-            using (FrmMain form = Open())
+            using (FrmMain form = Open("Memory Switch"))
             {
                 StarPort strip = StarPort.Instance;
                 Commit(strip.comboModel, "POS80_Cutter");
@@ -118,7 +89,7 @@ namespace Tests
         {
             string devices = Path.Combine(Install.Run, "state", "smjusb-devices");
             File.WriteAllText(devices, "USBVEN1\n");
-            using (FrmMain form = Open())
+            using (FrmMain form = Open("Memory Switch"))
             {
                 StarPort strip = StarPort.Instance;
                 // A port recorded earlier and gone now, and a vendor class device plugged in since.
@@ -149,16 +120,15 @@ namespace Tests
         [Fact]
         public void PortButtonSavesTheComSettingsIntoTheComPortsEntry()
         {
-            using (FrmMain form = Open())
+            using (FrmMain form = Open("Memory Switch"))
             {
-                WhenDialogOpens(d =>
+                Dialogs.Answer<FrmComSetting>(dialog =>
                 {
-                    FrmComSetting dialog = (FrmComSetting)d;
                     // Opens with the current port's saved settings.
                     Assert.Equal("9600,n,8,1,h", dialog.comSettingsDialog1.strComConfigs);
                     foreach (string combo in new[] { "cmbParity", "cmbDataBit", "cmbStopBit", "cmbFlow" })
-                        ((ComboBox)dialog.Controls.Find(combo, true)[0]).SelectedIndex = 1;
-                    ((ComboBox)dialog.Controls.Find("cmbBitSec", true)[0]).SelectedIndex = 3;
+                        Find<ComboBox>(dialog, combo).SelectedIndex = 1;
+                    Find<ComboBox>(dialog, "cmbBitSec").SelectedIndex = 3;
                     dialog.textTimeOSec.Text = "3000";
                     Click(dialog, "buttonOK");
                 });
@@ -172,12 +142,12 @@ namespace Tests
         [Fact]
         public void PortButtonSavesTheTimeoutOfAnotherPort()
         {
-            using (FrmMain form = Open())
+            using (FrmMain form = Open("Memory Switch"))
             {
                 Commit(StarPort.Instance.ixneDor1, "LPT1");
-                WhenDialogOpens(d =>
+                Dialogs.Answer<FrmTOut>(d =>
                 {
-                    ((FrmTOut)d).textTimeOSec.Text = "5000";
+                    d.textTimeOSec.Text = "5000";
                     Click(d, "buttonOK");
                 });
                 Click(StarPort.Instance, "buttonPort");
@@ -193,11 +163,11 @@ namespace Tests
         [InlineData("", "15000")]
         public void ATimeoutOutside100To120000MsBecomes15000(string typed, string stored)
         {
-            using (FrmMain form = Open())
+            using (FrmMain form = Open("Memory Switch"))
             {
-                WhenDialogOpens(d =>
+                Dialogs.Answer<FrmComSetting>(d =>
                 {
-                    ((FrmComSetting)d).textTimeOSec.Text = typed;
+                    d.textTimeOSec.Text = typed;
                     Click(d, "buttonOK");
                 });
                 Click(StarPort.Instance, "buttonPort");

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Config_ValueAdd_UserInterface.UIPanels;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -14,14 +15,14 @@ namespace Tests
         static string PrintTest(Form form)
         {
             int before = MemorySwitchTests.Sent().Length;
-            ((Button)form.Controls.Find("btnPrintTest", true)[0]).PerformClick();
+            Click(form, "btnPrintTest");
             return new string(MemorySwitchTests.Sent().Skip(before).Select(b => (char)b).ToArray());
         }
 
         [Fact]
         public void PrintTestPrintsThePortsPageInTheChosenEmulation()
         {
-            using (Form form = MemorySwitchTests.Open(3, "Star Line Mode"))
+            using (Form form = Open("Print Test", "Star Line Mode"))
             {
                 string page = PrintTest(form);
                 Assert.StartsWith("\u001B@Print Test\nDevice: POS80\nModel: POS80\nEmulation: Star Line Mode\nPort: COM1\n", page);
@@ -37,7 +38,7 @@ namespace Tests
         [Fact]
         public void PrintTestOnAnOfflinePrinterShowsTheErrorAndPrintsNothing()
         {
-            using (Form form = MemorySwitchTests.Open(3, "ESC/POS Mode"))
+            using (Form form = Open("Print Test", "ESC/POS Mode"))
             {
                 string offline = Path.Combine(Install.Run, "state", "offline");
                 File.WriteAllText(offline, "");

@@ -1,29 +1,22 @@
 using System.Collections.Generic;
-using System.Linq;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Config_ValueAdd_UserInterface;
 using Config_ValueAdd_UserInterface.UIPanels;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
     public class StartTests
     {
-        static Control Find(Control form, string name)
-        {
-            return form.Controls.Find(name, true)[0];
-        }
-
         [Fact]
         public void StartListsTheInstalledPagesAndEachRowShowsItsPage()
         {
-            Install.Launch("Config", "menu", "POS80", "std");
-            using (FrmMain form = new FrmMain())
+            using (FrmMain form = Open())
             {
-                form.Show();
-                ListBox menu = (ListBox)Find(form, "listBoxUIPanelMenu");
-                string[] rows = menu.Items.Cast<object>().Select(i => i.ToString().Trim()).ToArray();
+                ListBox menu = Find<ListBox>(form, "listBoxUIPanelMenu");
+                string[] rows = MenuRows(form);
                 Assert.Equal(new[] { "Printer Settings", "Memory Switch", "NV Logo", "Print Test", "Ethernet Setup", "",
                     "Application Settings", "OPOS", "JavaPOS", "Port Emulator", "", "Common Data", "Image List" }, rows);
 
@@ -34,13 +27,12 @@ namespace Tests
                     { "JavaPOS", typeof(JavaPOSApp) }, { "Port Emulator", typeof(PortEmulatorApp) },
                     { "Image List", typeof(ImageListApp) }, { "Common Data", typeof(CommonDataApp) },
                 };
-                Control pages = ((SplitContainer)Find(form, "splitContainer2")).Panel2;
                 for (int i = 0; i < rows.Length; i++)
                 {
                     if (!shown.ContainsKey(rows[i]))
                         continue;
                     menu.SelectedIndex = i;
-                    Assert.Equal(shown[rows[i]], pages.Controls.Cast<Control>().Single(c => c.Visible).GetType());
+                    Assert.Equal(shown[rows[i]], ShownPage(form));
                 }
 
                 // A separator row steps over to the next page.
@@ -53,8 +45,7 @@ namespace Tests
         [Fact]
         public void VersionShowsTheAssemblyVersion()
         {
-            Install.Launch("Config", "menu", "POS80", "std");
-            using (FrmMain form = new FrmMain())
+            using (FrmMain form = Open())
             {
                 var shown = Dialogs.Close(DialogResult.OK);
                 ((ToolStripMenuItem)form.MainMenuStrip.Items[1]).DropDownItems[0].PerformClick();
@@ -65,16 +56,15 @@ namespace Tests
         [Fact]
         public void StarIOSettingSavesThePacketSizeOption()
         {
-            Install.Launch("Config", "menu", "POS80", "std");
-            using (FrmMain form = new FrmMain())
+            using (FrmMain form = Open())
             {
                 ToolStripItem starIO = ((ToolStripMenuItem)form.MainMenuStrip.Items[0]).DropDownItems[1];
                 // The box starts checked when no value is kept, and a checked box saves "0".
-                Dialogs.Answer(d => ((Button)Find(d, "buttonOK")).PerformClick());
+                Dialogs.Answer(d => Click(d, "buttonOK"));
                 starIO.PerformClick();
                 Assert.Equal("0", Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\MivaDex\StarIO", "USBPrinterClassPacketDataSize", null));
 
-                Dialogs.Answer(d => { ((CheckBox)Find(d, "checkBox1")).Checked = false; ((Button)Find(d, "buttonOK")).PerformClick(); });
+                Dialogs.Answer(d => { Find<CheckBox>(d, "checkBox1").Checked = false; Click(d, "buttonOK"); });
                 starIO.PerformClick();
                 Assert.Equal("1", Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\MivaDex\StarIO", "USBPrinterClassPacketDataSize", null));
             }

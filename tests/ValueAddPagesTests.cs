@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using Config_ValueAdd_UserInterface;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -40,7 +41,7 @@ namespace Tests
         /// <summary>Shows the page of this menu row, as a click on the row does.</summary>
         static void Page(FrmValueAdd form, int row)
         {
-            ListViewItem item = ((ListView)Find(form, "listViewUIPanelMenu")).Items[row];
+            ListViewItem item = Find<ListView>(form, "listViewUIPanelMenu").Items[row];
             item.Focused = true;
             item.Selected = true;
         }
@@ -58,15 +59,15 @@ namespace Tests
         {
             Dialogs.Answering(() => Click(form, button), f =>
             {
-                ((ListView)Find(f, "listView1")).Items[row].Selected = true;
-                ((RadioButton)Find(f, alignment)).Checked = true;
+                Find<ListView>(f, "listView1").Items[row].Selected = true;
+                Find<RadioButton>(f, alignment).Checked = true;
                 Click(f, "btnUse");
             });
         }
 
         static string[] Rows(FrmValueAdd form, string list)
         {
-            return ((ListView)Find(form, list)).Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text).ToArray();
+            return Find<ListView>(form, list).Items.Cast<ListViewItem>().Select(i => i.Text + " " + i.SubItems[1].Text).ToArray();
         }
 
         static void Apply(FrmValueAdd form, string path)
@@ -85,8 +86,8 @@ namespace Tests
                 PickImage(form, "btnTopImageAdd", 0, "radioLeft");
                 PickImage(form, "btnTopImageAdd", 1, "radioRight");
                 PickImage(form, "btnBottomImageAdd", 1, "radioCentre");
-                ((ComboBox)Find(form, "cmbTopImageMode")).SelectedIndex = 0;
-                ((ListView)Find(form, "lstTopImageView")).Items[0].Selected = true;
+                Find<ComboBox>(form, "cmbTopImageMode").SelectedIndex = 0;
+                Find<ListView>(form, "lstTopImageView").Items[0].Selected = true;
                 Assert.Equal(new[] { "Delete" }, Dialogs.Answering(() => Click(form, "btnTopImageDelete"), Dialogs.Press("Yes")));
                 Apply(form, path);
             }
@@ -99,7 +100,7 @@ namespace Tests
             {
                 Assert.Equal(new[] { "second Right" }, Rows(form, "lstTopImageView"));
                 Assert.Equal(new[] { "second Center" }, Rows(form, "lstBottomImageView"));
-                Assert.Equal(0, ((ComboBox)Find(form, "cmbTopImageMode")).SelectedIndex);
+                Assert.Equal(0, Find<ComboBox>(form, "cmbTopImageMode").SelectedIndex);
             }
         }
 
@@ -112,10 +113,10 @@ namespace Tests
             {
                 Page(form, 2);
                 AddKeyword(form, "TOTAL");
-                ((CheckBox)Find(form, "chkBoxReplaceWith")).Checked = true;
+                Find<CheckBox>(form, "chkBoxReplaceWith").Checked = true;
                 Find(form, "textBoxReplacementData").Text = "SUM";
                 AddKeyword(form, "COUPON");
-                ((CheckBox)Find(form, "chkBoxAddCoupon")).Checked = true;
+                Find<CheckBox>(form, "chkBoxAddCoupon").Checked = true;
                 PickImage(form, "buttonSelectCoupon", 1, "radioLeft");
                 AddKeyword(form, "DROP");
                 Assert.Equal(new[] { "Delete Keyword" }, Dialogs.Answering(() => Click(form, "buttonDelete"), Dialogs.Press("Yes")));
@@ -127,12 +128,12 @@ namespace Tests
 
             using (FrmValueAdd form = Open())
             {
-                ListBox keywords = (ListBox)Find(form, "listBoxKeyword");
+                ListBox keywords = Find<ListBox>(form, "listBoxKeyword");
                 Assert.Equal(new object[] { "TOTAL", "COUPON" }, keywords.Items.Cast<object>());
-                Assert.True(((CheckBox)Find(form, "chkBoxReplaceWith")).Checked);
+                Assert.True(Find<CheckBox>(form, "chkBoxReplaceWith").Checked);
                 Assert.Equal("SUM", Find(form, "textBoxReplacementData").Text);
                 keywords.SelectedIndex = 1;
-                Assert.True(((CheckBox)Find(form, "chkBoxAddCoupon")).Checked);
+                Assert.True(Find<CheckBox>(form, "chkBoxAddCoupon").Checked);
                 Assert.Equal("second", Find(form, "textBoxAddCoupon").Text);
             }
         }
@@ -151,7 +152,7 @@ namespace Tests
                     Find(f, "textBoxKeyword").Text = "total";
                     Click(f, "buttonOK");
                 }, Dialogs.Press("OK"), Dialogs.Press("OK")));
-                Assert.Equal(new object[] { "TOTAL" }, ((ListBox)Find(form, "listBoxKeyword")).Items.Cast<object>());
+                Assert.Equal(new object[] { "TOTAL" }, Find<ListBox>(form, "listBoxKeyword").Items.Cast<object>());
             }
         }
 
@@ -163,8 +164,8 @@ namespace Tests
             using (FrmValueAdd form = Open())
             {
                 Page(form, 4);
-                ((CheckBox)Find(form, "chkboxConsecutiveLF")).Checked = true;
-                ((CheckBox)Find(form, "chkboxFF")).Checked = false;
+                Find<CheckBox>(form, "chkboxConsecutiveLF").Checked = true;
+                Find<CheckBox>(form, "chkboxFF").Checked = false;
                 Find(form, "txtboxNumberOfLine").Text = "16";
                 Assert.Equal(new[] { "Save As", "Invalid Number" },
                     Dialogs.Answering(() => Click(form, "buttonApply"), Dialogs.Choose(path), Dialogs.Press("OK")));
@@ -180,8 +181,8 @@ namespace Tests
 
             using (FrmValueAdd form = Open())
             {
-                Assert.True(((CheckBox)Find(form, "chkboxConsecutiveLF")).Checked);
-                Assert.False(((CheckBox)Find(form, "chkboxFF")).Checked);
+                Assert.True(Find<CheckBox>(form, "chkboxConsecutiveLF").Checked);
+                Assert.False(Find<CheckBox>(form, "chkboxFF").Checked);
                 Assert.Equal("5", Find(form, "txtboxNumberOfLine").Text);
             }
         }
@@ -194,13 +195,13 @@ namespace Tests
             using (FrmValueAdd form = Open())
             {
                 Page(form, 3);
-                ((CheckBox)Find(form, "chkWallMount")).Checked = true;
+                Find<CheckBox>(form, "chkWallMount").Checked = true;
                 Apply(form, path);
             }
             Assert.Equal("true", Value(path, "WallMountGAF", "Wall Mount"));
 
             using (FrmValueAdd form = Open())
-                Assert.True(((CheckBox)Find(form, "chkWallMount")).Checked);
+                Assert.True(Find<CheckBox>(form, "chkWallMount").Checked);
         }
     }
 }

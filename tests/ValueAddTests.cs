@@ -8,6 +8,7 @@ using Config_ValueAdd_UserInterface;
 using Config_ValueAdd_UserInterface.UIPanels;
 using Microsoft.Win32;
 using Xunit;
+using static Tests.Ui;
 
 namespace Tests
 {
@@ -66,25 +67,10 @@ namespace Tests
             return form;
         }
 
-        protected static Control Find(Control form, string name)
-        {
-            return form.Controls.Find(name, true)[0];
-        }
-
-        protected static void Click(Control form, string name)
-        {
-            ((Button)Find(form, name)).PerformClick();
-        }
-
         protected static void Menu(Control form, string name)
         {
-            ((MenuStrip)Find(form, "menuStrip1")).Items.Cast<ToolStripMenuItem>()
+            Find<MenuStrip>(form, "menuStrip1").Items.Cast<ToolStripMenuItem>()
                 .SelectMany(m => m.DropDownItems.Cast<ToolStripItem>()).Single(i => i.Name == name).PerformClick();
-        }
-
-        protected static Type ShownPage(Control form)
-        {
-            return ((SplitContainer)Find(form, "splitContainer2")).Panel2.Controls.Cast<Control>().Single(c => c.Visible).GetType();
         }
 
         protected static string Value(string file, string section, string name)
@@ -106,9 +92,8 @@ namespace Tests
             using (FrmMain form = new FrmMain())
             {
                 form.Show();
-                ListBox menu = (ListBox)Find(form, "listBoxUIPanelMenu");
-                string[] rows = menu.Items.Cast<object>().Select(i => i.ToString().Trim()).ToArray();
-                Assert.Equal(new[] { "Port Emulator", "Value Add", "", "Common Data", "Image List" }, rows.Skip(9));
+                ListBox menu = Find<ListBox>(form, "listBoxUIPanelMenu");
+                Assert.Equal(new[] { "Port Emulator", "Value Add", "", "Common Data", "Image List" }, MenuRows(form).Skip(9));
 
                 // The separator after the new row still steps over to the next page.
                 menu.SelectedIndex = 10;
@@ -118,7 +103,7 @@ namespace Tests
 
                 menu.SelectedIndex = 10;
                 Assert.Equal(typeof(SelectValueAddApp), ShownPage(form));
-                ((RadioButton)Find(form, "radioButton1")).Checked = true;
+                Find<RadioButton>(form, "radioButton1").Checked = true;
                 string queue = null;
                 Type page = null;
                 Dialogs.Answering(() => Click(form, "btnOpnValueAdd"), f =>
