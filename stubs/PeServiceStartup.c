@@ -14,19 +14,10 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include "state.h"
 
 /* The service that opens the virtual ports: TestPrint fails while it is not running. */
 #define EMULATOR_SERVICE "PortEmulatorHSP7000"
-
-static void state_path(char *path, size_t size, const char *prefix, const char *name, const char *suffix)
-{
-    const char *dir = getenv("STUB_STATE_DIR");
-    if (dir == NULL)
-    {
-        dir = "/tmp";
-    }
-    snprintf(path, size, "%s/%s%s%s", dir, prefix, name, suffix);
-}
 
 /* Returns the kept startup type, 3 (manual) when none is kept, -1 when the file cannot be read. */
 int GetStartupSetting(const char *service)
@@ -109,11 +100,7 @@ int TestPrint(const char *port, int escpos, int station)
     name = strdup(port);
     for (c = name; *c != '\0'; c++)
     {
-        if (!((*c >= 'A' && *c <= 'Z') || (*c >= 'a' && *c <= 'z') || (*c >= '0' && *c <= '9')
-              || *c == '.' || *c == '_' || *c == '-'))
-        {
-            *c = '_';
-        }
+        *c = port_file_char((unsigned char)*c);
     }
     state_path(path, sizeof path, "port_", name, ".bin");
     free(name);

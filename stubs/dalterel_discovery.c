@@ -23,6 +23,7 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include "state.h"
 
 typedef struct { uint8_t b0, b1, b2, b3; } IPADDR;
 typedef struct { uint8_t b0, b1, b2, b3, b4, b5; } MACADDR;
@@ -135,10 +136,9 @@ int DALTERELEnumPrintServerEx(uint32_t hWndParent, int32_t iDiscoveryTimeLength,
     SMJDSCDATA *servers = NULL;
     uint32_t count = 0;
     char path[4096], line[1024];
-    const char *state = getenv("STUB_STATE_DIR");
     FILE *f;
 
-    snprintf(path, sizeof(path), "%s/print_servers", state ? state : "/tmp");
+    state_path(path, sizeof(path), "print_servers", "", "");
     f = fopen(path, "r");
     if (f) {
         while (fgets(line, sizeof(line), f)) {

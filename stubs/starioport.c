@@ -26,6 +26,7 @@
 #include <stdio.h>
 #include <stdlib.h>
 #include <string.h>
+#include "state.h"
 #include <unistd.h>
 
 #define BANKS 16
@@ -47,16 +48,6 @@ typedef struct {
     uint8_t answer[16];     /* what the printer sends back, until read */
     uint32_t answerLength;
 } Port;
-
-static void state_path(char *path, size_t size, const char *prefix, const char *name, const char *suffix)
-{
-    const char *dir = getenv("STUB_STATE_DIR");
-    if (dir == NULL)
-    {
-        dir = "/tmp";
-    }
-    snprintf(path, size, "%s/%s%s%s", dir, prefix, name, suffix);
-}
 
 static int offline(const Port *port)
 {
@@ -188,9 +179,7 @@ void *OpenPortW(const uint16_t *portName, const uint16_t *portSettings, uint32_t
     }
     for (n = 0; portName[n] != 0 && n < sizeof port->name - 1; n++)
     {
-        uint16_t c = portName[n];
-        port->name[n] = (c >= 'A' && c <= 'Z') || (c >= 'a' && c <= 'z') || (c >= '0' && c <= '9')
-                        || c == '.' || c == '_' || c == '-' ? (char)c : '_';
+        port->name[n] = port_file_char(portName[n]);
     }
     return port;
 }
