@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # Builds the program, lays the installer's part (stubs/installer.sh) into .run/ once, and opens
 # the program with its stand-ins, under Xvfb when there is no display.
-# Usage: ./start.sh [tool from device std|opt [ethsetuptool] [queue]]   (default: Config menu POS80 std)
+# Usage: ./start.sh [tool from device std|opt [ethsetuptool|x] [queue]]   (default: Config menu POS80 std)
 set -e
 cd "$(dirname "$0")"
 dotnet build PrinterConfig.slnx -v q -nologo
