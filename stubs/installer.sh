@@ -41,7 +41,7 @@ key 'SOFTWARE\MivaDex\HSP7000\Configuration' \
     'MSW_Star Path' "$run/data/MSW_Star.xml" 'MSW_EscPos Path' "$run/data/MSW_EscPos.xml" \
     'ConfigLocation_PD' "$run/data" 'ConfigLocation_VPE' "$run/data"
 key 'SYSTEM\CurrentControlSet\Control\Print\Printers\POS80_Receipt' \
-    Name POS80_Receipt Port USB001 'Printer Driver' 'POS80 Receipt'
+    Name POS80_Receipt Port USB001 'Printer Driver' POS80_Receipt
 # One OPOS service object of each kind, on COM1, as the OPOS page registers them.
 serial=(Timeout 10000 Port 0 Baud 3 Data 1 Parity 0 Stop 0)
 key 'SOFTWARE\OLEforRetail\ServiceOPOS\POSPrinter\HSP7000_1' \

@@ -49,4 +49,23 @@ namespace Tests
             mono_runtime_set_main_args(argv.Length, argv);
         }
     }
+
+    /// <summary>
+    /// A test that puts the management XML back as it found it.
+    /// </summary>
+    public abstract class KeepsSettings : IDisposable
+    {
+        protected readonly string settings = Install.Data("StarSettings.xml");
+        readonly byte[] kept;
+
+        protected KeepsSettings()
+        {
+            kept = File.ReadAllBytes(settings);
+        }
+
+        public virtual void Dispose()
+        {
+            File.WriteAllBytes(settings, kept);
+        }
+    }
 }

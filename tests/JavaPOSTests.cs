@@ -10,7 +10,10 @@ using static Tests.Ui;
 
 namespace Tests
 {
-    public class JavaPOSTests
+    /// <summary>
+    /// The JavaPOS page. Each test puts the management XML back as it found it.
+    /// </summary>
+    public class JavaPOSTests : KeepsSettings
     {
         static readonly string Sample = Install.Data("jpos.xml");
 
@@ -93,25 +96,29 @@ namespace Tests
         {
             // A LAN port of the model in the port list: its row shows "TCP/IP:…" both after the
             // dialog and after a reload.
-            string settings = Install.Data("StarSettings.xml");
-            string kept = File.ReadAllText(settings);
-            File.WriteAllText(settings, kept.Replace("</PortList>",
+            File.WriteAllText(settings, File.ReadAllText(settings).Replace("</PortList>",
                 "<Port><portName>tcp:127.0.0.1</portName><portSettings></portSettings><TimeOut>15000</TimeOut><ModelName>POS80</ModelName></Port></PortList>"));
-            try
+            using (FrmMain form = Open("JavaPOS"))
             {
-                using (FrmMain form = Open("JavaPOS"))
-                {
-                    string saved = AddEditDeleteSave("lstPosPrinerView", new[] { "btnPrinterAddNew", "btnPrinterConfig", "btnPrinterDelete" },
-                        d => { Find<ComboBox>(d, "cmbPortName").SelectedItem = "tcp:127.0.0.1"; Click(d, "btnOK"); },
-                        d => { Find(d, "txtTimeout").Text = "20000"; Click(d, "btnOK"); },
-                        "POS80_1|POS80|COM1", "POS80_2|POS80|TCP/IP:127.0.0.1");
-                    Assert.Equal("tcp:127.0.0.1", Prop(saved, "POS80_2", "portName"));
-                    Assert.Equal("20000", Prop(saved, "POS80_2", "ioTimeoutMillis"));
-                }
+                string saved = AddEditDeleteSave("lstPosPrinerView", new[] { "btnPrinterAddNew", "btnPrinterConfig", "btnPrinterDelete" },
+                    d => { Find<ComboBox>(d, "cmbPortName").SelectedItem = "tcp:127.0.0.1"; Click(d, "btnOK"); },
+                    d => { Find(d, "txtTimeout").Text = "20000"; Click(d, "btnOK"); },
+                    "POS80_1|POS80|COM1", "POS80_2|POS80|TCP/IP:127.0.0.1");
+                Assert.Equal("tcp:127.0.0.1", Prop(saved, "POS80_2", "portName"));
+                Assert.Equal("20000", Prop(saved, "POS80_2", "ioTimeoutMillis"));
             }
-            finally
+        }
+
+        [Fact]
+        public void PrinterOnTheSpoolersUsbQueueShowsTheQueuesPort()
+        {
+            using (FrmMain form = Open("JavaPOS"))
             {
-                File.WriteAllText(settings, kept);
+                PickFile("btnLoadXmlFile", Sample);
+                Dialogs.Answer(d => { Find<ComboBox>(d, "cmbPortName").SelectedItem = "usbprn:POS80_Receipt"; Click(d, "btnOK"); });
+                Click(JavaPOSApp.Instance, "btnPrinterAddNew");
+                Assert.Equal(new[] { "POS80_1|POS80|COM1", "POS80_2|POS80|USB001:POS80_Receipt" }, Rows("lstPosPrinerView"));
+                Assert.Equal("usbprn:POS80_Receipt", Prop(SaveAndReload(), "POS80_2", "portName"));
             }
         }
 

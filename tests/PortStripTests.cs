@@ -16,21 +16,8 @@ namespace Tests
     /// Port, the port settings button and a launch from a printer driver. Each test puts the
     /// management XML back as it found it.
     /// </summary>
-    public class PortStripTests : IDisposable
+    public class PortStripTests : KeepsSettings
     {
-        readonly string xml = Install.Data("StarSettings.xml");
-        readonly byte[] saved;
-
-        public PortStripTests()
-        {
-            saved = File.ReadAllBytes(xml);
-        }
-
-        public void Dispose()
-        {
-            File.WriteAllBytes(xml, saved);
-        }
-
         /// <summary>Picks an item as a person does: select it, then commit the choice.</summary>
         static void Commit(ComboBox combo, string item)
         {
@@ -50,7 +37,7 @@ namespace Tests
         XmlDocument Saved()
         {
             XmlDocument doc = new XmlDocument();
-            doc.Load(xml);
+            doc.Load(settings);
             return doc;
         }
 
@@ -97,9 +84,9 @@ namespace Tests
                 Environment.SetEnvironmentVariable("SMJUSB_DEVICES", devices);
                 try
                 {
-                    byte[] before = File.ReadAllBytes(xml);
+                    byte[] before = File.ReadAllBytes(settings);
                     RescanPort(form, DialogResult.No);
-                    Assert.Equal(before, File.ReadAllBytes(xml));
+                    Assert.Equal(before, File.ReadAllBytes(settings));
 
                     RescanPort(form, DialogResult.Yes);
                 }

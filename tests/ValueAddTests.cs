@@ -16,24 +16,17 @@ namespace Tests
     /// The value-add window of a printer driver launch. Each test puts back the menu launch, the
     /// port strip's file and the launch's statics as it found them.
     /// </summary>
-    public abstract class ValueAddWindow : IDisposable
+    public abstract class ValueAddWindow : KeepsSettings
     {
         protected const string Queue = "POS80_Receipt";
         const string QueueKey = @"SYSTEM\CurrentControlSet\Control\Print\Printers\" + Queue;
 
-        readonly string settings = Install.Data("StarSettings.xml");
-        readonly byte[] saved;
         readonly string config = StarPortEmpV.strDefaultConfigLocation, used = StarPortEmpV.strUsingPortName, emulation = StarPortEmpV.strEmulation;
 
-        protected ValueAddWindow()
-        {
-            saved = File.ReadAllBytes(settings);
-        }
-
-        public virtual void Dispose()
+        public override void Dispose()
         {
             Install.Launch("Config", "menu", "POS80", "std");
-            File.WriteAllBytes(settings, saved);
+            base.Dispose();
             StarPortEmpV.strDefaultConfigLocation = config;
             StarPortEmpV.strUsingPortName = used;
             StarPortEmpV.strEmulation = emulation;
