@@ -76,31 +76,41 @@ namespace Tests
         {
             string devices = Path.Combine(Install.Run, "state", "smjusb-devices");
             File.WriteAllText(devices, "USBVEN1\n");
-            using (FrmMain form = Open("Memory Switch"))
+            try
             {
-                StarPort strip = StarPort.Instance;
-                // A port recorded earlier and gone now, and a vendor class device plugged in since.
-                new xmlInformation().addPortInfoToXml("com", "COM7", "", 0, "", "", "");
-                Environment.SetEnvironmentVariable("SMJUSB_DEVICES", devices);
-                try
+                using (FrmMain form = Open("Memory Switch"))
                 {
+                    StarPort strip = StarPort.Instance;
+                    // A port recorded earlier and gone now, and a vendor class device plugged in since.
+                    new xmlInformation().addPortInfoToXml("com", "COM7", "", 0, "", "", "");
+                    Environment.SetEnvironmentVariable("SMJUSB_DEVICES", devices);
                     byte[] before = File.ReadAllBytes(settings);
                     RescanPort(form, DialogResult.No);
                     Assert.Equal(before, File.ReadAllBytes(settings));
 
                     RescanPort(form, DialogResult.Yes);
+                    string[] ports = PortNames();
+                    Assert.DoesNotContain("COM7", ports);
+                    Assert.Contains("usbven:USBVEN1", ports);
+                    Assert.Contains("usbprn:POS80_Receipt", ports);
+                    Assert.Equal(ports, strip.ixneDor1.Items.Cast<string>());
+                    // The memory switch page reads the selected port on every tick.
+                    Assert.Equal("COM1", strip.ixneDor1.SelectedItem);
+
+                    // The current port's device unplugged: the rescan selects the first port.
+                    Commit(strip.ixneDor1, "usbven:USBVEN1");
+                    File.WriteAllText(devices, "");
+                    RescanPort(form, DialogResult.Yes);
+                    Assert.DoesNotContain("usbven:USBVEN1", PortNames());
+                    Assert.Equal("COM1", strip.ixneDor1.SelectedItem);
                 }
-                finally
-                {
-                    Environment.SetEnvironmentVariable("SMJUSB_DEVICES", null);
-                }
-                string[] ports = PortNames();
-                Assert.DoesNotContain("COM7", ports);
-                Assert.Contains("usbven:USBVEN1", ports);
-                Assert.Contains("usbprn:POS80_Receipt", ports);
-                Assert.Equal(ports, strip.ixneDor1.Items.Cast<string>());
-                // The memory switch page reads the selected port on every tick.
-                Assert.Equal("COM1", strip.ixneDor1.SelectedItem);
+                // The next start, its current port no longer listed, selects the first port too.
+                using (FrmMain form = Open("Memory Switch"))
+                    Assert.Equal("COM1", StarPort.Instance.ixneDor1.SelectedItem);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("SMJUSB_DEVICES", null);
             }
         }
 

@@ -29,7 +29,7 @@ namespace IxneDor
 
     /// <summary>
     /// The port types listed. Setting it refills the items from the PortList and keeps the
-    /// selected port when it is still listed; with the oposNames bit the items are the OPOS names
+    /// selected port when it is still listed, else selects the first; with the oposNames bit the items are the OPOS names
     /// (ToOposPortName) and ports without one are left out. Before SetPortDB only the value is kept
     /// (designers set it first).
     /// </summary>
@@ -54,7 +54,21 @@ namespace IxneDor
         EndUpdate();
         if (selected != null && Items.Contains(selected))
           SelectedItem = selected;
+        else if (Items.Count > 0)
+          SelectedIndex = 0;
       }
+    }
+
+    /// <summary>
+    /// While ports are listed one stays selected, as the callers read SelectedItem unchecked: a
+    /// selection cleared, or set to a port that is not listed, goes to the first port.
+    /// </summary>
+    protected override void OnSelectedIndexChanged(EventArgs e)
+    {
+      if (SelectedIndex == -1 && Items.Count > 0)
+        SelectedIndex = 0;
+      else
+        base.OnSelectedIndexChanged(e);
     }
 
     /// <summary>
