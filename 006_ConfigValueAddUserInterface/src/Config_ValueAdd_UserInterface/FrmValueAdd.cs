@@ -540,8 +540,10 @@ namespace Config_ValueAdd_UserInterface
 						//保存
 						saveValueAddConfig();
 						// When started from the printer driver, the whole application exits rather
-						// than just this form.
+						// than just this form. A dialog result ends this modal loop first, as the
+						// Close button's does, so that the quit reaches the main loop.
 						if (StarPortEmpV.strFrom == "PrinterDriver") {
+							DialogResult = DialogResult.OK;
 							Application.Exit();
 							return;
 						} else {
@@ -551,6 +553,7 @@ namespace Config_ValueAdd_UserInterface
 					case DialogResult.No:
 						//何も変更をしない
 						if (StarPortEmpV.strFrom == "PrinterDriver") {
+							DialogResult = DialogResult.OK;
 							Application.Exit();
 							return;
 						} else {
@@ -566,6 +569,7 @@ namespace Config_ValueAdd_UserInterface
 				}
 				
 				if (StarPortEmpV.strFrom == "PrinterDriver") {
+					DialogResult = DialogResult.OK;
 					Application.Exit();
 				} else {
 					Close();
