@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
@@ -16,20 +15,19 @@ namespace Tests
     /// The OPOS page on the installer's registry (one printer, drawer and MICR "HSP7000_1" on
     /// COM1). Each test puts the service objects and the management XML back as it found them.
     /// </summary>
-    public class OposTests : IDisposable
+    public class OposTests : KeepsSettings
     {
         const string Opos = @"SOFTWARE\OLEforRetail\ServiceOPOS";
-        readonly string xml = File.ReadAllText(Install.Data("StarSettings.xml"));
         readonly Dictionary<string, Dictionary<string, object>> registry = Devices();
 
-        public void Dispose()
+        public override void Dispose()
         {
             Registry.LocalMachine.DeleteSubKeyTree(Opos, false);
             foreach (var device in registry)
                 using (RegistryKey key = Registry.LocalMachine.CreateSubKey(Opos + "\\" + device.Key))
                     foreach (var value in device.Value)
                         key.SetValue(value.Key, value.Value);
-            File.WriteAllText(Install.Data("StarSettings.xml"), xml);
+            base.Dispose();
         }
 
         /// <summary>Every service object: "class\name" (as Mono's registry gives them, lower case) to its values.</summary>

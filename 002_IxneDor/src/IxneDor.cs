@@ -29,9 +29,9 @@ namespace IxneDor
 
     /// <summary>
     /// The port types listed. Setting it refills the items from the PortList and keeps the
-    /// selected port when it is still listed, else selects the first; with the oposNames bit the items are the OPOS names
-    /// (ToOposPortName) and ports without one are left out. Before SetPortDB only the value is kept
-    /// (designers set it first).
+    /// selected port when it is still listed, else selects the first; with the oposNames bit the
+    /// items are the OPOS names (ToOposPortName) and ports without one are left out. Before
+    /// SetPortDB only the value is kept (designers set it first).
     /// </summary>
     public RalleMexPortsType DisplayTypes
     {
