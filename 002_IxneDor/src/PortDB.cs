@@ -30,8 +30,8 @@ namespace IxneDor{
     none = 0, //!< なし
     allWithoutVender = serialReal | parallel | tcp | usbPrinterClass,
     /// <summary>
-    /// Holds every bit from serialReal to usbVender except the vendor class bit, 0x20, so 0xFF
-    /// minus 0x20 gives 0xFD.
+    /// Holds every bit from serialReal to usbVender except the virtual serial bit, 0x02, so 0xFF
+    /// minus 0x02 gives 0xFD; allv adds that bit back.
     /// </summary>
     all = 0x000000FD,
     allv = 0x000000FF, //!< 全て（ベンダークラス、JPOS用に見えないポートも全て含む
@@ -186,6 +186,8 @@ namespace IxneDor{
       }
       catch (System.NullReferenceException){ }
       catch (XmlException ){ }
+      catch (System.ArgumentException){ }
+      catch (System.IO.IOException){ }
 
       return info;
     }
@@ -235,6 +237,8 @@ namespace IxneDor{
       }
       catch (System.NullReferenceException) { ;}
       catch (XmlException) { }
+      catch (System.ArgumentException) { }
+      catch (System.IO.IOException) { }
 
       return etherPorts;
     }
@@ -245,9 +249,9 @@ namespace IxneDor{
       {
         RemoveAll();
         ports.Clear();
-        // This reloads with the field modelName, not the modelName_ argument. CanShow also filters
-        // on the field.
-        this.Load(configFilePath, modelName);
+        // This reloads with the modelName_ argument, which Load stores in the field that CanShow
+        // filters on.
+        this.Load(configFilePath, modelName_);
 
         //ルートエレメントを取得
         XmlNodeList nodeList =
@@ -281,6 +285,7 @@ namespace IxneDor{
       {/*APA用にポートを選択させない*/; }
       catch (System.NullReferenceException) { ;}
       catch (XmlException) { /*ポートを表示させない*/ }
+      catch (System.IO.IOException) { }
 
       // Returns the shared field itself, so later loads clear and refill the list the caller
       // holds.
