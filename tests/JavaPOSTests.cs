@@ -1,10 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using System.Xml;
 using Config_ValueAdd_UserInterface;
 using Config_ValueAdd_UserInterface.UIPanels;
+using Microsoft.Win32;
 using Xunit;
 using static Tests.Ui;
 
@@ -119,6 +121,34 @@ namespace Tests
                 Click(JavaPOSApp.Instance, "btnPrinterAddNew");
                 Assert.Equal(new[] { "POS80_1|POS80|COM1", "POS80_2|POS80|USB001:POS80_Receipt" }, Rows("lstPosPrinerView"));
                 Assert.Equal("usbprn:POS80_Receipt", Prop(SaveAndReload(), "POS80_2", "portName"));
+            }
+        }
+
+        [Fact]
+        public void AnotherStationsUsbQueueOfTheModelIsLeftOutOfThePrinterPorts()
+        {
+            const string queue = @"SYSTEM\CurrentControlSet\Control\Print\Printers\POS80_Journal";
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(queue))
+            {
+                key.SetValue("Name", "POS80_Journal");
+                key.SetValue("Port", "USB002");
+                key.SetValue("Printer Driver", "POS80 Journal");
+            }
+            new xmlInformation().addPortInfoToXml("usbprn", "usbprn:POS80_Journal", "", 15000, "POS80", "", "");
+            try
+            {
+                using (FrmMain form = Open("JavaPOS"))
+                {
+                    object[] ports = null;
+                    Dialogs.Answer(d => { ports = Find<ComboBox>(d, "cmbPortName").Items.Cast<object>().ToArray(); Click(d, "btnCancel"); });
+                    Click(JavaPOSApp.Instance, "btnPrinterAddNew");
+                    Assert.Contains("usbprn:POS80_Receipt", ports);
+                    Assert.DoesNotContain("usbprn:POS80_Journal", ports);
+                }
+            }
+            finally
+            {
+                Registry.LocalMachine.DeleteSubKeyTree(queue);
             }
         }
 

@@ -68,9 +68,10 @@ namespace IxneDor
           usbModelName.Add(printerInfos[i].pPortName, printerInfos[i].pDriverName);
         }
       }
-      // Throws when no queue matched because retPort is null, and throws KeyNotFoundException when
+      // Throws when no queue matched because retPort is null; the forwarding name is empty when
       // no receipt driver shares that USB port.
-      retPort.portForwardingName = (retPort.portNumber.Contains("USB")) ? usbModelName[retPort.portNumber] : "";
+      string forwardingName;
+      retPort.portForwardingName = (retPort.portNumber.Contains("USB") && usbModelName.TryGetValue(retPort.portNumber, out forwardingName)) ? forwardingName : "";
 
       return retPort;
     }
