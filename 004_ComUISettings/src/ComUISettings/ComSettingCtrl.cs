@@ -52,6 +52,8 @@ namespace ComUISettings
 
         #region 関数
 
+        private bool blValuesAssigned = false;
+
         private void ChangeToDefalutCmbBox()
         {
             // Selects by the element's Value, not its UIString. cmbFlow has no bound list and
@@ -76,6 +78,7 @@ namespace ComUISettings
             }
             set
             {
+                blValuesAssigned = true;
                 cmbBitSec.Text = value;
             }
         }
@@ -88,6 +91,7 @@ namespace ComUISettings
             }
             set
             {
+                blValuesAssigned = true;
                 cmbParity.Text = value;
             }
         }
@@ -100,6 +104,7 @@ namespace ComUISettings
             }
             set
             {
+                blValuesAssigned = true;
                 cmbDataBit.Text = value;
             }
         }
@@ -112,6 +117,7 @@ namespace ComUISettings
             }
             set
             {
+                blValuesAssigned = true;
                 cmbStopBit.Text = value;
             }
         }
@@ -126,6 +132,7 @@ namespace ComUISettings
             }
             set
             {
+                blValuesAssigned = true;
                 cmbBitSec.SelectedValue = value;
             }
         }
@@ -138,6 +145,7 @@ namespace ComUISettings
             }
             set
             {
+                blValuesAssigned = true;
                 cmbParity.SelectedValue = value;
             }
         }
@@ -149,6 +157,7 @@ namespace ComUISettings
             }
             set
             {
+                blValuesAssigned = true;
                 cmbDataBit.SelectedValue = value;
             }
         }
@@ -160,6 +169,7 @@ namespace ComUISettings
             }
             set
             {
+                blValuesAssigned = true;
                 cmbStopBit.SelectedValue = value;
             }
         }
@@ -237,6 +247,7 @@ namespace ComUISettings
                 // Missing or unknown fields select index 0, and comparison is exact and
                 // case-sensitive.
                 string[] strSettings = (value + ",,,,").Split(',');
+                blValuesAssigned = true;
 
                 //指定値。無指定・不正値ならDefault
                 cmbBitSec.SelectedIndex = 0;
@@ -331,9 +342,12 @@ namespace ComUISettings
         #region イベント
         private void ComSettingCtrl_Load(object sender, EventArgs e)
         {
-            // Reapplies defaults when the control loads, so values set through the properties
-            // before then are overwritten.
-            ChangeToDefalutCmbBox();
+            // Reapplies defaults when the control loads, unless values were set through the
+            // properties before then.
+            if (!blValuesAssigned)
+            {
+                ChangeToDefalutCmbBox();
+            }
         }
         #endregion
 
