@@ -200,7 +200,16 @@ namespace Tests
         {
             NewQueue();
             string path = TempFile();
-            // Both end the program from its window's loop, as a printer driver launch does.
+            // All end the program from its window's loop, as a printer driver launch does; File >
+            // Close, Yes and no file chosen leaves the window open.
+            using (FrmValueAdd form = new FrmValueAdd())
+            {
+                Assert.Equal(new[] { "Value Add Setting Tool", "Save Changes", "Save As", "Value Add Setting Tool" },
+                    Dialogs.AnsweringAgain(() => form.ShowDialog(), f => Menu(f, "closeXToolStripMenuItem"), Dialogs.Press("Yes"), Dialogs.Press("Cancel"), f => Click(f, "buttonCancel")));
+            }
+            Dialogs.TakeQuit();
+            Assert.Null(SavedPath());
+
             using (FrmValueAdd form = new FrmValueAdd())
             {
                 Assert.Equal(new[] { "Value Add Setting Tool", "Save Changes", "Save As" },

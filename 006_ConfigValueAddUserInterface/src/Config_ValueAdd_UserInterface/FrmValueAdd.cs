@@ -539,6 +539,10 @@ namespace Config_ValueAdd_UserInterface
 					case DialogResult.Yes:
 						//保存
 						saveValueAddConfig();
+						// If no configuration file was chosen, the form stays open.
+						if (StarPortEmpV.strDefaultConfigLocation == "New" || !System.IO.File.Exists(StarPortEmpV.strDefaultConfigLocation)) {
+							break;
+						}
 						// When started from the printer driver, the whole application exits rather
 						// than just this form. A dialog result ends this modal loop first, as the
 						// Close button's does, so that the quit reaches the main loop.
