@@ -60,6 +60,13 @@ namespace Config_ValueAdd_UserInterface.UIPanels
         {
             RegistryKey baseRegkey = Registry.LocalMachine;
             RegistryKey appkey = baseRegkey.OpenSubKey(@"SOFTWARE\\MivaDex\\HSP7000\\Configuration");
+            if (appkey == null)
+            {
+                ImageListFolderPath = null;
+                ImageListXMLPath = null;
+                MessageBox.Show(ResCommonStrings.ImageList_LoadErr, ResCommonStrings.Err, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             ImageListFolderPath = (String)appkey.GetValue("Imagelist Directory");
             ImageListXMLPath = (String)appkey.GetValue("Imagelist Path");
 
