@@ -137,7 +137,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                 this.cmbPostActivationPause.SelectedItem = this.strDlgPostActivationPause;
 
                 string strTmpPortName = (string)this.cmbPortName.SelectedItem;
-                if (strTmpPortName.IndexOf("COM") == 0)
+                if (strTmpPortName != null && strTmpPortName.IndexOf("COM") == 0)
                 {
                     // In edit mode the saved serial setting is shown, not the one looked up by
                     // port name.
