@@ -414,11 +414,20 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             TopLogoSettingList = xmlInfo.getSettingListFromXml(xmlFileName, MyConstants.STR_TOP_LOG_TAG);
                       
 
-            // Defaults apply only when both sections are empty. If just one section is empty, it
-            // stays empty.
+            // Defaults apply to each section that is empty.
             if (BottomLogoSettingList.Count == 0 && TopLogoSettingList.Count == 0)
             {
                 SetDefaultArrayListSetting();
+            }
+            else if (BottomLogoSettingList.Count == 0)
+            {
+                BottomLogoSettingList.Add(new xmlInformation.DefaultConfigList1("Cycle Number", "uint32", "1"));
+                BottomLogoSettingList.Add(new xmlInformation.DefaultConfigList1("Print Mode", "string", "cycle"));
+            }
+            else if (TopLogoSettingList.Count == 0)
+            {
+                TopLogoSettingList.Add(new xmlInformation.DefaultConfigList1("Cycle Number", "string", "1"));
+                TopLogoSettingList.Add(new xmlInformation.DefaultConfigList1("Print Mode", "string", "cycle"));
             }
            
 
