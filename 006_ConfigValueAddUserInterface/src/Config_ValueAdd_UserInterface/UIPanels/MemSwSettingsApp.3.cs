@@ -89,12 +89,17 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                         {
                             iPoint++;
                             // The scan stops at 247, which leaves room for the +7 read in a
-                            // 256-byte buffer (247 + 7 = 254). If no header is found, parsing goes
-                            // on from offset 247.
+                            // 256-byte buffer (247 + 7 = 254). If no header is found, this switch
+                            // is skipped and keeps its default values.
                             if (iPoint == 247)
                             {
                                 break;
                             }
+                        }
+
+                        if (iPoint == 247)
+                        {
+                            continue;
                         }
 
                         //Settings(Default Value is 0000)
