@@ -99,13 +99,13 @@ namespace Config_ValueAdd_UserInterface.UIPanels
         }
 
         /// <summary>
-        /// Casts SelectedItem to string, so it throws when nothing is selected.
+        /// Casts SelectedItem to string; with nothing selected the serial settings are hidden.
         /// </summary>
         private void SeltectPort()
         {
             //--------add Port Type Com 2014/10/27 ----------//
             string strPortUsed = (string)cmbPortName.SelectedItem;
-            if (strPortUsed.IndexOf("COM") == 0)
+            if (strPortUsed != null && strPortUsed.IndexOf("COM") == 0)
             {
                 ArrayList list = new ArrayList();
                 list = xmlInfo.getSelectPortSettings(strPortUsed);
