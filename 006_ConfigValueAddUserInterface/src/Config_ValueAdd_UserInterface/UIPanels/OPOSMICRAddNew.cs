@@ -134,7 +134,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                 // Read back after Text was set, so a stored port that is no longer listed leaves
                 // this null.
                 portName = (string)this.cmbPortName.SelectedItem;
-                if (portName.IndexOf("COM") == 0)
+                if (portName != null && portName.IndexOf("COM") == 0)
                 {
                     this.SetBounds(this.Location.X, this.Location.Y, UIwidth, 100, BoundsSpecified.Width);
                     comSettingsCtrl1.Visible = true;
