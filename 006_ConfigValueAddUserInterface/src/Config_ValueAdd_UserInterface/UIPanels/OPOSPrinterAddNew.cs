@@ -131,9 +131,10 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                 this.comSettingsCtrl1.Stop = this.PrtSO.PortSetting.Stop.ValueName_Current;
                 this.comSettingsCtrl1.Parity = this.PrtSO.PortSetting.Parity.ValueName_Current;
 
-                // SelectedItem reflects the port chosen by the Text assignment above.
+                // SelectedItem reflects the port chosen by the Text assignment above, or is null
+                // when no item matched.
                 string PortNameStr = (string)this.cmbPortName.SelectedItem;
-                if (PortNameStr.IndexOf("COM") == 0)
+                if (PortNameStr != null && PortNameStr.IndexOf("COM") == 0)
                 {
                     this.SetBounds(10, 10, UIwidth, 100, BoundsSpecified.Width);
                     this.comSettingsCtrl1.Visible = true;
