@@ -446,6 +446,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                 // Reached when the service cannot be opened. The service field may then be unset,
                 // so the Start, Stop and startup-type handlers would fail on use.
                 cmbStartupType.SelectedIndex = -1;
+                cmbStartupType.Enabled = false;
                 return false;
             }
         }
@@ -554,7 +555,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
         {
             try
             {
-                if (service.ServiceStatus != ServiceControllerStatus.Running)
+                if (service == null || service.ServiceStatus != ServiceControllerStatus.Running)
                 {
                     MessageBox.Show(Properties.ResPortEmulator.ServiceStoppedMsg,
                         Properties.ResPortEmulator.ServiceStoppedTitle,
