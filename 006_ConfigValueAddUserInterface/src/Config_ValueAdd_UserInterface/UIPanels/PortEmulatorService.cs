@@ -240,9 +240,11 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             try
             {
                 this.Refresh();
-                // If no listener is attached, d is null and this throws NullReferenceException,
-                // which the InvalidOperationException catch does not handle.
-                this.d(this.Status);
+                // If no listener is attached, d is null and nothing is notified.
+                if (this.d != null)
+                {
+                    this.d(this.Status);
+                }
             }
             catch (System.InvalidOperationException)
             {
