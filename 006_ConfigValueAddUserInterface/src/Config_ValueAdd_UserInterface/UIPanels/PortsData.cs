@@ -90,12 +90,13 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 					// エレメントの追加
 					pe.AppendChild(node);
 				}
-				// Write failures are swallowed as well, so the caller cannot tell whether the file
+				// Write failures are passed on to the caller, so it can tell whether the file
 				// was saved.
 				base.Save(filename);
 			}
 			catch (Exception)
 			{
+				throw;
 			}
 		}
 		
