@@ -119,6 +119,8 @@ namespace Tests
                 Find<CheckBox>(form, "chkBoxAddCoupon").Checked = true;
                 PickImage(form, "buttonSelectCoupon", 1, "radioLeft");
                 AddKeyword(form, "DROP");
+                // An edit of the keyword before it is deleted does not bring it back.
+                Find<CheckBox>(form, "chkBoxDisableCoupon").Checked = true;
                 Assert.Equal(new[] { "Delete Keyword" }, Dialogs.Answering(() => Click(form, "buttonDelete"), Dialogs.Press("Yes")));
                 Apply(form, path);
             }

@@ -116,9 +116,9 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             /// </summary>
             private string EncodeAndEscape(string source)
             {
-                // codepage must parse as an integer naming an installed encoding; LoadXML clears
-                // it to an empty string before reading, so a key saved without a CodePage setting
-                // would make Convert.ToInt32 throw here when it is saved again.
+                // codepage must parse as an integer naming an installed encoding; LoadXML starts
+                // it at the code page that index lookup falls back to, so a key read without a
+                // CodePage setting still parses here when it is saved again.
                 Encoding encoder = Encoding.GetEncoding(Convert.ToInt32(codepage));
                 int length = source.Length;
                 string result = string.Empty;
@@ -553,7 +553,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     newUserKey.addCouponObj = string.Empty;
                     newUserKey.addCoupon = false;
                     newUserKey.disableCoupon = false;
-                    newUserKey.codepage = string.Empty;
+                    newUserKey.codepage = GetCodePageFromIndex(GetCodePageIndex(string.Empty));
 
                     System.Collections.ArrayList myData = new System.Collections.ArrayList();
                     // Get Key Information
@@ -972,6 +972,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             }
             // The dictionary entry is removed before the list item, because SelectedItem is read
             // for the key name.
+            currentData = null;
             database.Remove(listBoxKeyword.SelectedItem.ToString());
             listBoxKeyword.Items.RemoveAt(listBoxKeyword.SelectedIndex);
             currentData = null;
