@@ -32,6 +32,14 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     // Forces collection so the dropped handle is freed before the next check.
                     System.GC.Collect();
                 }
+                catch (AbandonedMutexException)
+                {
+                    // The previous holder exited without releasing it; this thread now owns it.
+                    mutexObject.ReleaseMutex();
+                    mutexObject.Close();
+                    mutexObject = null;
+                    flags = true;
+                }
                 catch (Exception)
                 {
                     // A failure to open or wait counts as held, so it reports connected.
