@@ -107,11 +107,18 @@ namespace Config_ValueAdd_UserInterface
 
                 while (root.ChildNodes.Item(parentNodeNo).Name != "PortList") { parentNodeNo++; }
 
-                // These locals are not reset per port. A field missing from one Port keeps the
-                // previous Port's value. Child names are matched with Name, which includes any
+                // These locals are reset per port, so a field missing from one Port comes out
+                // empty or 0. Child names are matched with Name, which includes any
                 // prefix.
                 for (int childCount = root.ChildNodes.Item(parentNodeNo).ChildNodes.Count, i = 0; i < childCount; i++)
                 {
+                    strportName = "";
+                    strhostSettings = "";
+                    intTimeOut = 0;
+                    strModelName = "";
+                    strPortNo = "";
+                    strFWPortName = "";
+
                     //Get port information
                     for (int gpCount = root.ChildNodes.Item(parentNodeNo).ChildNodes.Item(i).ChildNodes.Count, j = 0; j < gpCount; j++)
                     {
@@ -1883,6 +1890,8 @@ namespace Config_ValueAdd_UserInterface
             xmlValueAddConfig.XmlResolver = null;
             xmlValueAddConfig.Load(strXMLFileName_);
             XmlNodeList vAddnodeList = xmlValueAddConfig.SelectNodes(strTagName_);
+            // Reading Count loads every match before any node is removed.
+            int nodeCount = vAddnodeList.Count;
             int i = 0;
 
             //タグ以下を検索し、追加する
@@ -1894,9 +1903,8 @@ namespace Config_ValueAdd_UserInterface
                 {
                     if (node1.Attributes.Item(0).Value == strAttrName_)
                     {
-                        // i counts positions in vAddnodeList. The node removed is the parent's
-                        // child at that same position, not node1 itself.
-                        node1.ParentNode.RemoveChild(node1.ParentNode.ChildNodes.Item(i));
+                        // The matching node itself is removed from its parent.
+                        node1.ParentNode.RemoveChild(node1);
                     }
                 }
                 catch
