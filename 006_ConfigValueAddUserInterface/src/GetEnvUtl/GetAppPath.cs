@@ -46,9 +46,9 @@ namespace GetEnvUtl
 			{
 				myBasePath = myBasePath + workStr[i] + Path.DirectorySeparatorChar;
 			}
-			// Throws when the path has four or fewer segments, because the base path is then
-			// empty.
-			myBasePath    = myBasePath.Substring(0 , myBasePath.Length -1);
+			// Stays empty when the path has four or fewer segments.
+			if( myBasePath.Length > 0 )
+				myBasePath    = myBasePath.Substring(0 , myBasePath.Length -1);
 		}
 	}
 }
