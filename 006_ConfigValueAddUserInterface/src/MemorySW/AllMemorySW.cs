@@ -201,9 +201,8 @@ namespace MemorySW
 								{
 									if (!pPrint.WritePrintTest(writedata))
 									{
-										// Returning from here skips ReleasePortTest on this path;
-										// ShowLoadErrMsg only releases the port when the user
-										// cancels.
+										// Starter Interface Close
+										pPrint.ReleasePortTest();
 										return ShowLoadErrMsg();
 									}
 								}
@@ -221,6 +220,8 @@ namespace MemorySW
 								{
 									if (!pPrint.GetStatus())
 									{
+										// Starter Interface Close
+										pPrint.ReleasePortTest();
 										return ShowLoadErrMsg();
 									}
 								}
@@ -791,7 +792,7 @@ namespace MemorySW
 		{
 			// Assumes every sender name starts with CMB_PREFIX.
 			string SelectedCombBoxName = ((ComboBox)sender).Name.Remove(0,CMB_PREFIX.Length);
-			string SelectedValue = ((ComboBox)sender).SelectedValue.ToString();
+			string SelectedValue = Convert.ToString(((ComboBox)sender).SelectedValue);
 			int SelectedIndex = ((ComboBox)sender).SelectedIndex;
 			StarPort starport = StarPort.Instance;
 			string portName = starport.ixneDor1.SelectedItem.ToString();
