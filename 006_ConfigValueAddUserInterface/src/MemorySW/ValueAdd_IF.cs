@@ -160,7 +160,7 @@ namespace MemorySW
                             string Bank, 
                             string BitMask)
         {
-            myCategoryUIName_ENG = CategoryName;
+            myCategoryUIName_ENG = CategoryUIName_ENG;
             myCategoryUIName_JP = CategoryUIName_JP;
             myCategoryOrder = CategoryOrder;
             myName = Name;
@@ -201,6 +201,7 @@ namespace MemorySW
 
         public MSWFunction(ArrayList MSWSettingList)
         {
+            if (MSWSettingList != null) { MSWSettings.AddRange(MSWSettingList); }
             myCategoryUIName_ENG = "Tab name (Eng)";
             myCategoryUIName_JP = "Tab name (JP) ";
             myCategoryOrder = 0;
