@@ -155,9 +155,9 @@ namespace OPosRegister
 				// once the method returns; the installed flags read in the constructor are not
 				// refreshed.
 				p.WaitForExit();	
-				// True means only that the tool was started and exited. Its exit code is not read,
-				// and with /s it shows no message, so a failed registration still returns true.
-				rtn = true;
+				// True means the tool was started and exited with code zero; with /s it shows no
+				// message, so a failed registration is reported only through the return value.
+				rtn = (p.ExitCode == 0);
 			}
 			catch
 			{
@@ -183,7 +183,7 @@ namespace OPosRegister
 			{
 				System.Diagnostics.Process p = System.Diagnostics.Process.Start(exeName, opt);	
 				p.WaitForExit();	
-				rtn = true;
+				rtn = (p.ExitCode == 0);
 			}
 			catch
 			{
@@ -207,7 +207,7 @@ namespace OPosRegister
 			{
 				System.Diagnostics.Process p = System.Diagnostics.Process.Start(exeName, opt);	
 				p.WaitForExit();	
-				rtn = true;
+				rtn = (p.ExitCode == 0);
 			}
 			catch
 			{
@@ -231,7 +231,7 @@ namespace OPosRegister
 			{
 				System.Diagnostics.Process p = System.Diagnostics.Process.Start(exeName, opt);	
 				p.WaitForExit();	
-				rtn = true;
+				rtn = (p.ExitCode == 0);
 			}
 			catch
 			{
@@ -255,7 +255,7 @@ namespace OPosRegister
 			{
 				System.Diagnostics.Process p = System.Diagnostics.Process.Start(exeName, opt);	
 				p.WaitForExit();	
-				rtn = true;
+				rtn = (p.ExitCode == 0);
 			}
 			catch
 			{
@@ -279,7 +279,7 @@ namespace OPosRegister
 			{
 				System.Diagnostics.Process p = System.Diagnostics.Process.Start(exeName, opt);	
 				p.WaitForExit();	
-				rtn = true;
+				rtn = (p.ExitCode == 0);
 			}
 			catch
 			{
