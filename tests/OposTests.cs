@@ -158,6 +158,21 @@ namespace Tests
         }
 
         [Fact]
+        public void AnEntryWithoutSerialValuesIsWrittenBackWhenAnotherIsAdded()
+        {
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(Opos + @"\posprinter\hsp7000_1", true))
+                key.DeleteValue("Baud");
+            using (FrmMain form = Start(out OPOSApp page))
+            {
+                Dialogs.Answer<OPOSPrinterAddNew>(d => Click(d, "btnOK"));
+                Click(page, "btnPrinterAddNew");
+
+                Assert.Equal("Model=HSP7000D Port=0", Values(@"posprinter\hsp7000_1", "Model", "Port"));
+                Assert.Equal("Model=HSP7000D Baud=3", Values(@"posprinter\hsp7000_2", "Model", "Baud"));
+            }
+        }
+
+        [Fact]
         public void AddingANameThatExistsIsRefusedWithTheMessage()
         {
             using (FrmMain form = Start(out OPOSApp page))

@@ -219,10 +219,10 @@ namespace OPosRegister
                                 // Baud, Data, Parity and Stop come from PortSetting and are
                                 // written as the strings that were read, with no range check on
                                 // the way.
-                                RwKey.SetValue("Baud",   pSoObj.PortSetting.Baud.Value_Current);
-                                RwKey.SetValue("Data",   pSoObj.PortSetting.Data.Value_Current);
-                                RwKey.SetValue("Parity", pSoObj.PortSetting.Parity.Value_Current);
-                                RwKey.SetValue("Stop",   pSoObj.PortSetting.Stop.Value_Current);
+                                if (pSoObj.PortSetting.Baud.Value_Current != null) RwKey.SetValue("Baud",   pSoObj.PortSetting.Baud.Value_Current);
+                                if (pSoObj.PortSetting.Data.Value_Current != null) RwKey.SetValue("Data",   pSoObj.PortSetting.Data.Value_Current);
+                                if (pSoObj.PortSetting.Parity.Value_Current != null) RwKey.SetValue("Parity", pSoObj.PortSetting.Parity.Value_Current);
+                                if (pSoObj.PortSetting.Stop.Value_Current != null) RwKey.SetValue("Stop",   pSoObj.PortSetting.Stop.Value_Current);
 
                                 RwKey.Close();
                             }
@@ -455,10 +455,10 @@ namespace OPosRegister
 
                                 RwKey.SetValue("Port", dSoObj.PortNo_Current);
 
-                                RwKey.SetValue("Baud", dSoObj.PortSetting.Baud.Value_Current);
-                                RwKey.SetValue("Data", dSoObj.PortSetting.Data.Value_Current);
-                                RwKey.SetValue("Parity", dSoObj.PortSetting.Parity.Value_Current);
-                                RwKey.SetValue("Stop", dSoObj.PortSetting.Stop.Value_Current);
+                                if (dSoObj.PortSetting.Baud.Value_Current != null) RwKey.SetValue("Baud", dSoObj.PortSetting.Baud.Value_Current);
+                                if (dSoObj.PortSetting.Data.Value_Current != null) RwKey.SetValue("Data", dSoObj.PortSetting.Data.Value_Current);
+                                if (dSoObj.PortSetting.Parity.Value_Current != null) RwKey.SetValue("Parity", dSoObj.PortSetting.Parity.Value_Current);
+                                if (dSoObj.PortSetting.Stop.Value_Current != null) RwKey.SetValue("Stop", dSoObj.PortSetting.Stop.Value_Current);
 
                                 RwKey.Close();
                             }
@@ -665,10 +665,10 @@ namespace OPosRegister
                                 RwKey.SetValue("Timeout",       mSoObj.TimeOut_Current);
                                 RwKey.SetValue("Port",          mSoObj.PortNo_Current);
 
-                                RwKey.SetValue("Baud",   mSoObj.PortSetting.Baud.Value_Current);
-                                RwKey.SetValue("Data",   mSoObj.PortSetting.Data.Value_Current);
-                                RwKey.SetValue("Parity", mSoObj.PortSetting.Parity.Value_Current);
-                                RwKey.SetValue("Stop",   mSoObj.PortSetting.Stop.Value_Current);
+                                if (mSoObj.PortSetting.Baud.Value_Current != null) RwKey.SetValue("Baud",   mSoObj.PortSetting.Baud.Value_Current);
+                                if (mSoObj.PortSetting.Data.Value_Current != null) RwKey.SetValue("Data",   mSoObj.PortSetting.Data.Value_Current);
+                                if (mSoObj.PortSetting.Parity.Value_Current != null) RwKey.SetValue("Parity", mSoObj.PortSetting.Parity.Value_Current);
+                                if (mSoObj.PortSetting.Stop.Value_Current != null) RwKey.SetValue("Stop",   mSoObj.PortSetting.Stop.Value_Current);
 
                                 RwKey.Close();
                             }
