@@ -233,8 +233,8 @@ namespace OPosRegister
 				}
 				TypeToID();
 				// The stored name is rebuilt from the raw type and number, so for usb this gives
-				// "usb:COM2" and for tcp it gives "tcp:" plus the signed number.
-				myPortFullName = myType + myPortNo;
+				// "usb:COM2" and for tcp it gives "tcp:" plus the dotted address.
+				myPortFullName = myType + (( myType == "tcp:" ) ? myPortNoUI : myPortNo);
 			}
 		}
 
@@ -252,7 +252,7 @@ namespace OPosRegister
 					}
 				}
 				IDToType();
-				myPortFullName = myType + myPortNo;
+				myPortFullName = myType + (( myType == "tcp:" ) ? myPortNoUI : myPortNo);
 			}
 		}
 
