@@ -120,9 +120,9 @@ namespace OPosRegister
 			get { return myPort_Current.TypeID ; }
 			set { 
 				myPort_Current.TypeID = value ;
-				ReAssignPrinterModel( myModel_Current, myModel_Current.Series.NameUI, IFType_Current ) ;
+				myModel_Current = ReAssignPrinterModel( myModel_Current, myModel_Current.Series.NameUI, IFType_Current ) ;
 				myPort_New.TypeID = value ;
-				ReAssignPrinterModel( myModel_New, myModel_New.Series.NameUI, IFType_New ) ;
+				myModel_New = ReAssignPrinterModel( myModel_New, myModel_New.Series.NameUI, IFType_New ) ;
 			}
 		}
 
@@ -701,9 +701,9 @@ namespace OPosRegister
 			get { return myPort_Current.TypeID ; }
 			set { 
 				myPort_Current.TypeID = value ;
-				ReAssignDrawerModel( myModel_Current, myModel_Current.Series.NameUI, IFType_Current ) ;
+				myModel_Current = ReAssignDrawerModel( myModel_Current, myModel_Current.Series.NameUI, IFType_Current ) ;
 				myPort_New.TypeID = value ;
-				ReAssignDrawerModel( myModel_New, myModel_New.Series.NameUI, IFType_New ) ;
+				myModel_New = ReAssignDrawerModel( myModel_New, myModel_New.Series.NameUI, IFType_New ) ;
 			}
 		}
 
@@ -977,9 +977,9 @@ namespace OPosRegister
 			get { return myPort_Current.TypeID ; }
 			set { 
 				myPort_Current.TypeID = value ;
-				ReAssignMICRModel( myModel_Current, myModel_Current.Series.NameUI, IFType_Current ) ;
+				myModel_Current = ReAssignMICRModel( myModel_Current, myModel_Current.Series.NameUI, IFType_Current ) ;
 				myPort_New.TypeID = value ;
-				ReAssignMICRModel( myModel_New, myModel_New.Series.NameUI, IFType_New ) ;
+				myModel_New = ReAssignMICRModel( myModel_New, myModel_New.Series.NameUI, IFType_New ) ;
 			}
 		}
 
