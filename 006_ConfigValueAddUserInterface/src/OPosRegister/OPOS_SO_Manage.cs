@@ -794,10 +794,10 @@ namespace OPosRegister
                 // Process.Start throws when the file cannot be started, which lands in the catch
                 // and returns false.
                 System.Diagnostics.Process regsvr = System.Diagnostics.Process.Start(regsvr32_filename, regsvr32_args);
-                // WaitForExit blocks the calling thread until registration ends; the exit code is
-                // never checked, so a failed registration still returns true.
+                // WaitForExit blocks the calling thread until registration ends; a non-zero exit
+                // code returns false.
                 regsvr.WaitForExit();
-                bRet = true;
+                bRet = (regsvr.ExitCode == 0);
             }
             catch
             {
@@ -831,7 +831,7 @@ namespace OPosRegister
             {
                 System.Diagnostics.Process regsvr = System.Diagnostics.Process.Start(regsvr32_filename, regsvr32_args);
                 regsvr.WaitForExit();
-                bRet = true;
+                bRet = (regsvr.ExitCode == 0);
             }
             catch
             {
@@ -865,7 +865,7 @@ namespace OPosRegister
             {
                 System.Diagnostics.Process regsvr = System.Diagnostics.Process.Start(regsvr32_filename, regsvr32_args);
                 regsvr.WaitForExit();
-                bRet = true;
+                bRet = (regsvr.ExitCode == 0);
             }
             catch
             {
