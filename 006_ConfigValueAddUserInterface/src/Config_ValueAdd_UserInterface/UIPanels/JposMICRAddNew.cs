@@ -219,10 +219,9 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     cmbFormat.SelectedIndex = 1;
                 }
 
-                // SelectedItem is cast and used with no null check, so the stored or default port
-                // must exist in the list.
+                // With nothing selected (no port listed) the serial settings are hidden.
                 string strPortName = (string)this.cmbPortName.SelectedItem;
-                if (strPortName.IndexOf("COM") == 0)
+                if (strPortName != null && strPortName.IndexOf("COM") == 0)
                 {
                     /* COMポートならComSettingパネルにVisableをセット */
                     //　comSettingsDialog1.strComConfigs;　これが、Com設定です

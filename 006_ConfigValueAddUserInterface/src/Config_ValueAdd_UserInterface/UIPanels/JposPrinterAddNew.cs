@@ -478,7 +478,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
                 string SelectedPortName = (string)(object)cmbPortName.SelectedItem;
 
-                if (SelectedPortName.IndexOf("COM") == 0)
+                if (SelectedPortName != null && SelectedPortName.IndexOf("COM") == 0)
                 {
                     comSettingsDialog1.strComConfigs = strStarIOPortSetting;
                     this.SetBounds(10, 10, UIwidth, 100, BoundsSpecified.Width);
