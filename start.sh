@@ -6,8 +6,8 @@ set -e
 cd "$(dirname "$0")"
 dotnet build PrinterConfig.slnx -v q -nologo
 run=$PWD/.run
-[ -d "$run/registry" ] || bash stubs/installer.sh "$run" 006_ConfigValueAddUserInterface/src/Config_ValueAdd_UserInterface/bin/Debug/net48
+[ -d "$run/registry" ] || bash stubs/installer.sh "$run" Config_ValueAdd_UserInterface/bin/Debug/net48
 export MONO_REGISTRY_PATH=$run/registry STUB_STATE_DIR=$run/state MONO_IOMAP=all LANG=en_US.UTF-8
-exe=006_ConfigValueAddUserInterface/src/Config_ValueAdd_UserInterface/bin/Debug/net48/Config_ValueAdd_UserInterface.exe
+exe=Config_ValueAdd_UserInterface/bin/Debug/net48/Config_ValueAdd_UserInterface.exe
 [ $# -gt 0 ] || set -- Config menu POS80 std
 if [ -n "${DISPLAY:-}" ]; then mono "$exe" "$@"; else xvfb-run -a mono "$exe" "$@"; fi

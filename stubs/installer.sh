@@ -9,12 +9,12 @@ set -e
 run=$(realpath -m "${1:?usage: installer.sh <folder>}")
 root=$(cd "$(dirname "$0")/.." && pwd)
 mkdir -p "$run/data" "$run/state"
-cp -r "$root/006_ConfigValueAddUserInterface/src/Config_ValueAdd_UserInterface/Configuration/." "$run/data/"
+cp -r "$root/Config_ValueAdd_UserInterface/Configuration/." "$run/data/"
 mkdir -p "$run/data/Images"
 if [ -n "${2:-}" ]; then
     docs="$(dirname "$(realpath -m "$2")")/Documents"
     mkdir -p "$docs"
-    cp -r "$root/006_ConfigValueAddUserInterface/src/Config_ValueAdd_UserInterface/Documents/." "$docs/"
+    cp -r "$root/Config_ValueAdd_UserInterface/Documents/." "$docs/"
 fi
 
 # key <path> <name> <value> ...: one key with string values; Mono keeps keys as lower-cased folders.

@@ -1,5 +1,5 @@
 /*
- * Stand-in for starioport.dll, the printer port library under MivaDex.StarIO (003): a simulated
+ * Stand-in for starioport.dll, the printer port library under MivaDex.StarIO: a simulated
  * printer on every port name, as far as the program calls it: OpenPortW, ClosePort, WritePort,
  * ReadPort, GetParsedStatus (each nonzero on success, OpenPortW a handle, NULL on failure).
  *

@@ -19,7 +19,7 @@ namespace Tests
         static string ResetConfig()
         {
             string file = new FileLocation().XmlFileLocation;
-            File.Copy(Path.Combine(Install.Root, "006_ConfigValueAddUserInterface", "src", "Config_ValueAdd_UserInterface",
+            File.Copy(Path.Combine(Install.Root, "Config_ValueAdd_UserInterface",
                 "VirtualPortEmulator", "Configuration", "portemu_config.xml"), file, true);
             return file;
         }
