@@ -74,7 +74,7 @@ namespace ComUISettings
             {
                 // Returns the shown UIString, for example "None" for parity, whereas Parity_Value
                 // gives that element's Value.
-                return (String)cmbBitSec.Text;
+                return cmbBitSec.Text;
             }
             set
             {
@@ -87,7 +87,7 @@ namespace ComUISettings
         {
             get
             {
-                return (String)cmbParity.Text;
+                return cmbParity.Text;
             }
             set
             {
@@ -100,7 +100,7 @@ namespace ComUISettings
         {
             get
             {
-                return (String)cmbDataBit.Text;
+                return cmbDataBit.Text;
             }
             set
             {
@@ -113,7 +113,7 @@ namespace ComUISettings
         {
             get
             {
-                return (String)cmbStopBit.Text;
+                return cmbStopBit.Text;
             }
             set
             {
@@ -128,7 +128,7 @@ namespace ComUISettings
             {
                 // Returns the bound Value, not the shown text. With nothing selected,
                 // SelectedValue is null and this throws NullReferenceException.
-                return (String)cmbBitSec.SelectedValue.ToString();
+                return cmbBitSec.SelectedValue.ToString();
             }
             set
             {
@@ -141,7 +141,7 @@ namespace ComUISettings
         {
             get
             {
-                return (String)cmbParity.SelectedValue.ToString();
+                return cmbParity.SelectedValue.ToString();
             }
             set
             {
@@ -153,7 +153,7 @@ namespace ComUISettings
         {
             get
             {
-                return (String)cmbDataBit.SelectedValue.ToString();
+                return cmbDataBit.SelectedValue.ToString();
             }
             set
             {
@@ -165,7 +165,7 @@ namespace ComUISettings
         {
             get
             {
-                return (String)cmbStopBit.SelectedValue.ToString();
+                return cmbStopBit.SelectedValue.ToString();
             }
             set
             {
@@ -233,13 +233,10 @@ namespace ComUISettings
                         break;
                 }
 
-                string strComConfigs;
                 // Baud, data and stop are written as their UIString, which equals the setter's
                 // tokens. With defaults applied and flow never selected, this yields
                 // "9600,n,8,1,h".
-                strComConfigs = cmbBitSec.Text + "," + strParity + "," + cmbDataBit.Text + "," + cmbStopBit.Text + "," + strFlow;
-
-                return strComConfigs;
+                return cmbBitSec.Text + "," + strParity + "," + cmbDataBit.Text + "," + cmbStopBit.Text + "," + strFlow;
             }
             set
             {

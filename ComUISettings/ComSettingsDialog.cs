@@ -78,12 +78,9 @@ namespace ComUISettings
                         break;
                 }
 
-                string strComConfigs;
                 // Items are written as their resource text. The result round-trips through the
                 // setter only if those texts equal the tokens the setter compares against.
-                strComConfigs = cmbBitSec.SelectedItem + "," + strParity + "," + cmbDataBit.SelectedItem + "," + cmbStopBit.SelectedItem + "," + strFlow;
-
-                return strComConfigs;
+                return cmbBitSec.SelectedItem + "," + strParity + "," + cmbDataBit.SelectedItem + "," + cmbStopBit.SelectedItem + "," + strFlow;
             }
             set
             {

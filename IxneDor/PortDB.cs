@@ -173,8 +173,7 @@ namespace IxneDor{
               continue; //tcpなどのポートはportNameがない
 
             //INIの読み込みでlpt1を見つけられなかったので、小文字に変更して比較
-            string text_ = (string)pnNode.InnerText.Clone();
-            text_ = text_.ToLower();
+            string text_ = pnNode.InnerText.ToLower();
             // Only the first match is used; "LPT10" would also match this prefix.
             if (text_.StartsWith("lpt1")){
               info = new PortInfo("lpt", pnNode.InnerText, "", "", "");
@@ -216,8 +215,7 @@ namespace IxneDor{
               continue; //tcpならportNameがないので。
 
             //INIの読み込みでlpt1を見つけられなかったので、小文字に変更して比較
-            string text_ = (string)pnNode.InnerText.Clone();
-            text_ = text_.ToLower();
+            string text_ = pnNode.InnerText.ToLower();
             if (text_.StartsWith("tcp"))
             {
               //Pro224__Pr200などがあるので分「アンダーバー」で分目ないといけない。
@@ -225,8 +223,7 @@ namespace IxneDor{
               {
                 if (pmNode.InnerText.Contains(name))
                 {
-                  PortInfo info = new PortInfo("tcp", pnNode.InnerText, "", modelName_, "");
-                  etherPorts.Add(info);
+                  etherPorts.Add(new PortInfo("tcp", pnNode.InnerText, "", modelName_, ""));
                   break;
                 }
               }
@@ -275,8 +272,7 @@ namespace IxneDor{
               continue;
             // This is the six-argument PortInfo overload; the fifth value, the station, is always
             // empty here.
-            PortInfo info = new PortInfo("", pnNode.InnerText, pnNum, (modelNode == null) ? "" : modelNode.InnerText, "", pfName);
-            ports.Add(info);
+            ports.Add(new PortInfo("", pnNode.InnerText, pnNum, (modelNode == null) ? "" : modelNode.InnerText, "", pfName));
           }
           catch (System.NullReferenceException) { ;}
         }

@@ -182,7 +182,7 @@ namespace MivaDex.StarIO
 			// &readBuffer[offset] still throws when offset equals Length, even with size 0.
 			fixed(byte* ptreadBuffer = &readBuffer[offset]) {
 				sizeCommunicated = 0;
-				if (ReadPort(port, ptreadBuffer, (uint)size,
+				if (ReadPort(port, ptreadBuffer, size,
 					out sizeCommunicated) == 0)
 				{
 					throw new PortException("Native ReadPort operation failed.");
