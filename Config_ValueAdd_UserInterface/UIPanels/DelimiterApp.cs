@@ -252,9 +252,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
         /// </summary>
         private void setModifiedFlg()
         {
-            StarPortEmpV objStarPortEmpV = StarPortEmpV.Instance;
-
-            objStarPortEmpV.isModifiedItems = true;
+            StarPortEmpV.Instance.isModifiedItems = true;
         }
 
         /// <summary> works when user push RestoreDefault Button .
@@ -348,13 +346,13 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
                     xmlInformation.DefaultConfigList1 searchValue = new xmlInformation.DefaultConfigList1("Search", "string", makeLineFeedsCmd("\\0D", repeat));
                     xmlInformation.DefaultConfigList1 subsValue = new xmlInformation.DefaultConfigList1("Substitute", "string", makeLineFeedsCmd("\\0D", repeat));
-                    xmlInformation.DefaultConfigList1 prefixValue = new xmlInformation.DefaultConfigList1("Substitute Suffix", "string", "\\1B\\1Fp\\03\\1B\\1Fp\\00");
+                    xmlInformation.DefaultConfigList1 suffixValue = new xmlInformation.DefaultConfigList1("Substitute Suffix", "string", "\\1B\\1Fp\\03\\1B\\1Fp\\00");
 
                     ArrayList settingList = new ArrayList();
                     settingList.Add(keyTypeValue);
                     settingList.Add(searchValue);
                     settingList.Add(subsValue);
-                    settingList.Add(prefixValue);
+                    settingList.Add(suffixValue);
                     results.Add(settingList);
                 }
                 {
@@ -363,13 +361,13 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
                     xmlInformation.DefaultConfigList1 searchValue = new xmlInformation.DefaultConfigList1("Search", "string", makeLineFeedsCmd("\\0A", repeat));
                     xmlInformation.DefaultConfigList1 subsValue = new xmlInformation.DefaultConfigList1("Substitute", "string", makeLineFeedsCmd("\\0A", repeat));
-                    xmlInformation.DefaultConfigList1 prefixValue = new xmlInformation.DefaultConfigList1("Substitute Suffix", "string", "\\1B\\1Fp\\03\\1B\\1Fp\\00");
+                    xmlInformation.DefaultConfigList1 suffixValue = new xmlInformation.DefaultConfigList1("Substitute Suffix", "string", "\\1B\\1Fp\\03\\1B\\1Fp\\00");
 
                     ArrayList settingList = new ArrayList();
                     settingList.Add(keyTypeValue);
                     settingList.Add(searchValue);
                     settingList.Add(subsValue);
-                    settingList.Add(prefixValue);
+                    settingList.Add(suffixValue);
                     results.Add(settingList);
                 }
                 {
@@ -378,13 +376,13 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
                     xmlInformation.DefaultConfigList1 searchValue = new xmlInformation.DefaultConfigList1("Search", "string", makeLineFeedsCmd("\\0D\\0A", repeat));
                     xmlInformation.DefaultConfigList1 subsValue = new xmlInformation.DefaultConfigList1("Substitute", "string", makeLineFeedsCmd("\\0D\\0A", repeat));
-                    xmlInformation.DefaultConfigList1 prefixValue = new xmlInformation.DefaultConfigList1("Substitute Suffix", "string", "\\1B\\1Fp\\03\\1B\\1Fp\\00");
+                    xmlInformation.DefaultConfigList1 suffixValue = new xmlInformation.DefaultConfigList1("Substitute Suffix", "string", "\\1B\\1Fp\\03\\1B\\1Fp\\00");
 
                     ArrayList settingList = new ArrayList();
                     settingList.Add(keyTypeValue);
                     settingList.Add(searchValue);
                     settingList.Add(subsValue);
-                    settingList.Add(prefixValue);
+                    settingList.Add(suffixValue);
                     results.Add(settingList);
                 }
 
@@ -418,7 +416,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
                 xmlInformation.DefaultConfigList1 keyTypeValue = new xmlInformation.DefaultConfigList1("Key Type", "string", "Cut");
 
-                xmlInformation.DefaultConfigList1 prefixValue = new xmlInformation.DefaultConfigList1("Substitute Suffix", "string", "\\1B\\1Fp\\03\\1B\\1Fp\\00");
+                xmlInformation.DefaultConfigList1 suffixValue = new xmlInformation.DefaultConfigList1("Substitute Suffix", "string", "\\1B\\1Fp\\03\\1B\\1Fp\\00");
 
                 // Feed
                 {
@@ -429,7 +427,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     settingList.Add(keyTypeValue);
                     settingList.Add(searchValue);
                     settingList.Add(subsValue);
-                    settingList.Add(prefixValue);
+                    settingList.Add(suffixValue);
                     results.Add(settingList);
                 }
                 {
@@ -440,7 +438,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     settingList.Add(keyTypeValue);
                     settingList.Add(searchValue);
                     settingList.Add(subsValue);
-                    settingList.Add(prefixValue);
+                    settingList.Add(suffixValue);
                     results.Add(settingList);
                 }
                 {
@@ -451,7 +449,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     settingList.Add(keyTypeValue);
                     settingList.Add(searchValue);
                     settingList.Add(subsValue);
-                    settingList.Add(prefixValue);
+                    settingList.Add(suffixValue);
                     results.Add(settingList);
                 }
                 {
@@ -462,7 +460,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     settingList.Add(keyTypeValue);
                     settingList.Add(searchValue);
                     settingList.Add(subsValue);
-                    settingList.Add(prefixValue);
+                    settingList.Add(suffixValue);
                     results.Add(settingList);
                 }
 
@@ -475,7 +473,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     settingList.Add(keyTypeValue);
                     settingList.Add(searchValue);
                     settingList.Add(subsValue);
-                    settingList.Add(prefixValue);
+                    settingList.Add(suffixValue);
                     results.Add(settingList);
                 }
                 {
@@ -486,7 +484,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     settingList.Add(keyTypeValue);
                     settingList.Add(searchValue);
                     settingList.Add(subsValue);
-                    settingList.Add(prefixValue);
+                    settingList.Add(suffixValue);
                     results.Add(settingList);
                 }
                 {
@@ -497,7 +495,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     settingList.Add(keyTypeValue);
                     settingList.Add(searchValue);
                     settingList.Add(subsValue);
-                    settingList.Add(prefixValue);
+                    settingList.Add(suffixValue);
                     results.Add(settingList);
                 }
                 {
@@ -508,7 +506,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     settingList.Add(keyTypeValue);
                     settingList.Add(searchValue);
                     settingList.Add(subsValue);
-                    settingList.Add(prefixValue);
+                    settingList.Add(suffixValue);
                     results.Add(settingList);
                 }
                 {
@@ -519,7 +517,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     settingList.Add(keyTypeValue);
                     settingList.Add(searchValue);
                     settingList.Add(subsValue);
-                    settingList.Add(prefixValue);
+                    settingList.Add(suffixValue);
                     results.Add(settingList);
                 }
 
@@ -537,13 +535,13 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
                 xmlInformation.DefaultConfigList1 searchValue = new xmlInformation.DefaultConfigList1("Search", "string", "\\0C");
                 xmlInformation.DefaultConfigList1 subsValue = new xmlInformation.DefaultConfigList1("Substitute", "string", "\\0C");
-                xmlInformation.DefaultConfigList1 prefixValue = new xmlInformation.DefaultConfigList1("Substitute Suffix", "string", "\\1B\\1Fp\\03\\1B\\1Fp\\00");
+                xmlInformation.DefaultConfigList1 suffixValue = new xmlInformation.DefaultConfigList1("Substitute Suffix", "string", "\\1B\\1Fp\\03\\1B\\1Fp\\00");
 
                 ArrayList settingList = new ArrayList();
                 settingList.Add(keyTypeValue);
                 settingList.Add(searchValue);
                 settingList.Add(subsValue);
-                settingList.Add(prefixValue);
+                settingList.Add(suffixValue);
 
                 return settingList;
             }
@@ -629,13 +627,13 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
                     xmlInformation.DefaultConfigList1 searchValue = new xmlInformation.DefaultConfigList1("Search", "string", makeLineFeedsCmd("\\0D", repeat));
                     xmlInformation.DefaultConfigList1 subsValue = new xmlInformation.DefaultConfigList1("Substitute", "string", makeLineFeedsCmd("\\0D", repeat));
-                    xmlInformation.DefaultConfigList1 prefixValue = new xmlInformation.DefaultConfigList1("Substitute Suffix", "string", "\\1B\\1Fp\\03\\1B\\1Fp\\00");
+                    xmlInformation.DefaultConfigList1 suffixValue = new xmlInformation.DefaultConfigList1("Substitute Suffix", "string", "\\1B\\1Fp\\03\\1B\\1Fp\\00");
 
                     ArrayList settingList = new ArrayList();
                     settingList.Add(keyTypeValue);
                     settingList.Add(searchValue);
                     settingList.Add(subsValue);
-                    settingList.Add(prefixValue);
+                    settingList.Add(suffixValue);
                     results.Add(settingList);
                 }
                 {
@@ -644,13 +642,13 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
                     xmlInformation.DefaultConfigList1 searchValue = new xmlInformation.DefaultConfigList1("Search", "string", makeLineFeedsCmd("\\0A", repeat));
                     xmlInformation.DefaultConfigList1 subsValue = new xmlInformation.DefaultConfigList1("Substitute", "string", makeLineFeedsCmd("\\0A", repeat));
-                    xmlInformation.DefaultConfigList1 prefixValue = new xmlInformation.DefaultConfigList1("Substitute Suffix", "string", "\\1B\\1Fp\\03\\1B\\1Fp\\00");
+                    xmlInformation.DefaultConfigList1 suffixValue = new xmlInformation.DefaultConfigList1("Substitute Suffix", "string", "\\1B\\1Fp\\03\\1B\\1Fp\\00");
 
                     ArrayList settingList = new ArrayList();
                     settingList.Add(keyTypeValue);
                     settingList.Add(searchValue);
                     settingList.Add(subsValue);
-                    settingList.Add(prefixValue);
+                    settingList.Add(suffixValue);
                     results.Add(settingList);
                 }
                 {
@@ -659,13 +657,13 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
                     xmlInformation.DefaultConfigList1 searchValue = new xmlInformation.DefaultConfigList1("Search", "string", makeLineFeedsCmd("\\0D\\0A", repeat));
                     xmlInformation.DefaultConfigList1 subsValue = new xmlInformation.DefaultConfigList1("Substitute", "string", makeLineFeedsCmd("\\0D\\0A", repeat));
-                    xmlInformation.DefaultConfigList1 prefixValue = new xmlInformation.DefaultConfigList1("Substitute Suffix", "string", "\\1B\\1Fp\\03\\1B\\1Fp\\00");
+                    xmlInformation.DefaultConfigList1 suffixValue = new xmlInformation.DefaultConfigList1("Substitute Suffix", "string", "\\1B\\1Fp\\03\\1B\\1Fp\\00");
 
                     ArrayList settingList = new ArrayList();
                     settingList.Add(keyTypeValue);
                     settingList.Add(searchValue);
                     settingList.Add(subsValue);
-                    settingList.Add(prefixValue);
+                    settingList.Add(suffixValue);
                     results.Add(settingList);
                 }
 
@@ -698,7 +696,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
                 xmlInformation.DefaultConfigList1 keyTypeValue = new xmlInformation.DefaultConfigList1("Key Type", "string", "Cut");
 
-                xmlInformation.DefaultConfigList1 prefixValue = new xmlInformation.DefaultConfigList1("Substitute Suffix", "string", "\\1B\\1Fp\\03\\1B\\1Fp\\00");
+                xmlInformation.DefaultConfigList1 suffixValue = new xmlInformation.DefaultConfigList1("Substitute Suffix", "string", "\\1B\\1Fp\\03\\1B\\1Fp\\00");
                 xmlInformation.DefaultConfigList1 matchHeaderValue = new xmlInformation.DefaultConfigList1("Match Header Only", "bool", "true"); // at the header of text.
                 xmlInformation.DefaultConfigList1 subsHeaderValue = new xmlInformation.DefaultConfigList1("Substitute Header Only", "bool", "true");
 
@@ -713,7 +711,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     settingList.Add(searchValue);
                     settingList.Add(subsValue);
                     settingList.Add(subsHeaderValue);
-                    settingList.Add(prefixValue);
+                    settingList.Add(suffixValue);
                     results.Add(settingList);
                 }
 
@@ -726,7 +724,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     settingList.Add(keyTypeValue);
                     settingList.Add(searchValue);
                     settingList.Add(subsValue);
-                    settingList.Add(prefixValue);
+                    settingList.Add(suffixValue);
                     results.Add(settingList);
                 }
                 {
@@ -737,7 +735,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     settingList.Add(keyTypeValue);
                     settingList.Add(searchValue);
                     settingList.Add(subsValue);
-                    settingList.Add(prefixValue);
+                    settingList.Add(suffixValue);
                     results.Add(settingList);
                 }
 
@@ -751,9 +749,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             public ArrayList makeTextOfFFCmd()
             {
                 // Although some earlier Epson printers have 0x0C command, these models never recognize the 0x0C command.
-                ArrayList null_bug = new ArrayList();
-
-                return null_bug;
+                return new ArrayList();
             }
 
             /// <summary>

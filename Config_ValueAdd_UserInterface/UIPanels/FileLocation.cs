@@ -36,15 +36,15 @@ namespace Config_ValueAdd_UserInterface.UIPanels
         {
             try
             {
-                string limitedLocation = this.currentDirLocation.Clone() as string;
-                int dotPosition = limitedLocation.LastIndexOf(Path.DirectorySeparatorChar);
-                if (dotPosition == -1)
+                string limitedLocation = this.currentDirLocation;
+                int separatorPosition = limitedLocation.LastIndexOf(Path.DirectorySeparatorChar);
+                if (separatorPosition == -1)
                 {
                     return "";
                 }
                 else
                 {
-                    int secondDotPosition;
+                    int nextSeparatorPosition;
 
                     // Walks up from the executable's folder (split on the platform's separator),
                     // trying <folder>\VirtualPortEmulator at each level. The first level where it
@@ -53,7 +53,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     // then C:\VirtualPortEmulator; /a/b/app.exe likewise up to /VirtualPortEmulator.
                     do
                     {
-                        limitedLocation = limitedLocation.Remove(dotPosition + 1);
+                        limitedLocation = limitedLocation.Remove(separatorPosition + 1);
                         limitedLocation += virtualPortEmualtorName;
 
                         if (Directory.Exists(limitedLocation))
@@ -68,12 +68,12 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                         }
                         else
                         {   // フォルダが存在しない場合
-                            limitedLocation = limitedLocation.Remove(dotPosition);
-                            secondDotPosition = limitedLocation.LastIndexOf(Path.DirectorySeparatorChar);
-                            dotPosition = secondDotPosition;
+                            limitedLocation = limitedLocation.Remove(separatorPosition);
+                            nextSeparatorPosition = limitedLocation.LastIndexOf(Path.DirectorySeparatorChar);
+                            separatorPosition = nextSeparatorPosition;
                         }
                     }
-                    while (secondDotPosition != -1);
+                    while (nextSeparatorPosition != -1);
                 }
             }
             catch

@@ -103,67 +103,67 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                 aryImageList = XMLInfo.getSettingListFromXml(ImageListXMLPath, ImageTag + "/" + AddMakeName + adjItem.ToString());
 
                 // Setting names not listed below are ignored and do not count toward the twelve.
-                foreach (xmlInformation.DefaultConfigList1 shukaicho in aryImageList)
+                foreach (xmlInformation.DefaultConfigList1 setting in aryImageList)
                 {
-                    switch (shukaicho.strXMLsettingName)
+                    switch (setting.strXMLsettingName)
                     {
                         case "Name":
-                            strListV_Name = shukaicho.strXMLsettingValue;
+                            strListV_Name = setting.strXMLsettingValue;
                             chkitemcnt++;
                             break;
 
                         case "ID":
-                            strListV_ID = shukaicho.strXMLsettingValue;
+                            strListV_ID = setting.strXMLsettingValue;
                             chkitemcnt++;
                             break;
 
                         case "CopyName":
-                            strListV_CopyName = shukaicho.strXMLsettingValue;
+                            strListV_CopyName = setting.strXMLsettingValue;
                             chkitemcnt++;
                             break;
 
                         case "Height":
-                            strListV_Hight = shukaicho.strXMLsettingValue;
+                            strListV_Hight = setting.strXMLsettingValue;
                             chkitemcnt++;
                             break;
 
                         case "Width":
-                            strListV_Width = shukaicho.strXMLsettingValue;
+                            strListV_Width = setting.strXMLsettingValue;
                             chkitemcnt++;
                             break;
 
                         case "Convert":
-                            strListV_Convert = shukaicho.strXMLsettingValue;
+                            strListV_Convert = setting.strXMLsettingValue;
                             chkitemcnt++;
                             break;
 
                         case "Para1":
-                            strListV_Para1 = shukaicho.strXMLsettingValue;
+                            strListV_Para1 = setting.strXMLsettingValue;
                             chkitemcnt++;
                             break;
 
                         case "Para2":
-                            strListV_Para2 = shukaicho.strXMLsettingValue;
+                            strListV_Para2 = setting.strXMLsettingValue;
                             chkitemcnt++;
                             break;
 
                         case "Para3":
-                            strListV_Para3 = shukaicho.strXMLsettingValue;
+                            strListV_Para3 = setting.strXMLsettingValue;
                             chkitemcnt++;
                             break;
 
                         case "ColorType":
-                            strListV_ColorType = shukaicho.strXMLsettingValue;
+                            strListV_ColorType = setting.strXMLsettingValue;
                             chkitemcnt++;
                             break;
 
                         case "Black Data":
-                            strListV_BlackData = shukaicho.strXMLsettingValue;
+                            strListV_BlackData = setting.strXMLsettingValue;
                             chkitemcnt++;
                             break;
 
                         case "ImageType":
-                            strListV_ImageType = shukaicho.strXMLsettingValue;
+                            strListV_ImageType = setting.strXMLsettingValue;
                             chkitemcnt++;
                             break;
                     }

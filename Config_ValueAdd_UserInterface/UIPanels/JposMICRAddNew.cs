@@ -45,7 +45,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            StringBuilder strParent;
+            StringBuilder duplicateMessage;
             int timeOut;
 
             strDlgModel = (string)cmbModel.SelectedItem;
@@ -71,14 +71,14 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             {
                 if (strName == strDlgDeviceName)
                 {
-                    strParent = new StringBuilder(100);
-                    strParent.Append(this.LocRM.GetString("DeviceSet1.Text"));
-                    strParent.Append("'");
-                    strParent.Append(strDlgDeviceName);
-                    strParent.Append("'");
-                    strParent.Append(this.LocRM.GetString("DeviceSet2.Text"));
+                    duplicateMessage = new StringBuilder(100);
+                    duplicateMessage.Append(this.LocRM.GetString("DeviceSet1.Text"));
+                    duplicateMessage.Append("'");
+                    duplicateMessage.Append(strDlgDeviceName);
+                    duplicateMessage.Append("'");
+                    duplicateMessage.Append(this.LocRM.GetString("DeviceSet2.Text"));
 
-                    MessageBox.Show(strParent.ToString(), 
+                    MessageBox.Show(duplicateMessage.ToString(), 
                         this.LocRM.GetString("DeviceSetTitle.Text"), 
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Warning);
