@@ -92,7 +92,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 		/// </summary>
 		public override string getPanelTitle()
 		{
-			return this.lblTitleName.Text.ToString();
+			return this.lblTitleName.Text;
 		}
 
 		private void button1_Click(object sender, EventArgs e)

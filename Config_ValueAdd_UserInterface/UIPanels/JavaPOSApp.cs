@@ -57,9 +57,9 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 		/// These fields start in the INIT state. The button methods take the state as an argument
 		/// instead of reading these fields.
 		/// </summary>
-		public int iStatePrSoList = (int)SoListState.ST_INIT;
-		public int iStateCdSoList = (int)SoListState.ST_INIT;
-		public int iStateMiSoList = (int)SoListState.ST_INIT;
+		public int iStatePrSoList = SoListState.ST_INIT;
+		public int iStateCdSoList = SoListState.ST_INIT;
+		public int iStateMiSoList = SoListState.ST_INIT;
 
 		static JavaPOSApp theInstance = null;
 		public ResourceManager LocRM;
@@ -112,9 +112,9 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 			lstMICRView.MultiSelect = false;
 
 			// Every list starts out with only Add enabled, since no file is loaded yet.
-			m_ManageBtnForPrSoList((int)SoListState.ST_NO_SO);
-			m_ManageBtnForCdSoList((int)SoListState.ST_NO_SO);
-			m_ManageBtnForMiSoList((int)SoListState.ST_NO_SO);
+			m_ManageBtnForPrSoList(SoListState.ST_NO_SO);
+			m_ManageBtnForCdSoList(SoListState.ST_NO_SO);
+			m_ManageBtnForMiSoList(SoListState.ST_NO_SO);
 		}
 
 		/// <summary>
@@ -127,28 +127,28 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 			bool blStat = false;
 
 			switch (iSt) {
-			case (int)SoListState.ST_INIT :
+			case SoListState.ST_INIT :
 				btnPrinterAddNew.Enabled	= false;
 				btnPrinterDelete.Enabled	= false;
 				btnPrinterConfig.Enabled	= false;
 				btnPrinterChkHealth.Enabled	= false;
 				blStat = true;
 				break;
-			case (int)SoListState.ST_NO_SO :
+			case SoListState.ST_NO_SO :
 				btnPrinterAddNew.Enabled	= true;
 				btnPrinterDelete.Enabled	= false;
 				btnPrinterConfig.Enabled	= false;
 				btnPrinterChkHealth.Enabled	= false;
 				blStat = true;
 				break;
-			case (int)SoListState.ST_EXIST_SO :
+			case SoListState.ST_EXIST_SO :
 				btnPrinterAddNew.Enabled	= true;
 				btnPrinterDelete.Enabled	= false;
 				btnPrinterConfig.Enabled	= false;
 				btnPrinterChkHealth.Enabled	= false;
 				blStat = true;
 				break;
-			case (int)SoListState.ST_EXIST_SO_SELECTED :
+			case SoListState.ST_EXIST_SO_SELECTED :
 				btnPrinterAddNew.Enabled	= true;
 				btnPrinterDelete.Enabled	= true;
 				btnPrinterConfig.Enabled	= true;
@@ -167,28 +167,28 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 			bool blStat = false;
 
 			switch (iSt) {
-			case (int)SoListState.ST_INIT :
+			case SoListState.ST_INIT :
 				btnCashDraweAddNew.Enabled	= false;
 				btnCashDrawerDelete.Enabled	= false;
 				btnCashDrawerConfig.Enabled	= false;
 				btnCashDrawerChkHealth.Enabled	= false;
 				blStat = true;
 				break;
-			case (int)SoListState.ST_NO_SO :
+			case SoListState.ST_NO_SO :
 				btnCashDraweAddNew.Enabled	= true;
 				btnCashDrawerDelete.Enabled	= false;
 				btnCashDrawerConfig.Enabled	= false;
 				btnCashDrawerChkHealth.Enabled	= false;
 				blStat = true;
 				break;
-			case (int)SoListState.ST_EXIST_SO :
+			case SoListState.ST_EXIST_SO :
 				btnCashDraweAddNew.Enabled	= true;
 				btnCashDrawerDelete.Enabled	= false;
 				btnCashDrawerConfig.Enabled	= false;
 				btnCashDrawerChkHealth.Enabled	= false;
 				blStat = true;
 				break;
-			case (int)SoListState.ST_EXIST_SO_SELECTED :
+			case SoListState.ST_EXIST_SO_SELECTED :
 				btnCashDraweAddNew.Enabled	= true;
 				btnCashDrawerDelete.Enabled	= true;
 				btnCashDrawerConfig.Enabled	= true;
@@ -207,28 +207,28 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 			bool blStat = false;
 
 			switch (iSt) {
-			case (int)SoListState.ST_INIT :
+			case SoListState.ST_INIT :
 				btnMICRAddNew.Enabled	= false;
 				btnMICRDelete.Enabled	= false;
 				btnMICRConfig.Enabled	= false;
 				btnMICRChkHealth.Enabled	= false;
 				blStat = true;
 				break;
-			case (int)SoListState.ST_NO_SO :
+			case SoListState.ST_NO_SO :
 				btnMICRAddNew.Enabled	= true;
 				btnMICRDelete.Enabled	= false;
 				btnMICRConfig.Enabled	= false;
 				btnMICRChkHealth.Enabled	= false;
 				blStat = true;
 				break;
-			case (int)SoListState.ST_EXIST_SO :
+			case SoListState.ST_EXIST_SO :
 				btnMICRAddNew.Enabled	= true;
 				btnMICRDelete.Enabled	= false;
 				btnMICRConfig.Enabled	= false;
 				btnMICRChkHealth.Enabled	= false;
 				blStat = true;
 				break;
-			case (int)SoListState.ST_EXIST_SO_SELECTED :
+			case SoListState.ST_EXIST_SO_SELECTED :
 				btnMICRAddNew.Enabled	= true;
 				btnMICRDelete.Enabled	= true;
 				btnMICRConfig.Enabled	= true;
@@ -386,9 +386,9 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 				flgSaveRequired = false;
 				StarPortJ.changebtnSaveXmlFile = false;			//20070308
 
-				m_ManageBtnForPrSoList((int)SoListState.ST_EXIST_SO);
-				m_ManageBtnForCdSoList((int)SoListState.ST_EXIST_SO);
-				m_ManageBtnForMiSoList((int)SoListState.ST_EXIST_SO);
+				m_ManageBtnForPrSoList(SoListState.ST_EXIST_SO);
+				m_ManageBtnForCdSoList(SoListState.ST_EXIST_SO);
+				m_ManageBtnForMiSoList(SoListState.ST_EXIST_SO);
 
 				//Highlight ListView Item
 				if ( lstMICRView.Items.Count > 0 ) {
@@ -452,7 +452,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 																	dlg.blDlgdoCheckedBlockPrinting));
 							flgSaveRequired = true;
 							StarPortJ.changebtnSaveXmlFile = true;
-							m_ManageBtnForPrSoList((int)SoListState.ST_EXIST_SO);
+							m_ManageBtnForPrSoList(SoListState.ST_EXIST_SO);
 							// The new row is always last, so selecting it enables the edit, delete
 							// and health check buttons.
 							int iTmp = lstPosPrinerView.Items.Count - 1;
@@ -524,7 +524,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 				flgSaveRequired = true;
 				StarPortJ.changebtnSaveXmlFile = true;
 
-				m_ManageBtnForPrSoList((int)SoListState.ST_EXIST_SO );
+				m_ManageBtnForPrSoList(SoListState.ST_EXIST_SO );
 
 				// The same index now points at the row that followed the deleted one. When the
 				// last row was deleted, it moves back one. With an empty list it becomes -1 and
@@ -852,7 +852,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 				flgSaveRequired = true;
 				StarPortJ.changebtnSaveXmlFile = true;
 
-				m_ManageBtnForCdSoList((int)SoListState.ST_EXIST_SO );
+				m_ManageBtnForCdSoList(SoListState.ST_EXIST_SO );
 
 				if ( iTmp >= lstCashDrawerView.Items.Count ) {
 					iTmp--;
@@ -907,7 +907,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 							flgSaveRequired = true;
 							StarPortJ.changebtnSaveXmlFile = true;
 
-							m_ManageBtnForMiSoList((int)SoListState.ST_EXIST_SO );
+							m_ManageBtnForMiSoList(SoListState.ST_EXIST_SO );
 
 							// The new row is selected so the edit, delete and health check buttons
 							// become enabled.
@@ -974,7 +974,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 				flgSaveRequired = true;
 				StarPortJ.changebtnSaveXmlFile = true;
 
-				m_ManageBtnForMiSoList((int)SoListState.ST_EXIST_SO );
+				m_ManageBtnForMiSoList(SoListState.ST_EXIST_SO );
 
 				if ( iTmp >= lstMICRView.Items.Count ) {
 					iTmp--;
@@ -1198,7 +1198,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 						
 						flgSaveRequired = false;
 						StarPortJ.changebtnSaveXmlFile = false;			//20070308
-						m_ManageBtnForCdSoList((int)SoListState.ST_EXIST_SO );
+						m_ManageBtnForCdSoList(SoListState.ST_EXIST_SO );
 					}
 					else
 					{
@@ -1277,7 +1277,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 						
 						flgSaveRequired = false;
 						StarPortJ.changebtnSaveXmlFile = false;			//20070308
-						m_ManageBtnForMiSoList((int)SoListState.ST_EXIST_SO );
+						m_ManageBtnForMiSoList(SoListState.ST_EXIST_SO );
 					}
 					else
 					{
@@ -1396,20 +1396,17 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 			string strDevName = StarPortEmpV.strDevName;
 			string strdir = Environment.GetEnvironmentVariable( "ProgramFiles" );
 			string strPath = "";
-			string strClassPath = "";
 
 			StarPort parentDlg = StarPort.Instance;
 			// The folder depends on StarPortEmpV.strDevName, so it must be set before a health
 			// check runs.
 			strPath = strdir + MyConstants.strJavaPOSfilesPath + strDevName + @"\Software\JavaPOS\";
-			strClassPath =	strPath + "jpos191-controls.jar;" +
+			return strPath + "jpos191-controls.jar;" +
 							strPath + "jcl.jar;" +
 							strPath + "xercesimpl.jar;" +
 							strPath + "xml-apis.jar;" +
 							strPath + "starjavapos.jar;" +
 							strPath + "stario.jar;";
-
-			return strClassPath;
 		}
 
 		/// <summary>
@@ -1421,9 +1418,9 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 			int iStSo;
 			ListView.SelectedListViewItemCollection SelectedItems = this.lstPosPrinerView.SelectedItems;
 			if ( SelectedItems.Count != 1 ) {
-				iStSo = (int)SoListState.ST_EXIST_SO;
+				iStSo = SoListState.ST_EXIST_SO;
 			} else {
-				iStSo = (int)SoListState.ST_EXIST_SO_SELECTED;
+				iStSo = SoListState.ST_EXIST_SO_SELECTED;
 			}
 			m_ManageBtnForPrSoList( iStSo );
 		}
@@ -1436,9 +1433,9 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 			int iStSo;
 			ListView.SelectedListViewItemCollection SelectedItems = this.lstCashDrawerView.SelectedItems;
 			if ( SelectedItems.Count != 1 ) {
-				iStSo = (int)SoListState.ST_EXIST_SO;
+				iStSo = SoListState.ST_EXIST_SO;
 			} else {
-				iStSo = (int)SoListState.ST_EXIST_SO_SELECTED;
+				iStSo = SoListState.ST_EXIST_SO_SELECTED;
 			}
 			m_ManageBtnForCdSoList( iStSo );
 		}
@@ -1451,9 +1448,9 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 			int iStSo;
 			ListView.SelectedListViewItemCollection SelectedItems = this.lstMICRView.SelectedItems;
 			if ( SelectedItems.Count != 1 ) {
-				iStSo = (int)SoListState.ST_EXIST_SO;
+				iStSo = SoListState.ST_EXIST_SO;
 			} else {
-				iStSo = (int)SoListState.ST_EXIST_SO_SELECTED;
+				iStSo = SoListState.ST_EXIST_SO_SELECTED;
 			}
 			m_ManageBtnForMiSoList( iStSo );
 		}
@@ -1470,8 +1467,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 			if ( rkey == null ) {
 				return null;
 			}
-			string strCurrentDirectory = (string)rkey.GetValue("ConfigLocation_JavaPOS");
-			return strCurrentDirectory;
+			return (string)rkey.GetValue("ConfigLocation_JavaPOS");
 		}
 
 		protected override void Dispose( bool disposing )

@@ -49,7 +49,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
         {
             this.cmbPortName.SetPortDB(StarPortEmpV.strconfigLocation, StarPortEmpV.strDevName);
             // Replaces the port type mask set in the designer before any port is selected.
-            this.cmbPortName.DisplayTypes = (IxneDor.RalleMexPortsType)509;
+            this.cmbPortName.DisplayTypes = IxneDor.RalleMexPortsType.jposUse;
             System.Reflection.Assembly myAssembly = this.GetType().Assembly;
             // Messages come from the printer dialog's resources, so the keys used below must exist
             // there.
@@ -179,8 +179,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             strDlgDeviceName = txtDeviceName.SelectedText;
             if (strDlgDeviceName == "")
             {
-                System.Windows.Forms.DialogResult tmpDialogResult;
-                tmpDialogResult = MessageBox.Show(
+                MessageBox.Show(
                                             LocRM.GetString("InputDeviceName.Text"),
                                             "JavaPOS CashDrawer",
                                             MessageBoxButtons.OK,
@@ -197,8 +196,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     if (str == strDlgDeviceName)
                     {
                         string strMessage = LocRM.GetString("DeviceSet1.Text") + "'" + strDlgDeviceName + "'" + LocRM.GetString("DeviceSet2.Text");
-                        System.Windows.Forms.DialogResult tmpDialogResult;
-                        tmpDialogResult = MessageBox.Show(
+                        MessageBox.Show(
                                                     strMessage,
                                                     LocRM.GetString("DeviceSetTitle.Text"),
                                                     MessageBoxButtons.OK,
@@ -213,8 +211,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             strDlgTimeout = txtTimeout.SelectedText;
             if (strDlgTimeout == "")
             {
-                System.Windows.Forms.DialogResult tmpDialogResult;
-                tmpDialogResult = MessageBox.Show(
+                MessageBox.Show(
                                             LocRM.GetString("InputTimeout.Text"),
                                             "JavaPOS CashDrawer",
                                             MessageBoxButtons.OK,
@@ -231,8 +228,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                     // an int also fails.
                     if (!int.TryParse(strDlgTimeout, out temp) || temp < 100 || temp > 120000)
                     {
-                        System.Windows.Forms.DialogResult tmpDialogResult;
-                        tmpDialogResult = MessageBox.Show(
+                        MessageBox.Show(
                                                     LocRM.GetString("InputTimeout.Text"),
                                                     "JavaPOS CashDrawer",
                                                     MessageBoxButtons.OK,

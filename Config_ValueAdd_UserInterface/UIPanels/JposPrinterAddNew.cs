@@ -351,12 +351,12 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 				}
 			}
 
-            strStarIOPortName = (string)(object)cmbPortName.SelectedItem;
+            strStarIOPortName = (string)cmbPortName.SelectedItem;
             // The display text and the raw port name are stored separately; strDlgPortName is what
             // Load reselects when editing.
             strDlgPortName = cmbPortName.SelectedItemRaw;
 
-            string SelectedPortName = (string)(object)cmbPortName.SelectedItem;
+            string SelectedPortName = (string)cmbPortName.SelectedItem;
             // Serial settings are saved only for ports whose name starts with "COM"; other ports
             // store an empty setting.
             if (SelectedPortName.IndexOf("COM") == 0)
@@ -411,8 +411,8 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 		{
             cmbPortName.SetPortDB(
                 StarPortEmpV.strconfigLocation, StarPortEmpV.strDevName);
-            // The designer value for DisplayTypes is replaced here by this numeric flag set.
-            cmbPortName.DisplayTypes = (IxneDor.RalleMexPortsType)509;
+            // The designer value for DisplayTypes is replaced here by the JavaPOS port types.
+            cmbPortName.DisplayTypes = IxneDor.RalleMexPortsType.jposUse;
 
 			#region Read Star printer information file.
             // Only entries of type "Model" belonging to the current device are offered as models.
@@ -441,7 +441,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                 cmbPortName.SelectedItem = strDlgPortName;
                 txtTimeout.SelectedText = "15000";
 
-                string SelectedPortName = (string)(object)cmbPortName.SelectedItem;
+                string SelectedPortName = (string)cmbPortName.SelectedItem;
 
                 if (SelectedPortName.IndexOf("COM") == 0)
                 {
@@ -476,7 +476,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 				txtTimeout.SelectedText = strDlgTimeout;
 				chkBlockPrinting.Checked = blDlgdoCheckedBlockPrinting;
 
-                string SelectedPortName = (string)(object)cmbPortName.SelectedItem;
+                string SelectedPortName = (string)cmbPortName.SelectedItem;
 
                 if (SelectedPortName != null && SelectedPortName.IndexOf("COM") == 0)
                 {
@@ -513,7 +513,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
         /// </summary>
         private void cmbPortName_SelectedIndexChanged_1(object sender, EventArgs e)
         {
-            string SelectedPortName = (string)(object)cmbPortName.SelectedItem;
+            string SelectedPortName = (string)cmbPortName.SelectedItem;
 
             if (SelectedPortName.IndexOf("COM") == 0)
             {

@@ -97,7 +97,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                                                     "string",  
                                                     frmLogoAddImage.Alignment));
 
-                m_setUi(0);
+                m_setUi(MyConstants.ST_TOP);
 
                 // The new image is the last row, at index iCount - 1.
                 lstTopImageView.Items[iCount - 1].Selected = true;
