@@ -190,7 +190,7 @@ namespace Tests
             using (FrmMain form = Open("JavaPOS"))
             {
                 PickFile("btnLoadXmlFile", Sample);
-                Assert.Contains("Load Error", PickFile("btnLoadXmlFile", Install.Data("StarSettings.xml")));
+                Assert.Contains("Load Error", PickFile("btnLoadXmlFile", settings));
                 Assert.Equal(new[] { "POS80_1|POS80|COM1" }, Rows("lstPosPrinerView"));
                 Assert.Equal(Sample, StarPortJava.Instance.xmlFileFullPath);
             }

@@ -29,9 +29,8 @@ namespace Tests
         static void RescanPort(FrmMain form, DialogResult answer)
         {
             Dialogs.Close(answer);
-            ToolStripMenuItem item = (ToolStripMenuItem)typeof(FrmMain)
-                .GetField("toolStripMenuItem2", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-            item.PerformClick();
+            ((ToolStripMenuItem)typeof(FrmMain)
+                .GetField("toolStripMenuItem2", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
         }
 
         XmlDocument Saved()

@@ -187,7 +187,7 @@ namespace Tests
                 Dialogs.Answering(() => Menu(form, "versionToolStripMenuItem2"), f => { version = Find(f, "lblVersion").Text; Dialogs.Press("OK")(f); });
                 Assert.StartsWith("Star Value Add Setting Tool  Version ", version);
 
-                ListView menu = (ListView)Find(form, "listViewUIPanelMenu");
+                ListView menu = Find<ListView>(form, "listViewUIPanelMenu");
                 Menu(form, "viewAsIconToolStripMenuItem");
                 Assert.Equal(View.LargeIcon, menu.View);
                 Menu(form, "viewAsListToolStripMenuItem");
