@@ -37,7 +37,7 @@ namespace Config_ValueAdd_UserInterface
         //getModelInfo
         public ArrayList getModelInfo()
         {
-            ArrayList portList = new ArrayList();
+            ArrayList modelList = new ArrayList();
             try
             {
                 //Load XML file
@@ -67,7 +67,7 @@ namespace Config_ValueAdd_UserInterface
 
                             // The three arguments are printer type, model and support text, in
                             // that order. They land in strDevName, strType and strModelName.
-                            portList.Add(new RalleMextList(strPrinterType, strModelName, strSupportInfo));
+                            modelList.Add(new RalleMextList(strPrinterType, strModelName, strSupportInfo));
                         }
                     }
                 }
@@ -80,7 +80,7 @@ namespace Config_ValueAdd_UserInterface
             {
                 MessageBox.Show(e.Message);
             }
-            return portList;
+            return modelList;
         }
 
 
@@ -565,7 +565,7 @@ namespace Config_ValueAdd_UserInterface
 
 
         //getPortSettings
-        public ArrayList getPortSettings(string strModelName)
+        public ArrayList getPortSettings(string strDevName)
         {
             //Error check
             string str_1 = "";
@@ -581,7 +581,7 @@ namespace Config_ValueAdd_UserInterface
 
             foreach (StarCurrentList pnlstmem in pnlst)
             {
-                if (pnlstmem.strPrntDevName == strModelName)
+                if (pnlstmem.strPrntDevName == strDevName)
                 {
                     str_1 = pnlstmem.strCurrentPort;
                 }
@@ -605,10 +605,10 @@ namespace Config_ValueAdd_UserInterface
                         str_3 = pslstmem.strFWPortName;
                     }
                 }
-                ArrayList ineedthis = new ArrayList();
+                ArrayList result = new ArrayList();
 
-                ineedthis.Add(new xmlInformation.StarSendToStario(str_1, str_2, int_1, str_3));
-                return ineedthis;
+                result.Add(new xmlInformation.StarSendToStario(str_1, str_2, int_1, str_3));
+                return result;
             }
         }
 
@@ -637,10 +637,10 @@ namespace Config_ValueAdd_UserInterface
                 }
             }
 
-            ArrayList ineedthis = new ArrayList();
+            ArrayList result = new ArrayList();
 
-            ineedthis.Add(new xmlInformation.StarSendToStario(strPortName, str_1, int_1, str_3));
-            return ineedthis;
+            result.Add(new xmlInformation.StarSendToStario(strPortName, str_1, int_1, str_3));
+            return result;
         }
 
 

@@ -24,7 +24,7 @@ namespace MemorySW
         /// Only the exact, case-sensitive string "Japanese" selects the Japanese label; any other
         /// value, including null, falls back to English.
         /// </summary>
-        public string UIString { get { string aaa = myUIString_ENG; if (myLanguage == "Japanese") { aaa = myUIString_JP; } return aaa; } }
+        public string UIString { get { string bufString = myUIString_ENG; if (myLanguage == "Japanese") { bufString = myUIString_JP; } return bufString; } }
         public string UIString_ENG { get { return myUIString_ENG; } set { myUIString_ENG = value; } }
         public string UIString_JP { get { return myUIString_JP; } set { myUIString_JP = value; } }
         public int DisplayOrder { get { return myDisplayOrder; } set { myDisplayOrder = value; } }

@@ -381,12 +381,12 @@ namespace OPosRegister
 					return;
 				}
 
-				string[] aStars;
+				string[] aOctets;
 				Int64 aBit;
 				int i;
-				aStars = myIpAddr.Split( new Char[]{ '.' } );
+				aOctets = myIpAddr.Split( new Char[]{ '.' } );
 
-				if( aStars.GetLength(0) != 4 )
+				if( aOctets.GetLength(0) != 4 )
 				{
 					myIpAddrBin = 0;
 					return;
@@ -397,10 +397,10 @@ namespace OPosRegister
 				for( i = 0;i < 4 ; i++ )
 				{
 					aBit = 1L << (8*(3-i));
-					myIpAddrBin += Convert.ToInt64(aStars[i]) * aBit;
+					myIpAddrBin += Convert.ToInt64(aOctets[i]) * aBit;
 				}
 
-				if( Convert.ToInt32(aStars[0]) > 127 )
+				if( Convert.ToInt32(aOctets[0]) > 127 )
 				{
 					myIpAddrBin -= D32BIT;
 				}

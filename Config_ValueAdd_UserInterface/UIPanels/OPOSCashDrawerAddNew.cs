@@ -202,10 +202,9 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                         break;
                     }
 
-                    // This loop variable hides the dSO field only inside the loop.
-                    foreach (DrawerSO dSO in SOManage.DrawerSOList)
+                    foreach (DrawerSO drawer in SOManage.DrawerSOList)
                     {
-                        if (string.Compare(dSO.LogicalName_Current, strLogicalNameHead + "_" + iLogical, true) == 0)
+                        if (string.Compare(drawer.LogicalName_Current, strLogicalNameHead + "_" + iLogical, true) == 0)
                         {
                             iLogical++;
                             blDuplication = true;

@@ -204,7 +204,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 			string number_			= "";
 			uint   timeout_			= 0;
 			string printerModel_	= "";
-			string portNumber_		= "";
+			string forwardingPortName_		= "";
 			string forwading_port_name_ = "";
 
 			// Throws if the PortEmulator element is missing; Load catches that and the list stays
@@ -215,9 +215,9 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 			{
 				try
 				{
-					// Only portNumber_ is reset for each pair. The other fields keep the previous
-					// pair's values when a pair lacks that setting.
-					portNumber_ = "";
+					// Only forwardingPortName_ is reset for each pair. The other fields keep the
+					// previous pair's values when a pair lacks that setting.
+					forwardingPortName_ = "";
 
 					// Only the direct "setting" children of each pair are read, so the pair
 					// element's own name (Pair0, Pair1, ...) is never checked.
@@ -263,16 +263,16 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 									// forwarding slot and the forwarding name becomes the real
 									// port. Example: real "COM3", forwarding "usbprn:x" gives
 									// real_ = "usbprn:x" and forwarding "COM3".
-									portNumber_ = real_;
+									forwardingPortName_ = real_;
 									real_ = forwading_port_name_;
 								}
 								break;
 						}
 					}
 					
-					// number_ is passed as the number argument and portNumber_ as the forwarding
-					// argument.
-					this.nodes.Add(ToUiData(emulated_, real_, emulation_, settings_, timeout_, number_, printerModel_, portNumber_));
+					// number_ is passed as the number argument and forwardingPortName_ as the
+					// forwarding argument.
+					this.nodes.Add(ToUiData(emulated_, real_, emulation_, settings_, timeout_, number_, printerModel_, forwardingPortName_));
 				}
 				catch (Exception)
 				{
