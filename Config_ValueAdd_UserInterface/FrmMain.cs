@@ -553,9 +553,9 @@ namespace Config_ValueAdd_UserInterface {
             displayPanelPort(intWorkIndex);
             displayPanelApp(intWorkIndex);
 
-            MemSwSettingsApp1 memSwApp = MemSwSettingsApp1.Instance;
+            
             // Runs on every page change, after the new page is shown.
-            memSwApp.setEmuChangedFlag();
+            MemSwSettingsApp1.Instance.setEmuChangedFlag();
         }
 
         /// <summary>

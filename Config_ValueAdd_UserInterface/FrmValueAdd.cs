@@ -794,9 +794,7 @@ namespace Config_ValueAdd_UserInterface
 		/// </summary>
 		private string chkMergeMode(string strDefConfigLocation_)
 		{
-			string strFlag = xmlInfo.getXMLValue(strDefConfigLocation_, "configuration/MergeGAF/setting", "Include Added Images");
-
-			return strFlag;
+			return xmlInfo.getXMLValue(strDefConfigLocation_, "configuration/MergeGAF/setting", "Include Added Images");
 		}
 
 		/// <summary>

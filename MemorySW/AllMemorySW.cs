@@ -491,7 +491,7 @@ namespace MemorySW
 			foreach (ComboBox tmpCMB in MSWCombBoxs)
 			{
 				// SelectedValue is assumed non-null once the combo is bound to its data source.
-				if (tmpCMB.Name == "Cmb_" + "Chinese" && tmpCMB.SelectedValue.ToString() == "0000")
+				if (tmpCMB.Name == CMB_PREFIX + "Chinese" && tmpCMB.SelectedValue.ToString() == "0000")
 				{
 					isSBCSSelected = true;
 					break;

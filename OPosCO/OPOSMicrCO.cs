@@ -114,7 +114,7 @@ namespace OPosCO
             else
             {
                 // バインド済みの場合は、OPOSのメソッドを実行する
-                return (int)ocx.GetType().InvokeMember("CheckHealth", BindingFlags.InvokeMethod, null, ocx, new object[] { (int)level });
+                return (int)ocx.GetType().InvokeMember("CheckHealth", BindingFlags.InvokeMethod, null, ocx, new object[] { level });
             }
 		}
 		/// <summary>
@@ -130,7 +130,7 @@ namespace OPosCO
             else
             {
                 // バインド済みの場合は、OPOSのメソッドを実行する
-                return (int)ocx.GetType().InvokeMember("ClaimDevice", BindingFlags.InvokeMethod, null, ocx, new object[] { (int)timeout });
+                return (int)ocx.GetType().InvokeMember("ClaimDevice", BindingFlags.InvokeMethod, null, ocx, new object[] { timeout });
             }
 		}
 		/// <summary>
@@ -162,7 +162,7 @@ namespace OPosCO
             else
             {
                 // バインド済みの場合は、OPOSのメソッドを実行する
-				return (int)ocx.GetType().InvokeMember("Open", BindingFlags.InvokeMethod, null, ocx, new object[] { (string)deviceName });
+				return (int)ocx.GetType().InvokeMember("Open", BindingFlags.InvokeMethod, null, ocx, new object[] { deviceName });
             }
 		}
 

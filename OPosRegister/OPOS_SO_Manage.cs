@@ -80,8 +80,7 @@ namespace OPosRegister
         public bool SetSOObjects()
         {
             // This method never writes anything and always returns false.
-            bool bRet = false;
-            return bRet;
+            return false;
         }
 
         /// <summary>

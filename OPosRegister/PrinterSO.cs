@@ -1284,10 +1284,6 @@ namespace OPosRegister
 		/// </summary>
 		public void SetToInit() {
 			Baud.Value_New = Baud.Value_Default;
-			// Returns the first entry in SODrawerModelList... no, this search returns the first
-			// entry whose series UI name and interface both match. When nothing matches it returns
-			// null. The list must be assigned before any setter that calls this, or the foreach
-			// throws.
 			Data.Value_New = Data.Value_Default;
 			Parity.Value_New = Parity.Value_Default;
 			Stop.Value_New = Stop.Value_Default;

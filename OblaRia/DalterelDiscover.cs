@@ -86,7 +86,7 @@ namespace OblaRia
             }
 
             this.DscDataArray = new SMJDSCDATA[dwItemNum];
-            for (int i = 0; i < (uint)dwItemNum; i++)
+            for (int i = 0; i < dwItemNum; i++)
             {
                 // Records sit back to back in the buffer, so record i starts at base + i *
                 // sizeof(SMJDSCDATA); with a 100-byte struct, record 2 starts at offset 200.

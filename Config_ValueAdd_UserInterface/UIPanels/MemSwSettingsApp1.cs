@@ -1460,35 +1460,35 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             // Read but not used by the switch below.
             String strport = sp.ixneDor1.Text;
 
-            switch ((int)MemorySw.State)
+            switch (MemorySw.State)
             {
-                case 1:
+                case AllMemorySW.States.ST_INIT:
                     btnLoad.Enabled = true;
                     btnWrite.Enabled = false;
                     MemorySw.TabCtrl.Enabled = false;
                     LoadButtonDisable();
                     break;
-                case 2:
+                case AllMemorySW.States.ST_UNCHANGED:
                     btnLoad.Enabled = true;
                     btnWrite.Enabled = false;
                     MemorySw.TabCtrl.Enabled = true;
                     break;
-                case 3:
+                case AllMemorySW.States.ST_LOADING:
                     btnLoad.Enabled = false;
                     btnWrite.Enabled = false;
                     MemorySw.TabCtrl.Enabled = false;
                     break;
-                case 4:
+                case AllMemorySW.States.ST_CHANGED:
                     btnLoad.Enabled = true;
                     btnWrite.Enabled = true;
                     MemorySw.TabCtrl.Enabled = true;
                     break;
-                case 5:
+                case AllMemorySW.States.ST_USB_UNCHANGED:
                     btnLoad.Enabled = false;
                     btnWrite.Enabled = false;
                     MemorySw.TabCtrl.Enabled = true;
                     break;
-                case 6:
+                case AllMemorySW.States.ST_USB_CHANGED:
                     btnLoad.Enabled = false;
                     btnWrite.Enabled = true;
                     MemorySw.TabCtrl.Enabled = true;

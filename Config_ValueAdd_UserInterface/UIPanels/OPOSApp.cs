@@ -902,108 +902,108 @@ namespace Config_ValueAdd_UserInterface.UIPanels
         {
             AddNewPrinter();
 
-            // The literal 2 is SoListState.ST_EXIST_SO. After any printer action, all three lists
-            // lose Delete, Configure and Check Health until a row is selected again.
-            m_ManageBtnForPrSoList(2);
-            m_ManageBtnForCdSoList(2);
-            m_ManageBtnForMiSoList(2);
+            // After any printer action, all three lists lose Delete, Configure and Check Health
+            // until a row is selected again.
+            m_ManageBtnForPrSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForCdSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForMiSoList(SoListState.ST_EXIST_SO);
         }
         // [Delete]ボタン処理
         private void btnPrinterDelete_Click(object sender, EventArgs e)
         {
             DeletePrinterSo();
-            m_ManageBtnForPrSoList(2);
-            m_ManageBtnForCdSoList(2);
-            m_ManageBtnForMiSoList(2);
+            m_ManageBtnForPrSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForCdSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForMiSoList(SoListState.ST_EXIST_SO);
         }
         //[Configure]ボタン処理
         private void btnPrinterConfig_Click(object sender, EventArgs e)
         {
             _Debug.Print("// btnPrinterConfig_Click //");
             EditPrinterSo();
-            m_ManageBtnForPrSoList(2);
-            m_ManageBtnForCdSoList(2);
-            m_ManageBtnForMiSoList(2);
+            m_ManageBtnForPrSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForCdSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForMiSoList(SoListState.ST_EXIST_SO);
         }
         //[Check Health]ボタン処理
         private void btnPrinterChkHealth_Click(object sender, EventArgs e)
         {
             CheckHelthPrt();
-            m_ManageBtnForPrSoList(2);
-            m_ManageBtnForCdSoList(2);
-            m_ManageBtnForMiSoList(2);
+            m_ManageBtnForPrSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForCdSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForMiSoList(SoListState.ST_EXIST_SO);
         }
 
         // キャッシュドロワ欄ボタン処理
         // [AddNew]ボタン処理
         private void btnCashDraweAddNew_Click(object sender, EventArgs e)
         {
-            // After any drawer action, all three lists are reset to ST_EXIST_SO (2).
+            // After any drawer action, all three lists are reset to ST_EXIST_SO.
             AddNewDrawer();
 
-            m_ManageBtnForPrSoList(2);
-            m_ManageBtnForCdSoList(2);
-            m_ManageBtnForMiSoList(2);
+            m_ManageBtnForPrSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForCdSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForMiSoList(SoListState.ST_EXIST_SO);
         }
         // [Delete]ボタン処理
         private void btnCashDrawerDelete_Click(object sender, EventArgs e)
         {
             DeleteDrawerSo();
-            m_ManageBtnForPrSoList(2);
-            m_ManageBtnForCdSoList(2);
-            m_ManageBtnForMiSoList(2);
+            m_ManageBtnForPrSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForCdSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForMiSoList(SoListState.ST_EXIST_SO);
         }
         //[Configure]ボタン処理
         private void btnCashDrawerConfig_Click(object sender, EventArgs e)
         {
             EditDrawerSo();
-            m_ManageBtnForPrSoList(2);
-            m_ManageBtnForCdSoList(2);
-            m_ManageBtnForMiSoList(2);
+            m_ManageBtnForPrSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForCdSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForMiSoList(SoListState.ST_EXIST_SO);
         }
         //[Check Health]ボタン処理
         private void btnCashDrawerChkHealth_Click(object sender, EventArgs e)
         {
             CheckHelthDrawer();
-            m_ManageBtnForPrSoList(2);
-            m_ManageBtnForCdSoList(2);
-            m_ManageBtnForMiSoList(2);
+            m_ManageBtnForPrSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForCdSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForMiSoList(SoListState.ST_EXIST_SO);
         }
 
         // MICR欄ボタン処理
         // [AddNew]ボタン処理
         private void btnMICRAddNew_Click(object sender, EventArgs e)
         {
-            // After any MICR action, all three lists are reset to ST_EXIST_SO (2).
+            // After any MICR action, all three lists are reset to ST_EXIST_SO.
             AddNewMICR();
 
-            m_ManageBtnForPrSoList(2);
-            m_ManageBtnForCdSoList(2);
-            m_ManageBtnForMiSoList(2);
+            m_ManageBtnForPrSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForCdSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForMiSoList(SoListState.ST_EXIST_SO);
         }
         // [Delete]ボタン処理
         private void btnMICRDelete_Click(object sender, EventArgs e)
         {
             DeleteMICRSo();
-            m_ManageBtnForPrSoList(2);
-            m_ManageBtnForCdSoList(2);
-            m_ManageBtnForMiSoList(2);
+            m_ManageBtnForPrSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForCdSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForMiSoList(SoListState.ST_EXIST_SO);
         }
         //[Configure]ボタン処理
         private void btnMICRConfig_Click(object sender, EventArgs e)
         {
             EditMICRSo();
-            m_ManageBtnForPrSoList(2);
-            m_ManageBtnForCdSoList(2);
-            m_ManageBtnForMiSoList(2);
+            m_ManageBtnForPrSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForCdSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForMiSoList(SoListState.ST_EXIST_SO);
         }
         //[Check Health]ボタン処理
         private void btnMICRChkHealth_Click(object sender, EventArgs e)
         {
             CheckHelthMICR();
-            m_ManageBtnForPrSoList(2);
-            m_ManageBtnForCdSoList(2);
-            m_ManageBtnForMiSoList(2);
+            m_ManageBtnForPrSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForCdSoList(SoListState.ST_EXIST_SO);
+            m_ManageBtnForMiSoList(SoListState.ST_EXIST_SO);
         }
 
 
@@ -1132,9 +1132,9 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             _Debug.Print("---" + this.checkBox1.Checked.ToString());
 
             // Install registers or unregisters the layer according to the new Checked value. The
-            // call with 1 (ST_NO_SO) that follows then overrides whatever state Install set.
+            // call with ST_NO_SO that follows then overrides whatever state Install set.
             OPosPrinterCO_Install();
-            m_ManageBtnForPrSoList(1);
+            m_ManageBtnForPrSoList(SoListState.ST_NO_SO);
         }
 
         private void checkBox2_CheckedChanged(object sender, EventArgs e)
@@ -1144,7 +1144,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             // Same order as the printer box: register or unregister first, then force ST_NO_SO
             // (1).
             OPosDrawerCO_Install();
-            m_ManageBtnForCdSoList(1);
+            m_ManageBtnForCdSoList(SoListState.ST_NO_SO);
         }
 
         private void checkBox3_CheckedChanged(object sender, EventArgs e)
@@ -1154,7 +1154,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             // Same order as the printer box: register or unregister first, then force ST_NO_SO
             // (1).
             OPosMICRCO_Install();
-            m_ManageBtnForMiSoList(1);
+            m_ManageBtnForMiSoList(SoListState.ST_NO_SO);
         }
 
         //[OPosPrinterCO Install]ボタン処理

@@ -59,7 +59,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             // 
             // cmbPortName
             // 
-            this.cmbPortName.DisplayTypes = ((IxneDor.RalleMexPortsType)(253));
+            this.cmbPortName.DisplayTypes = IxneDor.RalleMexPortsType.all;
             this.cmbPortName.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cmbPortName.FormattingEnabled = true;
             resources.ApplyResources(this.cmbPortName, "cmbPortName");

@@ -191,8 +191,8 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             }
             MICRSO.LogicalName_Current = this.txtDeviceName.Text;
             // Stored as the model's display name.
-            MICRSO.Model_Current_SeriesNameUI = (string)this.cmbModel.Text;
-            MICRSO.PortName_Current = (string)this.cmbPortName.Text;
+            MICRSO.Model_Current_SeriesNameUI = this.cmbModel.Text;
+            MICRSO.PortName_Current = this.cmbPortName.Text;
             MICRSO.PortSetting.Baud.Value_Current = comSettingsCtrl1.Baud_Value;
             MICRSO.PortSetting.Data.Value_Current = comSettingsCtrl1.Data_Value;
             MICRSO.PortSetting.Parity.Value_Current = comSettingsCtrl1.Parity_Value;

@@ -437,7 +437,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                 // StartupType values are offset by 2 from the combo indexes: an enum value of 2
                 // maps to index 0 (auto), 3 to 1, and 4 to 2. Setting SelectedIndex here raises
                 // SelectedIndexChanged, which writes the same startup type back to the service.
-                cmbStartupType.SelectedIndex = (int)service.Startup - 2;
+                cmbStartupType.SelectedIndex = (int)service.Startup - (int)PortEmulatorService.StartupType.auto;
                 cmbStartupType.DropDownStyle = ComboBoxStyle.DropDownList;
                 return true;
             }

@@ -415,16 +415,14 @@ namespace Config_ValueAdd_UserInterface.UIPanels
         private void comboModel_SelectionChangeCommitted(object sender, EventArgs e)
         {
             setToConfigu();
-            MemSwSettingsApp1 memSw = MemSwSettingsApp1.Instance;
-            memSw.setEmuChangedFlag();
+            MemSwSettingsApp1.Instance.setEmuChangedFlag();
         }
 
         private void ixneDor1_SelectionChangeCommitted(object sender, EventArgs e)
         {
             string strEmu = this.comboEmulation.SelectedItem.ToString();
             setToConfigu();
-            MemSwSettingsApp1 memSw = MemSwSettingsApp1.Instance;
-            memSw.setEmuChangedFlag();
+            MemSwSettingsApp1.Instance.setEmuChangedFlag();
         }
 
         private void comboEmulation_SelectionChangeCommitted(object sender, EventArgs e)
@@ -432,8 +430,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
             string strEmu = this.comboEmulation.SelectedItem.ToString();
             setToConfigu();
             this.comboEmulation.Refresh();
-            MemSwSettingsApp1 memSw = MemSwSettingsApp1.Instance;
-            memSw.setEmuChangedFlag();
+            MemSwSettingsApp1.Instance.setEmuChangedFlag();
         }
 
         /// <summary>

@@ -473,7 +473,7 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                 // Pads single-digit bytes to two hex digits so every code unit takes exactly four
                 // characters; without it 0x0A would be written as "A" and the decoder's fixed
                 // four-digit stride would be thrown off.
-                if (0 <= int.Parse(tempArray[i].ToString()) && int.Parse(tempArray[i].ToString()) < 0x10)
+                if (tempArray[i] < 0x10)
                 {
                     source = source + "0";
                 }
