@@ -18,7 +18,13 @@ namespace Tests
     public class OposTests : KeepsSettings
     {
         const string Opos = @"SOFTWARE\OLEforRetail\ServiceOPOS";
-        readonly Dictionary<string, Dictionary<string, object>> registry = Devices();
+        readonly Dictionary<string, Dictionary<string, object>> registry;
+
+        /// <summary>Runs after KeepsSettings has laid the installer's registry.</summary>
+        public OposTests()
+        {
+            registry = Devices();
+        }
 
         public override void Dispose()
         {

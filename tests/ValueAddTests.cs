@@ -202,12 +202,18 @@ namespace Tests
             string path = TempFile();
             // All end the program from its window's loop, as a printer driver launch does; File >
             // Close, Yes and no file chosen leaves the window open.
+            bool stayed = false;
             using (FrmValueAdd form = new FrmValueAdd())
             {
-                Assert.Equal(new[] { "Value Add Setting Tool", "Save Changes", "Save As", "Value Add Setting Tool" },
-                    Dialogs.AnsweringAgain(() => form.ShowDialog(), f => Menu(f, "closeXToolStripMenuItem"), Dialogs.Press("Yes"), Dialogs.Press("Cancel"), f => Click(f, "buttonCancel")));
+                Assert.Equal(new[] { "Value Add Setting Tool", "Save Changes", "Save As" },
+                    Dialogs.Answering(() => form.ShowDialog(), f => Menu(f, "closeXToolStripMenuItem"), Dialogs.Press("Yes"), d =>
+                    {
+                        Dialogs.Press("Cancel")(d);
+                        form.BeginInvoke((Action)(() => { stayed = form.Visible; Click(form, "buttonCancel"); }));
+                    }));
             }
             Dialogs.TakeQuit();
+            Assert.True(stayed);
             Assert.Null(SavedPath());
 
             using (FrmValueAdd form = new FrmValueAdd())
