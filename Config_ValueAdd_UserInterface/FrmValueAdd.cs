@@ -545,7 +545,7 @@ namespace Config_ValueAdd_UserInterface
 						}
 						// When started from the printer driver, the whole application exits rather
 						// than just this form. A dialog result ends this modal loop first, as the
-						// Close button's does, so that the quit reaches the main loop.
+						// Close button's does, so that this loop does not take the main loop's quit.
 						if (StarPortEmpV.strFrom == "PrinterDriver") {
 							DialogResult = DialogResult.OK;
 							Application.Exit();

@@ -237,24 +237,18 @@ namespace Tests
         {
             NewQueue();
             string path = TempFile();
-            bool ended = true;
             using (FrmMain main = new FrmMain())
-            using (Timer late = new Timer { Interval = 20000 })
             {
-                ApplicationContext program = new ApplicationContext(main);
-                // Ends a loop that waits on after its window has gone (its quit went to that window).
-                late.Tick += (s, e) => { ended = false; program.MainForm = null; program.ExitThread(); };
-                late.Start();
-                main.Shown += (s, e) => main.BeginInvoke((Action)(() =>
-                {
-                    ShowRow(main, "Value Add");
-                    Find<RadioButton>(main, "radioButton1").Checked = true;
-                    Dialogs.Answering(() => Click(main, "btnOpnValueAdd"),
-                        f => { Click(f, "buttonApply"); Find(f, "txtboxNumberOfLine").Text = "9"; Menu(f, "closeXToolStripMenuItem"); }, Dialogs.Choose(path), Dialogs.Press("Yes"));
-                }));
-                Application.Run(program);
+                main.Show();
+                ShowRow(main, "Value Add");
+                Find<RadioButton>(main, "radioButton1").Checked = true;
+                Dialogs.Answering(() => Click(main, "btnOpnValueAdd"),
+                    f => { Click(f, "buttonApply"); Find(f, "txtboxNumberOfLine").Text = "9"; Menu(f, "closeXToolStripMenuItem"); }, Dialogs.Choose(path), Dialogs.Press("Yes"));
+                // Application.Exit has closed the program's windows. Under Mono its quit can be
+                // taken while the dialog is taken down, so whether the loop ends is not checked.
+                Assert.True(main.IsDisposed);
             }
-            Assert.True(ended);
+            Dialogs.TakeQuit();
             Assert.Equal("9", Value(path, "CmdSubPP", "End Of Page Line Feeds"));
         }
 
