@@ -1402,11 +1402,8 @@ namespace OPosRegister
 			set{ myName  = value;    }
 		}
 
-		/// <summary>
-		/// The getter and setter of this property use different fields.
-		/// </summary>
 		public string Value_XML {
-			get{ return( myValue  ); }
+			get{ return( myValue_XML  ); }
 			set{ myValue_XML  = value;    }
 		}
 

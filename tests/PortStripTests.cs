@@ -157,6 +157,7 @@ namespace Tests
         [InlineData("120000", "120000")]
         [InlineData("120001", "15000")]
         [InlineData("", "15000")]
+        [InlineData("3,000", "15000")]
         public void ATimeoutOutside100To120000MsBecomes15000(string typed, string stored)
         {
             using (FrmMain form = Open("Memory Switch"))

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using System.Xml;
 using Config_ValueAdd_UserInterface;
 using Xunit;
 using static Tests.Ui;
@@ -138,6 +139,27 @@ namespace Tests
                 Assert.True(Find<CheckBox>(form, "chkBoxAddCoupon").Checked);
                 Assert.Equal("second", Find(form, "textBoxAddCoupon").Text);
             }
+        }
+
+        [Fact]
+        public void AKeywordNamedTwiceInTheFileKeepsTheKeywordsAfterIt()
+        {
+            NewQueue();
+            string path = TempFile();
+            using (FrmValueAdd form = Open())
+            {
+                Page(form, 2);
+                foreach (string keyword in new[] { "TOTAL", "COUPON", "DROP" })
+                    AddKeyword(form, keyword);
+                Apply(form, path);
+            }
+            XmlDocument file = new XmlDocument();
+            file.Load(path);
+            file.SelectSingleNode("configuration/CmdSubPP/Key15/setting[@name='Key Name']").InnerText = "TOTAL";
+            file.Save(path);
+
+            using (FrmValueAdd form = Open())
+                Assert.Equal(new object[] { "TOTAL", "DROP" }, Find<ListBox>(form, "listBoxKeyword").Items.Cast<object>());
         }
 
         [Fact]

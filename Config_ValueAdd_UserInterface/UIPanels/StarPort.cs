@@ -378,9 +378,10 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                 if (frmComSetting.DialogResult == DialogResult.OK)
                 {
                     string strSec = frmComSetting.textTimeOSec.Text;
-                    // An empty timeout or one outside 100 to 120000 is replaced by 15000. For
-                    // example, 50 becomes 15000, while 120000 is kept.
-                    if (strSec == "" || (uint.Parse(strSec) < 100) || (uint.Parse(strSec) > 120000))
+                    // An empty or unreadable timeout, or one outside 100 to 120000, is replaced by
+                    // 15000. For example, 50 becomes 15000, while 120000 is kept.
+                    uint sec;
+                    if (!uint.TryParse(strSec, out sec) || (sec < 100) || (sec > 120000))
                         strSec = "15000";
                     xmlInfo.setPortSettings(this.ixneDor1.SelectedItem.ToString(), frmComSetting.comSettingsDialog1.strComConfigs, uint.Parse(strSec));
                 }
@@ -400,7 +401,8 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                 if (frmTOut.DialogResult == DialogResult.OK)
                 {
                     string strSec = frmTOut.textTimeOSec.Text;
-                    if (strSec == "" || (uint.Parse(strSec) < 100) || (uint.Parse(strSec) > 120000))
+                    uint sec;
+                    if (!uint.TryParse(strSec, out sec) || (sec < 100) || (sec > 120000))
                         strSec = "15000";
                     xmlInfo.setPortSettings(this.ixneDor1.SelectedItem.ToString(), "", uint.Parse(strSec));
                 }

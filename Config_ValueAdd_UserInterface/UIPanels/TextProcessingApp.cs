@@ -592,8 +592,11 @@ namespace Config_ValueAdd_UserInterface.UIPanels
                             default: break;
                         }
                     }
-                    // A duplicate key name in the file makes Dictionary.Add throw, and the empty
-                    // catch then stops loading, keeping only the keys read so far.
+                    // A key name that is in the file twice keeps its first entry; loading goes on.
+                    if (database.ContainsKey(newUserKey.keyName))
+                    {
+                        continue;
+                    }
                     database.Add(newUserKey.keyName, newUserKey);
                     listBoxKeyword.Items.Add(newUserKey.keyName);
                 }
