@@ -103,9 +103,16 @@ namespace Tests
                     Assert.DoesNotContain("usbven:USBVEN1", PortNames());
                     Assert.Equal("COM1", strip.ixneDor1.SelectedItem);
                 }
-                // The next start, its current port no longer listed, selects the first port too.
+                // The next start, its current port no longer listed, selects the first port too,
+                // and its port settings are that port's own.
                 using (FrmMain form = Open("Memory Switch"))
+                {
                     Assert.Equal("COM1", StarPort.Instance.ixneDor1.SelectedItem);
+                    string shown = null;
+                    Dialogs.Answer<FrmComSetting>(d => { shown = d.comSettingsDialog1.strComConfigs; d.Close(); });
+                    Click(StarPort.Instance, "buttonPort");
+                    Assert.Equal("9600,n,8,1,h", shown);
+                }
             }
             finally
             {

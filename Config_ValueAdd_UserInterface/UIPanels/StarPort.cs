@@ -357,13 +357,13 @@ namespace Config_ValueAdd_UserInterface.UIPanels
 
 		/// <summary>
 		/// Ports whose name starts with "com" in any case get the serial settings and timeout
-		/// dialog; all other ports get the timeout-only dialog. If several settings entries exist,
-		/// the last one fills the dialog.
+		/// dialog; all other ports get the timeout-only dialog. The selected port's settings fill
+		/// the dialog; if several entries exist, the last one does.
 		/// </summary>
 		private void buttonPort_Click(object sender, EventArgs e)
 		{   // タイムアウト設定のみの場合ダイアログが異なる
 			ArrayList arrPortSettings = new ArrayList();
-			arrPortSettings = xmlInfo.getPortSettings(StarPortEmpV.strDevName);
+			arrPortSettings = xmlInfo.getSelectPortSettings(this.ixneDor1.SelectedItem.ToString());
 			if (this.ixneDor1.SelectedItem.ToString().ToLower().StartsWith("com"))
 			{
                 FrmComSetting frmComSetting = new FrmComSetting();
